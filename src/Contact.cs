@@ -1,0 +1,45 @@
+/// <summary>
+/// Fields of a contact record. Values start at 0 in declaration order, so adding members anywhere
+/// but the end shifts the later ones.
+/// </summary>
+public enum Contact
+{
+    ContactId,
+    ContactOwner,
+    LeadSource,
+    AccountId,
+    Vendor,
+    Prefix,
+    FirstName,
+    LastName,
+    Title,
+    Email,
+    Department,
+    Phone,
+    HomePhone,
+    OtherPhone,
+    Cell,
+    Fax,
+    DateOfBirth,
+    Assistant,
+    AsstPhone,
+    ReportsTo,
+    EmailOptOut,
+    SkypeId,
+    AddToQuickBooks,
+    SecondaryEmail,
+    MailingStreet,
+    MailingCity,
+    MailingState,
+    MailingZip,
+    MailingCountry,
+    OtherStreet,
+    OtherCity,
+    OtherState,
+    OtherZip,
+    OtherCountry,
+    Description,
+    Created,
+    Modified,
+    ModifiedBy
+}

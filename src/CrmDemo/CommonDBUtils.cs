@@ -1,0 +1,9 @@
+namespace CrmDemo
+{
+    /// <summary>
+    /// Holds no members yet.
+    /// </summary>
+    class CommonDBUtils
+    {
+    }
+}

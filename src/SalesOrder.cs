@@ -1,0 +1,43 @@
+/// <summary>
+/// Fields of a sales order record. Names match the other order enums, but their numbering differs,
+/// so convert between them by name, not by integer value.
+/// </summary>
+public enum SalesOrder
+{
+    SONumber,
+    SalesOrderOwner,
+    Subject,
+    PurchaseOrder,
+    CustomerNum,
+    DueDate,
+    Opportunity,
+    QuoteNumber,
+    Contact,
+    Account,
+    Pending,
+    ExciseDuty,
+    Carrier,
+    Status,
+    SalesCommission,
+    BillingStreet,
+    BillingCity,
+    BillingState,
+    BillingZip,
+    BillingCountry,
+    ShippingStreet,
+    ShippingCity,
+    ShippingState,
+    ShippingZip,
+    ShippingCountry,
+    SubTotal,
+    Discount,
+    Tax,
+    AdjustmentPlusOrMinus,
+    Adjustment,
+    GrandTotal,
+    TermsAndConditions,
+    Description,
+    Created,
+    Modified,
+    ModifiedBy
+}
