@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows;
 using System.Data;
-using System.Data.Linq;
 using System.Xml;
 using CrmDemo;
 using CrmDemo.DataModel;

@@ -3,8 +3,6 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using CrmDemo.Reports;
-using CrmDemo.Reports.Data;
 using System.Drawing;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.ComponentModel;

@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 
-using RapidDTOs;
 using Microsoft.Office.Interop.Excel;
-using RapidExcelUtilities;
 using CrmDemo;
 using System.Drawing;
 

@@ -1,5 +1,3 @@
-using CrmDemo.BusinessObjects;
-using CrmDemo.ReportObjects;
 using System;
 using System.Data;
 using System.Linq;

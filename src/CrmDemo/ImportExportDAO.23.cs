@@ -7,13 +7,12 @@ using CrmDemo.DataModel;
 using System.Windows.Forms;
 using System.Windows;
 using Excel = Microsoft.Office.Interop.Excel;
-using CrmDemo.DataModel.ImportData;
-using CrmDemo.Utils;
 using System.IO;
 
 
 namespace CrmDemo
 {
+    using CrmDemo.DataModel.ImportData;
     internal static partial class ImportExportDAO
     {
 

@@ -1,4 +1,3 @@
-using CrmDemo.DataModel.ImportData;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,6 +7,7 @@ using System.Data;
 
 namespace CrmDemo
 {
+    using CrmDemo.DataModel.ImportData;
     static partial class ImportExportDAO
     {
         /**

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Microsoft.Office.Interop.Excel;
 using DataTable = System.Data.DataTable;
 using CrmDemo.DataModel;
+using ImportData = CrmDemo.DataModel.ImportData;
 using Microsoft.VisualBasic;
 
 namespace CrmDemo

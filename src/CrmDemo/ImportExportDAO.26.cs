@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using Microsoft.Office.Interop.Excel;
 using System.Security.Cryptography;
 using System.Runtime.InteropServices;
-using CrmDemo.DataModel.ImportData;
 namespace CrmDemo
 {
+    using CrmDemo.DataModel.ImportData;
     static partial class ImportExportDAO
     {
 

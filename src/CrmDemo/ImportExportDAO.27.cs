@@ -1,10 +1,10 @@
-using CrmDemo.DataModel.ImportData;
 using System;
 using System.Collections.Generic;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace CrmDemo
 {
+    using CrmDemo.DataModel.ImportData;
     static partial class ImportExportDAO
     {
         /// <summary>

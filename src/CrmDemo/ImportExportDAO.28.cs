@@ -2,13 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using CrmDemo.DataModel;
-using CrmDemo.Helpers;
-using CrmDemo.DataModel.ImportData;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 
 namespace CrmDemo
 {
+    using CrmDemo.DataModel.ImportData;
     static partial class ImportExportDAO
     {
         /// <summary>

@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
-using CrmDemo.DataModel.ImportData;
 using System.Security.Cryptography;
 
 namespace CrmDemo
 {
+    using CrmDemo.DataModel.ImportData;
     /// <summary>
     /// This class implements all the protocols required to read and parse importable entity data.
     /// At the moment, only support for the CRM spreadsheet file is implemented.

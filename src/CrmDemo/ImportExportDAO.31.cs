@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Excel = Microsoft.Office.Interop.Excel;
-using CrmDemo.DataModel.ImportData;
 using System.Data.SqlClient;
 namespace CrmDemo
 {
+    using CrmDemo.DataModel.ImportData;
     static partial class ImportExportDAO
     {
         /// <summary>

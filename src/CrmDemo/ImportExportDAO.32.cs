@@ -10,10 +10,10 @@ using System.IO;
 using Excel = Microsoft.Office.Interop.Excel;
 
 using CrmDemo.DataModel;
-using CrmDemo.DataModel.ImportData;
 
 namespace CrmDemo
 {
+    using CrmDemo.DataModel.ImportData;
     static partial class ImportExportDAO
     {
         #region Methods

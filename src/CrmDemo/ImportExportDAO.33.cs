@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Excel = Microsoft.Office.Interop.Excel;
-using ExcelFormating = DorvoNor.util.ExcelFormatting;
-using CrmDemo.DataModel.ImportData;
-using DorvoNor;
-
 using CrmDemo.DataModel;
 
 using System.Data.Odbc;
 
 namespace CrmDemo
 {   
+    using CrmDemo.DataModel.ImportData;
     /// <summary>
     /// this class is used to get data from the spreadsheet.
     /// Not all functions are used as I realise it would be nicer to read all data 

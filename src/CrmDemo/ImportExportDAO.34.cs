@@ -3,7 +3,7 @@ using System.Security.Cryptography;
 using System.Data.SqlClient;
 namespace CrmDemo
 {
-    internal static class ImportExportDAO
+    internal static partial class ImportExportDAO
     {
         
         /// <summary>

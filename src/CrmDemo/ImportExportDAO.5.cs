@@ -4,9 +4,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Data.Sql;
 using Microsoft.Office.Interop.Excel;
-using WindowsFormsApplication1;
-using DBConn;
-
 using System.Windows.Forms;
 using System.Drawing;
 

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 
 using Excel = Microsoft.Office.Interop.Excel;
-using ExcelUtilities;
 using System.Drawing;
 
 namespace CrmDemo

@@ -1024,7 +1024,7 @@ namespace CrmDemo
                             EditTableUtils.activateUser(userId);
                             populateUserData();
 
-                            String accNumber = EditTableUtils.getPrimaryUsernameAccountNumber_UserprofileDB();
+                            long accNumber = EditTableUtils.getPrimaryUsernameAccountNumber_UserprofileDB();
                             //update the UserProfileDB
                             EditTableUtils.activateSubUser_UserprofileDB(accNumber, username);
                             CrmDemo.DataModel.CompanyProfile comProfile = EditTableUtils.getCompanyProfile_UserprofileDB();
@@ -1074,7 +1074,7 @@ namespace CrmDemo
                             EditTableUtils.deactivateUser(userId);
                             populateUserData();
 
-                            string accNumber = EditTableUtils.getPrimaryUsernameAccountNumber_UserprofileDB();
+                            long accNumber = EditTableUtils.getPrimaryUsernameAccountNumber_UserprofileDB();
                             //update the UserProfileDB
                             EditTableUtils.deactivateSubUser_UserprofileDB(accNumber, username);
                             CrmDemo.DataModel.CompanyProfile comProfile = EditTableUtils.getCompanyProfile_UserprofileDB();

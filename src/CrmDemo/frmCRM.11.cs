@@ -4,13 +4,7 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using CrmDemo.Controls;
 using CrmDemo.DataModel;
-using CrmDemo.Helper;
-using WPFCalendar;
-using FC.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using Calendar = System.Windows.Forms.Calendar;
-using System.Deployment.Application;
-
 namespace CrmDemo
 {
     public partial class frmCRM : Form

@@ -5,16 +5,13 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Microsoft.Reporting.WinForms;
 using MigraDoc.DocumentObjectModel;
 using MigraDoc.DocumentObjectModel.Tables;
 using MigraDoc.Rendering;
 using MigraDoc.DocumentObjectModel.Shapes;
 using CrmDemo.Controls;
-using CrmDemo.Components;
 using CrmDemo.DataModel;
 using PayPal;
-using AxSHDocVw;
 namespace CrmDemo
 {
     #region CRM

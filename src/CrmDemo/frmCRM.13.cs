@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient; 
 using CrmDemo.DataModel; 
 using CrmDemo.Controls; 
-using System.Deployment.Application;  
-
 namespace CrmDemo 
 { 
     public partial class frmCRM : Form 

@@ -7,14 +7,7 @@ using System.Drawing.Printing;
 
 
 using System.Linq;
-using Microsoft.VisualBasic.PowerPacks;
-
 using CrmDemo.Controls;
-using CrmDemo.Utils;
-using CrmDemo.Utils.DataReader;
-using CrmDemo.Utils.StringTransformation;
-using CrmDemo.Utils.DataGridViewTransformation;
-using CrmDemo.Utils.StringTransformation.NumberConversion;
 using CrmDemo.DataModel;
 
 using System.Media;

@@ -15,12 +15,7 @@ using System.Text;
 
 using System.Linq;
 
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Forms.Design;
-using ExportingExtended;
-
-using ErrorLogging;
-
 using CrmDemo.DataModel;
 
 using System.Text.RegularExpressions;

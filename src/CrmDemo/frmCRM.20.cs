@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
 using System.Linq;
-using Microsoft.VisualBasic.PowerPacks;
 using System.Data.SqlClient;
 using System.Security;
 using System.Security.Permissions;
 using MigraDoc.DocumentObjectModel;
 using MigraDoc.Rendering;
-using System.Deployment.Application;
 using Microsoft.Win32;
 using System.Net.Mail;
 

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 
 using System.Data.SqlClient;
 using System.Collections;
-using System.DirectoryServices;
-using System.Management.Instrumentation;
 using System.Xml.Xsl;
 using System.Security.Permissions;
 using System.Drawing.Printing;
@@ -16,8 +14,6 @@ using PdfSharp.Drawing;
 using PdfSharp.Drawing.Layout;
 using PdfSharp.Pdf;
 using CrmDemo.Controls;
-using CrmDemo.ListResults;
-
 namespace CrmDemo
 {
     public partial class frmCRM : Form

@@ -7,9 +7,6 @@ using System.Data;
 using System.IO;
 
 using System.Data.SqlClient;
-using System.Windows.Forms.DataVisualization.Charting;
-
-
 using CrmDemo;
 using CrmDemo.DataModel;
 

@@ -1,4 +1,3 @@
-using CrmDemo.DAL;
 using System;
 using System.Data;
 using System.Data.SqlClient;

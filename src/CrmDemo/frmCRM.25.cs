@@ -7,8 +7,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using Action = CrmDemo.ConstantUtil.Action;
-using Microsoft.Reporting.WinForms;
-using RapidCRM;
 
 using System.Data.SqlClient;
 using System.Security.Principal;

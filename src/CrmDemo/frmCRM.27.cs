@@ -1,12 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CrmDemo.WebAppData.AppUserTableAdapters;
-using CrmDemo.WebAppData.CustomerTableAdapters;
-using CrmDemo.WebAppData.WorkplaceTableAdapters;
-using CrmDemo.WebAppData.VendorTableAdapters;
-using CrmDemo.WebAppData.ProductTableAdapters;
-using AxSHDocVw;
 using PdfSharp.Pdf;
 using MigraDoc.Rendering;
 

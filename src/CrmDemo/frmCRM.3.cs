@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using CrmDatabaseApp;
-
 namespace CrmDemo
 {
     public partial class frmCRM : System.Windows.Forms.Form

@@ -1,8 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Deployment.Application;
-
-
 using System.Globalization;
 using System.Threading;
 

@@ -2,7 +2,6 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using System.Deployment.Application;
 using System.Linq;
 
 using CrmDemo.Controls;

@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Data.OleDb;
  
-using Microsoft.Reporting.WinForms;
-using RapidCrm;
 using System.Xml.Serialization;
 using System.Security.Cryptography.X509Certificates;
 

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Data;
 using CrmDemo.Controls;
 using System.Linq;
-using CrmDemo.Commands;
-
 namespace CrmDemo
 {
     public partial class frmCRM : System.Windows.Forms.Form

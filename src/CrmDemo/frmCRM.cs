@@ -4,18 +4,13 @@ namespace CrmDemo
     using System.Collections.Generic;
     using System.Windows.Forms;
     using CrmDemo.DataModel;
-    using Microsoft.Reporting.WinForms;
-
     using CrmDemo.Controls;
-    using AxSHDocVw;
     using MigraDoc.DocumentObjectModel;
     using MigraDoc.Rendering;
     using MigraDoc.DocumentObjectModel.Shapes;
     using PayPal;
     using PayPal.Manager;
     using System.Windows.Forms.Calendar;
-
-    using System.Windows.Forms.DataVisualization.Charting;
 
     public partial class frmCRM : Form
     {

@@ -1,7 +1,6 @@
 using PayPal;
 using System;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Data.SqlClient;
 
 namespace CrmDemo

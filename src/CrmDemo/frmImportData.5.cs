@@ -1,5 +1,4 @@
 using Microsoft.Office.Interop.Excel;
-using RapidReportAddOn;
 using System;
 using System.Reflection;
 using System.Windows.Forms;

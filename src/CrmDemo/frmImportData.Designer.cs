@@ -1,7 +1,6 @@
 using System.Data.OleDb;
 using System;
 using System.Windows.Forms;
-using CrmBAL;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace CrmDemo

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using CrmDemo.DataModel;
-using CrmDemo.BizLogic;
-
 namespace CrmDemo.Controls
 {
     partial class FieldValueEditableControl4

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using CrmDemo.DataModel;
-using CrmDemo.BizLogic;
-
 namespace CrmDemo.Controls
 {
     public partial class FieldValueEditableControl4 : UserControl

@@ -1,11 +1,6 @@
 using System;
 using System.Windows.Forms;
 using CrmDemo.DataModel;
-using CrmDemo.DAO;
-using SendMail;
-using CrmDemo.Util;
-
-
 namespace CrmDemo.Controls
 {
     public partial class FieldValueLinkControl : UserControl
