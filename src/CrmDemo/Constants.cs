@@ -134,20 +134,22 @@ namespace CrmDemo
         public static bool IS_NEW_CLIENT_CREATED = false;
 
         /// <summary>
-        /// Each folder path ends in a backslash, so a file name can be appended directly; keep the
-        /// trailing separator if these change.
+        /// Each folder path ends in a directory separator, so a file name can be appended directly;
+        /// keep the trailing separator if these change. They lie under CrmDocs in the user's
+        /// documents folder (the home folder under Mono).
         /// </summary>
-        public static string GENERATED_QUOTE_PATH = @"C:\CrmDocs\Quotes\";
-        public static string GENERATED_SALES_ORDER_PATH = @"C:\CrmDocs\SalesOrders\";
-        public static string GENERATED_INVOICE_PATH = @"C:\CrmDocs\Invoices\";
-        public static string GENERATED_PURCHASE_ORDER_PATH = @"C:\CrmDocs\PurchaseOrders\";
+        public static string CRM_DOCS_PATH = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "CrmDocs") + System.IO.Path.DirectorySeparatorChar;
+        public static string GENERATED_QUOTE_PATH = CRM_DOCS_PATH + "Quotes" + System.IO.Path.DirectorySeparatorChar;
+        public static string GENERATED_SALES_ORDER_PATH = CRM_DOCS_PATH + "SalesOrders" + System.IO.Path.DirectorySeparatorChar;
+        public static string GENERATED_INVOICE_PATH = CRM_DOCS_PATH + "Invoices" + System.IO.Path.DirectorySeparatorChar;
+        public static string GENERATED_PURCHASE_ORDER_PATH = CRM_DOCS_PATH + "PurchaseOrders" + System.IO.Path.DirectorySeparatorChar;
 
-        public static string GENERATED_MODULE_ATTACHMENTS_PATH = @"C:\CrmDocs\ModuleAttachments\";
-        public static string GENERATED_EMAIL_ATTACHMENTS_PATH = @"C:\CrmDocs\EmailAttachments\";
-        public static string LOGO_PATH = @"C:\CrmDocs\Logo\";
-        public static string GENERATED_LEAD_PATH = @"C:\CrmDocs\Leads\";
-        public static string GENERATED_CONTACT_PATH = @"C:\CrmDocs\Contacts\";
-        public static string CAMPAIGN_DATA_PATH = @"C:\CrmDocs\Campaigns\";
+        public static string GENERATED_MODULE_ATTACHMENTS_PATH = CRM_DOCS_PATH + "ModuleAttachments" + System.IO.Path.DirectorySeparatorChar;
+        public static string GENERATED_EMAIL_ATTACHMENTS_PATH = CRM_DOCS_PATH + "EmailAttachments" + System.IO.Path.DirectorySeparatorChar;
+        public static string LOGO_PATH = CRM_DOCS_PATH + "Logo" + System.IO.Path.DirectorySeparatorChar;
+        public static string GENERATED_LEAD_PATH = CRM_DOCS_PATH + "Leads" + System.IO.Path.DirectorySeparatorChar;
+        public static string GENERATED_CONTACT_PATH = CRM_DOCS_PATH + "Contacts" + System.IO.Path.DirectorySeparatorChar;
+        public static string CAMPAIGN_DATA_PATH = CRM_DOCS_PATH + "Campaigns" + System.IO.Path.DirectorySeparatorChar;
 
         /// <summary>
         /// Bare file names, combined with a folder such as LOGO_PATH.

@@ -13,7 +13,7 @@ using CrmDemo.DataModel;
 
 namespace CrmDemo
 {
-    class PdfUtils
+    partial class PdfUtils
     {
 
         double LOGO_FRAME_X = 1;
@@ -217,11 +217,9 @@ namespace CrmDemo
             // Get an XGraphics object for drawing
             XGraphics gfx = XGraphics.FromPdfPage(page);
 
-            gfx.MUH = PdfFontEncoding.Unicode;
-            gfx.MFEH = PdfFontEmbedding.Always;
 
             // Create a font
-            XFont font = new XFont("Verdana", 13, XFontStyle.Bold);
+            XFont font = new XFont("Verdana", 13, XFontStyleEx.Bold);
 
             // Create a new document
             MigraDoc.DocumentObjectModel.Document document = CreateRefundReceiptDocument();
@@ -234,7 +232,7 @@ namespace CrmDemo
 
 
             //To set logo path
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(LOGO_FRAME_X), XUnit.FromCentimeter(LOGO_FRAME_Y), "7cm", logoFrame); 
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(LOGO_FRAME_X), XUnit.FromCentimeter(LOGO_FRAME_Y), "7cm", logoFrame); 
 
             // Fixed separator at 195 pt (about 6.9 cm), just above the receipt title header at 7
             // cm. It spans 25 to 590 pt, about 0.9 to 20.8 cm across the page. Moving
@@ -242,21 +240,21 @@ namespace CrmDemo
             gfx.DrawLine(XPens.Gray, 25, 195, 590, 195);
 
             // To set title
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(TITLE_HEADER_FRAME_X), XUnit.FromCentimeter(TITLE_HEADER_FRAME_Y), "7cm", titleHeaderFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(TITLE_HEADER_FRAME_X), XUnit.FromCentimeter(TITLE_HEADER_FRAME_Y), "7cm", titleHeaderFrame);
 
             // To set Company address
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(FROM_ADDRESS_FRAME_X), XUnit.FromCentimeter(FROM_ADDRESS_FRAME_Y), "7cm", companyAddressFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(FROM_ADDRESS_FRAME_X), XUnit.FromCentimeter(FROM_ADDRESS_FRAME_Y), "7cm", companyAddressFrame);
 
             //To set Payment
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(PAYMENT_FRAME_X), XUnit.FromCentimeter(PAYMENT_FRAME_Y), "7cm", paymentFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(PAYMENT_FRAME_X), XUnit.FromCentimeter(PAYMENT_FRAME_Y), "7cm", paymentFrame);
             //To set payment For
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(PAYMENT_FOR_FRAME_X), XUnit.FromCentimeter(PAYMENT_FOR_FRAME_Y), "7cm", paymentForFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(PAYMENT_FOR_FRAME_X), XUnit.FromCentimeter(PAYMENT_FOR_FRAME_Y), "7cm", paymentForFrame);
 
             // To set refunded line items
             docRenderer.RenderObject(gfx, XUnit.FromCentimeter(TABLE2_X), XUnit.FromCentimeter(TABLE2_Y), "26cm", table2);
 
             // To set footer
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(FOOTER_FRAME_X), XUnit.FromCentimeter(FOOTER_FRAME_Y), "10cm", footerFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(FOOTER_FRAME_X), XUnit.FromCentimeter(FOOTER_FRAME_Y), "10cm", footerFrame);
 
             pdfDocument.Save(filename);
 
@@ -299,11 +297,9 @@ namespace CrmDemo
             // Get an XGraphics object for drawing
             XGraphics gfx = XGraphics.FromPdfPage(page);
 
-            gfx.MUH = PdfFontEncoding.Unicode;
-            gfx.MFEH = PdfFontEmbedding.Always;
 
             // Create a font
-            XFont font = new XFont("Verdana", 13, XFontStyle.Bold);
+            XFont font = new XFont("Verdana", 13, XFontStyleEx.Bold);
 
             // Create a new document
             MigraDoc.DocumentObjectModel.Document document = CreatePaymentReceiptDocument();
@@ -314,28 +310,28 @@ namespace CrmDemo
 
 
             //To set logo path
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(LOGO_FRAME_X), XUnit.FromCentimeter(LOGO_FRAME_Y), "7cm", logoFrame); 
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(LOGO_FRAME_X), XUnit.FromCentimeter(LOGO_FRAME_Y), "7cm", logoFrame); 
 
             // Same fixed separator as the refund receipt: 195 pt is about 6.9 cm, so it sits just
             // above the "PAYMENT RECEIPT" header at 7 cm.
             gfx.DrawLine(XPens.Gray, 25, 195, 590, 195);
 
             // To set title
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(TITLE_HEADER_FRAME_X), XUnit.FromCentimeter(TITLE_HEADER_FRAME_Y), "7cm", titleHeaderFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(TITLE_HEADER_FRAME_X), XUnit.FromCentimeter(TITLE_HEADER_FRAME_Y), "7cm", titleHeaderFrame);
 
             // To set Company address
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(FROM_ADDRESS_FRAME_X), XUnit.FromCentimeter(FROM_ADDRESS_FRAME_Y), "7cm", companyAddressFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(FROM_ADDRESS_FRAME_X), XUnit.FromCentimeter(FROM_ADDRESS_FRAME_Y), "7cm", companyAddressFrame);
 
             //To set Payment
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(PAYMENT_FRAME_X), XUnit.FromCentimeter(PAYMENT_FRAME_Y), "7cm", paymentFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(PAYMENT_FRAME_X), XUnit.FromCentimeter(PAYMENT_FRAME_Y), "7cm", paymentFrame);
             //To set payment For
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(PAYMENT_FOR_FRAME_X), XUnit.FromCentimeter(PAYMENT_FOR_FRAME_Y), "7cm", paymentForFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(PAYMENT_FOR_FRAME_X), XUnit.FromCentimeter(PAYMENT_FOR_FRAME_Y), "7cm", paymentForFrame);
 
             // To set payment table
             docRenderer.RenderObject(gfx, XUnit.FromCentimeter(TABLE3_X), XUnit.FromCentimeter(TABLE3_Y), "26cm", table3);
 
             // To set footer
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(FOOTER_FRAME_X), XUnit.FromCentimeter(FOOTER_FRAME_Y), "10cm", footerFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(FOOTER_FRAME_X), XUnit.FromCentimeter(FOOTER_FRAME_Y), "10cm", footerFrame);
 
             pdfDocument.Save(filename);
 
@@ -373,11 +369,9 @@ namespace CrmDemo
             // Get an XGraphics object for drawing
             XGraphics gfx = XGraphics.FromPdfPage(page);
 
-            gfx.MUH = PdfFontEncoding.Unicode;
-            gfx.MFEH = PdfFontEmbedding.Always;
 
             // Create a font
-            XFont font = new XFont("Verdana", 13, XFontStyle.Bold);
+            XFont font = new XFont("Verdana", 13, XFontStyleEx.Bold);
 
             // Create a new document
             MigraDoc.DocumentObjectModel.Document document = CreateInvoiceDocument();
@@ -388,22 +382,22 @@ namespace CrmDemo
 
 
             //To set logo path
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(LOGO_FRAME_X), XUnit.FromCentimeter(LOGO_FRAME_Y), "7cm", logoFrame);  
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(LOGO_FRAME_X), XUnit.FromCentimeter(LOGO_FRAME_Y), "7cm", logoFrame);  
 
             // To set title
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(TITLE_FRAME_X), XUnit.FromCentimeter(TITLE_FRAME_Y), "7cm", titleFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(TITLE_FRAME_X), XUnit.FromCentimeter(TITLE_FRAME_Y), "7cm", titleFrame);
 
             // To set Company address
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(FROM_ADDRESS_FRAME_X), XUnit.FromCentimeter(FROM_ADDRESS_FRAME_Y), "7cm", companyAddressFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(FROM_ADDRESS_FRAME_X), XUnit.FromCentimeter(FROM_ADDRESS_FRAME_Y), "7cm", companyAddressFrame);
 
             // To set Dates
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(DATE_FRAME_X), XUnit.FromCentimeter(DATE_FRAME_Y), "7cm", dateFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(DATE_FRAME_X), XUnit.FromCentimeter(DATE_FRAME_Y), "7cm", dateFrame);
 
             // To set BillTo Information
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(BILLTO_ADDRESS_FRAME_X), XUnit.FromCentimeter(BILLTO_ADDRESS_FRAME_Y), "8cm", billToAddressFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(BILLTO_ADDRESS_FRAME_X), XUnit.FromCentimeter(BILLTO_ADDRESS_FRAME_Y), "8cm", billToAddressFrame);
 
             // To set ShipTo Information
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(SHIPTO_ADDRESS_FRAME_X), XUnit.FromCentimeter(SHIPTO_ADDRESS_FRAME_Y), "8cm", shipToAddressFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(SHIPTO_ADDRESS_FRAME_X), XUnit.FromCentimeter(SHIPTO_ADDRESS_FRAME_Y), "8cm", shipToAddressFrame);
 
             // To set account details
             docRenderer.RenderObject(gfx, XUnit.FromCentimeter(TABLE1_X), XUnit.FromCentimeter(TABLE1_Y), "26cm", table1);
@@ -416,10 +410,10 @@ namespace CrmDemo
             gfx.DrawLine(XPens.Gray, 25, LINE_OFFSET * TERMS_AND_CONDITIONS_FRAME_Y - 10, 590, LINE_OFFSET * TERMS_AND_CONDITIONS_FRAME_Y - 10);
 
             // To set terms and conditions
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(TERMS_AND_CONDITIONS_FRAME_X), XUnit.FromCentimeter(TERMS_AND_CONDITIONS_FRAME_Y), "26cm", termsAndConditionsFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(TERMS_AND_CONDITIONS_FRAME_X), XUnit.FromCentimeter(TERMS_AND_CONDITIONS_FRAME_Y), "26cm", termsAndConditionsFrame);
 
             // To set footer
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(FOOTER_FRAME_X), XUnit.FromCentimeter(FOOTER_FRAME_Y), "10cm", footerFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(FOOTER_FRAME_X), XUnit.FromCentimeter(FOOTER_FRAME_Y), "10cm", footerFrame);
 
             pdfDocument.Save(filename);
 
@@ -457,11 +451,9 @@ namespace CrmDemo
             // Get an XGraphics object for drawing
             XGraphics gfx = XGraphics.FromPdfPage(page);
 
-            gfx.MUH = PdfFontEncoding.Unicode;
-            gfx.MFEH = PdfFontEmbedding.Always;
 
             // Create a font
-            XFont font = new XFont("Verdana", 13, XFontStyle.Bold);
+            XFont font = new XFont("Verdana", 13, XFontStyleEx.Bold);
 
             // Create a new document
             MigraDoc.DocumentObjectModel.Document document = CreateQuoteDocument();
@@ -472,23 +464,23 @@ namespace CrmDemo
 
 
             //To set logo path
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(LOGO_FRAME_X), XUnit.FromCentimeter(LOGO_FRAME_Y), "7cm", logoFrame); 
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(LOGO_FRAME_X), XUnit.FromCentimeter(LOGO_FRAME_Y), "7cm", logoFrame); 
             
 
             // To set title
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(TITLE_FRAME_X), XUnit.FromCentimeter(TITLE_FRAME_Y), "7cm", titleFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(TITLE_FRAME_X), XUnit.FromCentimeter(TITLE_FRAME_Y), "7cm", titleFrame);
 
             // To set Company address
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(FROM_ADDRESS_FRAME_X), XUnit.FromCentimeter(FROM_ADDRESS_FRAME_Y), "7cm", companyAddressFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(FROM_ADDRESS_FRAME_X), XUnit.FromCentimeter(FROM_ADDRESS_FRAME_Y), "7cm", companyAddressFrame);
 
             // To set Dates
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(DATE_FRAME_X), XUnit.FromCentimeter(DATE_FRAME_Y), "7cm", dateFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(DATE_FRAME_X), XUnit.FromCentimeter(DATE_FRAME_Y), "7cm", dateFrame);
 
             // To set BillTo Information
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(BILLTO_ADDRESS_FRAME_X), XUnit.FromCentimeter(BILLTO_ADDRESS_FRAME_Y), "8cm", billToAddressFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(BILLTO_ADDRESS_FRAME_X), XUnit.FromCentimeter(BILLTO_ADDRESS_FRAME_Y), "8cm", billToAddressFrame);
 
             // To set ShipTo Information
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(SHIPTO_ADDRESS_FRAME_X), XUnit.FromCentimeter(SHIPTO_ADDRESS_FRAME_Y), "8cm", shipToAddressFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(SHIPTO_ADDRESS_FRAME_X), XUnit.FromCentimeter(SHIPTO_ADDRESS_FRAME_Y), "8cm", shipToAddressFrame);
 
             // To set account details
             docRenderer.RenderObject(gfx, XUnit.FromCentimeter(TABLE1_X), XUnit.FromCentimeter(TABLE1_Y), "26cm", table1);
@@ -500,10 +492,10 @@ namespace CrmDemo
             gfx.DrawLine(XPens.Gray, 25, LINE_OFFSET * TERMS_AND_CONDITIONS_FRAME_Y - 10, 590, LINE_OFFSET * TERMS_AND_CONDITIONS_FRAME_Y - 10);
 
             // To set terms and conditions
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(TERMS_AND_CONDITIONS_FRAME_X), XUnit.FromCentimeter(TERMS_AND_CONDITIONS_FRAME_Y), "26cm", termsAndConditionsFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(TERMS_AND_CONDITIONS_FRAME_X), XUnit.FromCentimeter(TERMS_AND_CONDITIONS_FRAME_Y), "26cm", termsAndConditionsFrame);
 
             // To set footer
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(FOOTER_FRAME_X), XUnit.FromCentimeter(FOOTER_FRAME_Y), "10cm", footerFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(FOOTER_FRAME_X), XUnit.FromCentimeter(FOOTER_FRAME_Y), "10cm", footerFrame);
 
             pdfDocument.Save(filename);
 
@@ -596,11 +588,9 @@ namespace CrmDemo
             // Get an XGraphics object for drawing
             XGraphics gfx = XGraphics.FromPdfPage(page);
 
-            gfx.MUH = PdfFontEncoding.Unicode;
-            gfx.MFEH = PdfFontEmbedding.Always;
 
             // Create a font
-            XFont font = new XFont("Verdana", 13, XFontStyle.Bold);
+            XFont font = new XFont("Verdana", 13, XFontStyleEx.Bold);
 
             // Create a new document
             MigraDoc.DocumentObjectModel.Document document = CreateSalesOrderDocument();
@@ -611,23 +601,23 @@ namespace CrmDemo
 
 
             //To set logo path
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(LOGO_FRAME_X), XUnit.FromCentimeter(LOGO_FRAME_Y), "7cm", logoFrame);  
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(LOGO_FRAME_X), XUnit.FromCentimeter(LOGO_FRAME_Y), "7cm", logoFrame);  
 
 
             // To set title
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(TITLE_FRAME_X), XUnit.FromCentimeter(TITLE_FRAME_Y), "7cm", titleFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(TITLE_FRAME_X), XUnit.FromCentimeter(TITLE_FRAME_Y), "7cm", titleFrame);
 
             // To set Company address
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(FROM_ADDRESS_FRAME_X), XUnit.FromCentimeter(FROM_ADDRESS_FRAME_Y), "7cm", companyAddressFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(FROM_ADDRESS_FRAME_X), XUnit.FromCentimeter(FROM_ADDRESS_FRAME_Y), "7cm", companyAddressFrame);
 
             // To set Dates
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(DATE_FRAME_X), XUnit.FromCentimeter(DATE_FRAME_Y), "7cm", dateFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(DATE_FRAME_X), XUnit.FromCentimeter(DATE_FRAME_Y), "7cm", dateFrame);
  
             // To set BillTo Information
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(BILLTO_ADDRESS_FRAME_X), XUnit.FromCentimeter(BILLTO_ADDRESS_FRAME_Y), "8cm", billToAddressFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(BILLTO_ADDRESS_FRAME_X), XUnit.FromCentimeter(BILLTO_ADDRESS_FRAME_Y), "8cm", billToAddressFrame);
 
             // To set ShipTo Information
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(SHIPTO_ADDRESS_FRAME_X), XUnit.FromCentimeter(SHIPTO_ADDRESS_FRAME_Y), "8cm", shipToAddressFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(SHIPTO_ADDRESS_FRAME_X), XUnit.FromCentimeter(SHIPTO_ADDRESS_FRAME_Y), "8cm", shipToAddressFrame);
 
             // To set account details
             docRenderer.RenderObject(gfx, XUnit.FromCentimeter(TABLE1_X), XUnit.FromCentimeter(TABLE1_Y), "26cm", table1);
@@ -639,10 +629,10 @@ namespace CrmDemo
             gfx.DrawLine(XPens.Gray, 25, LINE_OFFSET * TERMS_AND_CONDITIONS_FRAME_Y - 10, 590, LINE_OFFSET * TERMS_AND_CONDITIONS_FRAME_Y-10);
 
             // To set terms and conditions
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(TERMS_AND_CONDITIONS_FRAME_X), XUnit.FromCentimeter(TERMS_AND_CONDITIONS_FRAME_Y), "26cm", termsAndConditionsFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(TERMS_AND_CONDITIONS_FRAME_X), XUnit.FromCentimeter(TERMS_AND_CONDITIONS_FRAME_Y), "26cm", termsAndConditionsFrame);
 
             // To set footer
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(FOOTER_FRAME_X), XUnit.FromCentimeter(FOOTER_FRAME_Y), "10cm", footerFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(FOOTER_FRAME_X), XUnit.FromCentimeter(FOOTER_FRAME_Y), "10cm", footerFrame);
 
             pdfDocument.Save(filename);
 
@@ -682,11 +672,9 @@ namespace CrmDemo
             // Get an XGraphics object for drawing
             XGraphics gfx = XGraphics.FromPdfPage(page);
 
-            gfx.MUH = PdfFontEncoding.Unicode;
-            gfx.MFEH = PdfFontEmbedding.Always;
 
             // Create a font
-            XFont font = new XFont("Verdana", 13, XFontStyle.Bold);
+            XFont font = new XFont("Verdana", 13, XFontStyleEx.Bold);
 
             // Create a new document
             MigraDoc.DocumentObjectModel.Document document = CreatePurchaseOrderDocument();
@@ -697,23 +685,23 @@ namespace CrmDemo
 
 
             //To set logo path
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(LOGO_FRAME_X), XUnit.FromCentimeter(LOGO_FRAME_Y), "7cm", logoFrame);  
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(LOGO_FRAME_X), XUnit.FromCentimeter(LOGO_FRAME_Y), "7cm", logoFrame);  
 
 
             // To set title
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(TITLE_FRAME_X), XUnit.FromCentimeter(TITLE_FRAME_Y), "7cm", titleFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(TITLE_FRAME_X), XUnit.FromCentimeter(TITLE_FRAME_Y), "7cm", titleFrame);
 
             // To set Company address
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(FROM_ADDRESS_FRAME_X), XUnit.FromCentimeter(FROM_ADDRESS_FRAME_Y), "7cm", companyAddressFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(FROM_ADDRESS_FRAME_X), XUnit.FromCentimeter(FROM_ADDRESS_FRAME_Y), "7cm", companyAddressFrame);
 
             // To set Dates
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(DATE_FRAME_X), XUnit.FromCentimeter(DATE_FRAME_Y), "7cm", dateFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(DATE_FRAME_X), XUnit.FromCentimeter(DATE_FRAME_Y), "7cm", dateFrame);
 
             // To set BillTo Information
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(BILLTO_ADDRESS_FRAME_X), XUnit.FromCentimeter(BILLTO_ADDRESS_FRAME_Y), "8cm", billToAddressFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(BILLTO_ADDRESS_FRAME_X), XUnit.FromCentimeter(BILLTO_ADDRESS_FRAME_Y), "8cm", billToAddressFrame);
 
             // To set ShipTo Information
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(SHIPTO_ADDRESS_FRAME_X), XUnit.FromCentimeter(SHIPTO_ADDRESS_FRAME_Y), "8cm", shipToAddressFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(SHIPTO_ADDRESS_FRAME_X), XUnit.FromCentimeter(SHIPTO_ADDRESS_FRAME_Y), "8cm", shipToAddressFrame);
 
             // To set account details
             docRenderer.RenderObject(gfx, XUnit.FromCentimeter(TABLE1_X), XUnit.FromCentimeter(TABLE1_Y), "26cm", table1);
@@ -725,10 +713,10 @@ namespace CrmDemo
             gfx.DrawLine(XPens.Gray, 25, LINE_OFFSET * TERMS_AND_CONDITIONS_FRAME_Y - 10, 590, LINE_OFFSET * TERMS_AND_CONDITIONS_FRAME_Y - 10);
 
             // To set terms and conditions
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(TERMS_AND_CONDITIONS_FRAME_X), XUnit.FromCentimeter(TERMS_AND_CONDITIONS_FRAME_Y), "26cm", termsAndConditionsFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(TERMS_AND_CONDITIONS_FRAME_X), XUnit.FromCentimeter(TERMS_AND_CONDITIONS_FRAME_Y), "26cm", termsAndConditionsFrame);
 
             // To set footer
-            docRenderer.RenderObject(gfx, XUnit.FromCentimeter(FOOTER_FRAME_X), XUnit.FromCentimeter(FOOTER_FRAME_Y), "10cm", footerFrame);
+            RenderFrame(docRenderer, gfx, XUnit.FromCentimeter(FOOTER_FRAME_X), XUnit.FromCentimeter(FOOTER_FRAME_Y), "10cm", footerFrame);
 
             pdfDocument.Save(filename);
 

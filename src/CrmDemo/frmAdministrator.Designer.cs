@@ -996,8 +996,8 @@ namespace CrmDemo
                     , Dashboard, LeadReport, AccountAndContactReport, OpportunityReport, QuoteReport, SalesOrderReport, PurchaseOrderReport, ProductReport, VendorReport, CaseAndSolutionReport, ActivityReport, SalesReport, InvoiceReceivablesReport, PaymentReceivedReport, ExpensesReport
                     , CustomizeMenu, PreferencesMenu, TemplateManagerMenu
                     , ActivitiesModule, CalendarModule, LeadsModule, ContactsModule, AccountsModule, OpportunitiesModule, QuotesModule, SalesOrdersModule, InvoicesModule, PurchaseOrdersModule, ProductsModule, VendorsModule, CampaignsModule, CasesModule, SolutionsModule, ExpensesModule);
-                this.Close();
             }
+            this.Close();
         }
 
         private void btnActivateUser_Click(object sender, EventArgs e)

@@ -719,8 +719,8 @@ namespace CrmDemo
                     }
                     else
                     {
-                        EditTableUtils.updateCampaignNote(moduleId, getNoteId(), username, txtNoteTitle.Text, txtNoteContent.Text);
-                        loadAllCampaignNote(moduleId);
+                        EditTableUtils.updateProductNote(moduleId, getNoteId(), username, txtNoteTitle.Text, txtNoteContent.Text);
+                        loadAllProductNote(moduleId);
                         resetNotesControls();
                         isNewNote = true;
                     }
@@ -799,7 +799,7 @@ namespace CrmDemo
                     }
                     else
                     {
-                        EditTableUtils.updateCampaignNote(moduleId, getNoteId(), username, txtNoteTitle.Text, txtNoteContent.Text);
+                        EditTableUtils.updateTaskNote(moduleId, getNoteId(), username, txtNoteTitle.Text, txtNoteContent.Text);
                         loadAllTaskNote(moduleId);
                         resetNotesControls();
                         isNewNote = true;

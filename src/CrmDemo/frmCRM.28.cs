@@ -546,7 +546,7 @@ private void btnOrganize_MouseClick(object sender, MouseEventArgs e)
 if (e.Button == MouseButtons.Left)
 {
 //Get Mouse Absolute cooridnate
-System.Drawing.Point point = btnMoreActions.PointToScreen(e.Location);
+System.Drawing.Point point = btnOrganize.PointToScreen(e.Location);
 contextMenuOrganize.Show(point);
 }
 }

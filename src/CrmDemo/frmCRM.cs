@@ -9,7 +9,6 @@ namespace CrmDemo
     using MigraDoc.Rendering;
     using MigraDoc.DocumentObjectModel.Shapes;
     using PayPal;
-    using PayPal.Manager;
     using System.Windows.Forms.Calendar;
 
     public partial class frmCRM : Form

@@ -362,6 +362,7 @@ namespace CrmDemo
                 {
                     // ok goahead
                     sqlDataReader = workCommand.ExecuteReader();
+                    sqlDataReader.Close();
                     long paymentIdLong = Convert.ToInt64(outputIdParam.Value.ToString());
                     if (paymentIdLong > 0)
                     {
@@ -394,6 +395,7 @@ namespace CrmDemo
                     if (result == DialogResult.Yes)
                     {
                         sqlDataReader = workCommand.ExecuteReader();
+                        sqlDataReader.Close();
                         long paymentIdLong = Convert.ToInt64(outputIdParam.Value.ToString());
                         if (paymentIdLong > 0)
                         {

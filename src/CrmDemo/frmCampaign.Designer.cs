@@ -1,0 +1,234 @@
+namespace CrmDemo
+{
+    partial class frmCampaign
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.lblCampaignName = new System.Windows.Forms.Label();
+            this.txtCampaignName = new System.Windows.Forms.TextBox();
+            this.lblType = new System.Windows.Forms.Label();
+            this.cboType = new System.Windows.Forms.ComboBox();
+            this.lblStatus = new System.Windows.Forms.Label();
+            this.cboStatus = new System.Windows.Forms.ComboBox();
+            this.lblStartDate = new System.Windows.Forms.Label();
+            this.dtpStartDate = new System.Windows.Forms.DateTimePicker();
+            this.lblEndDate = new System.Windows.Forms.Label();
+            this.dtpEndDate = new System.Windows.Forms.DateTimePicker();
+            this.lblExpectedRevenue = new System.Windows.Forms.Label();
+            this.txtExpectedRevenue = new System.Windows.Forms.TextBox();
+            this.lblBudgetedCost = new System.Windows.Forms.Label();
+            this.txtBudgetedCost = new System.Windows.Forms.TextBox();
+            this.lblActualCost = new System.Windows.Forms.Label();
+            this.txtActualCost = new System.Windows.Forms.TextBox();
+            this.lblExpectedResponse = new System.Windows.Forms.Label();
+            this.txtExpectedResponse = new System.Windows.Forms.TextBox();
+            this.lblNumSent = new System.Windows.Forms.Label();
+            this.txtNumSent = new System.Windows.Forms.TextBox();
+            this.lblDescription = new System.Windows.Forms.Label();
+            this.txtDescription = new System.Windows.Forms.TextBox();
+            this.lblValidationError = new System.Windows.Forms.Label();
+            this.btnSave = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            this.lblCampaignName.AutoSize = true;
+            this.lblCampaignName.Location = new System.Drawing.Point(12, 15);
+            this.lblCampaignName.Name = "lblCampaignName";
+            this.lblCampaignName.Text = "*Campaign Name";
+            this.txtCampaignName.Location = new System.Drawing.Point(130, 12);
+            this.txtCampaignName.Name = "txtCampaignName";
+            this.txtCampaignName.Size = new System.Drawing.Size(200, 20);
+            this.txtCampaignName.TabIndex = 0;
+            this.lblType.AutoSize = true;
+            this.lblType.Location = new System.Drawing.Point(12, 41);
+            this.lblType.Name = "lblType";
+            this.lblType.Text = "Type";
+            this.cboType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboType.FormattingEnabled = true;
+            this.cboType.Location = new System.Drawing.Point(130, 38);
+            this.cboType.Name = "cboType";
+            this.cboType.Size = new System.Drawing.Size(200, 21);
+            this.cboType.TabIndex = 1;
+            this.lblStatus.AutoSize = true;
+            this.lblStatus.Location = new System.Drawing.Point(12, 67);
+            this.lblStatus.Name = "lblStatus";
+            this.lblStatus.Text = "Status";
+            this.cboStatus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboStatus.FormattingEnabled = true;
+            this.cboStatus.Location = new System.Drawing.Point(130, 64);
+            this.cboStatus.Name = "cboStatus";
+            this.cboStatus.Size = new System.Drawing.Size(200, 21);
+            this.cboStatus.TabIndex = 2;
+            this.lblStartDate.AutoSize = true;
+            this.lblStartDate.Location = new System.Drawing.Point(12, 93);
+            this.lblStartDate.Name = "lblStartDate";
+            this.lblStartDate.Text = "Start Date";
+            this.dtpStartDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpStartDate.Location = new System.Drawing.Point(130, 90);
+            this.dtpStartDate.Name = "dtpStartDate";
+            this.dtpStartDate.Size = new System.Drawing.Size(200, 20);
+            this.dtpStartDate.TabIndex = 3;
+            this.dtpStartDate.ShowCheckBox = true;
+            this.dtpStartDate.Checked = false;
+            this.lblEndDate.AutoSize = true;
+            this.lblEndDate.Location = new System.Drawing.Point(12, 119);
+            this.lblEndDate.Name = "lblEndDate";
+            this.lblEndDate.Text = "End Date";
+            this.dtpEndDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpEndDate.Location = new System.Drawing.Point(130, 116);
+            this.dtpEndDate.Name = "dtpEndDate";
+            this.dtpEndDate.Size = new System.Drawing.Size(200, 20);
+            this.dtpEndDate.TabIndex = 4;
+            this.dtpEndDate.ShowCheckBox = true;
+            this.dtpEndDate.Checked = false;
+            this.lblExpectedRevenue.AutoSize = true;
+            this.lblExpectedRevenue.Location = new System.Drawing.Point(350, 15);
+            this.lblExpectedRevenue.Name = "lblExpectedRevenue";
+            this.lblExpectedRevenue.Text = "Expected Revenue";
+            this.txtExpectedRevenue.Location = new System.Drawing.Point(468, 12);
+            this.txtExpectedRevenue.Name = "txtExpectedRevenue";
+            this.txtExpectedRevenue.Size = new System.Drawing.Size(200, 20);
+            this.txtExpectedRevenue.TabIndex = 5;
+            this.lblBudgetedCost.AutoSize = true;
+            this.lblBudgetedCost.Location = new System.Drawing.Point(350, 41);
+            this.lblBudgetedCost.Name = "lblBudgetedCost";
+            this.lblBudgetedCost.Text = "Budgeted Cost";
+            this.txtBudgetedCost.Location = new System.Drawing.Point(468, 38);
+            this.txtBudgetedCost.Name = "txtBudgetedCost";
+            this.txtBudgetedCost.Size = new System.Drawing.Size(200, 20);
+            this.txtBudgetedCost.TabIndex = 6;
+            this.lblActualCost.AutoSize = true;
+            this.lblActualCost.Location = new System.Drawing.Point(350, 67);
+            this.lblActualCost.Name = "lblActualCost";
+            this.lblActualCost.Text = "Actual Cost";
+            this.txtActualCost.Location = new System.Drawing.Point(468, 64);
+            this.txtActualCost.Name = "txtActualCost";
+            this.txtActualCost.Size = new System.Drawing.Size(200, 20);
+            this.txtActualCost.TabIndex = 7;
+            this.lblExpectedResponse.AutoSize = true;
+            this.lblExpectedResponse.Location = new System.Drawing.Point(350, 93);
+            this.lblExpectedResponse.Name = "lblExpectedResponse";
+            this.lblExpectedResponse.Text = "Expected Response";
+            this.txtExpectedResponse.Location = new System.Drawing.Point(468, 90);
+            this.txtExpectedResponse.Name = "txtExpectedResponse";
+            this.txtExpectedResponse.Size = new System.Drawing.Size(200, 20);
+            this.txtExpectedResponse.TabIndex = 8;
+            this.lblNumSent.AutoSize = true;
+            this.lblNumSent.Location = new System.Drawing.Point(350, 119);
+            this.lblNumSent.Name = "lblNumSent";
+            this.lblNumSent.Text = "Num Sent";
+            this.txtNumSent.Location = new System.Drawing.Point(468, 116);
+            this.txtNumSent.Name = "txtNumSent";
+            this.txtNumSent.Size = new System.Drawing.Size(200, 20);
+            this.txtNumSent.TabIndex = 9;
+            this.lblDescription.AutoSize = true;
+            this.lblDescription.Location = new System.Drawing.Point(12, 145);
+            this.lblDescription.Name = "lblDescription";
+            this.lblDescription.Text = "Description";
+            this.txtDescription.Multiline = true;
+            this.txtDescription.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.txtDescription.Location = new System.Drawing.Point(130, 142);
+            this.txtDescription.Name = "txtDescription";
+            this.txtDescription.Size = new System.Drawing.Size(538, 60);
+            this.txtDescription.TabIndex = 10;
+            this.lblValidationError.AutoSize = true;
+            this.lblValidationError.ForeColor = System.Drawing.Color.Red;
+            this.lblValidationError.Location = new System.Drawing.Point(12, 219);
+            this.lblValidationError.Name = "lblValidationError";
+            this.lblValidationError.Text = "";
+            this.btnSave.Location = new System.Drawing.Point(506, 214);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(75, 23);
+            this.btnSave.TabIndex = 11;
+            this.btnSave.Text = "Save";
+            this.btnSave.UseVisualStyleBackColor = true;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            this.btnCancel.Location = new System.Drawing.Point(593, 214);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 12;
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            this.AcceptButton = this.btnSave;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.btnCancel;
+            this.ClientSize = new System.Drawing.Size(680, 249);
+            this.Controls.Add(this.lblCampaignName);
+            this.Controls.Add(this.txtCampaignName);
+            this.Controls.Add(this.lblType);
+            this.Controls.Add(this.cboType);
+            this.Controls.Add(this.lblStatus);
+            this.Controls.Add(this.cboStatus);
+            this.Controls.Add(this.lblStartDate);
+            this.Controls.Add(this.dtpStartDate);
+            this.Controls.Add(this.lblEndDate);
+            this.Controls.Add(this.dtpEndDate);
+            this.Controls.Add(this.lblExpectedRevenue);
+            this.Controls.Add(this.txtExpectedRevenue);
+            this.Controls.Add(this.lblBudgetedCost);
+            this.Controls.Add(this.txtBudgetedCost);
+            this.Controls.Add(this.lblActualCost);
+            this.Controls.Add(this.txtActualCost);
+            this.Controls.Add(this.lblExpectedResponse);
+            this.Controls.Add(this.txtExpectedResponse);
+            this.Controls.Add(this.lblNumSent);
+            this.Controls.Add(this.txtNumSent);
+            this.Controls.Add(this.lblDescription);
+            this.Controls.Add(this.txtDescription);
+            this.Controls.Add(this.lblValidationError);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnCancel);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmCampaign";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Create Campaign";
+            this.Load += new System.EventHandler(this.frmCampaign_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label lblCampaignName;
+        private System.Windows.Forms.TextBox txtCampaignName;
+        private System.Windows.Forms.Label lblType;
+        private System.Windows.Forms.ComboBox cboType;
+        private System.Windows.Forms.Label lblStatus;
+        private System.Windows.Forms.ComboBox cboStatus;
+        private System.Windows.Forms.Label lblStartDate;
+        private System.Windows.Forms.DateTimePicker dtpStartDate;
+        private System.Windows.Forms.Label lblEndDate;
+        private System.Windows.Forms.DateTimePicker dtpEndDate;
+        private System.Windows.Forms.Label lblExpectedRevenue;
+        private System.Windows.Forms.TextBox txtExpectedRevenue;
+        private System.Windows.Forms.Label lblBudgetedCost;
+        private System.Windows.Forms.TextBox txtBudgetedCost;
+        private System.Windows.Forms.Label lblActualCost;
+        private System.Windows.Forms.TextBox txtActualCost;
+        private System.Windows.Forms.Label lblExpectedResponse;
+        private System.Windows.Forms.TextBox txtExpectedResponse;
+        private System.Windows.Forms.Label lblNumSent;
+        private System.Windows.Forms.TextBox txtNumSent;
+        private System.Windows.Forms.Label lblDescription;
+        private System.Windows.Forms.TextBox txtDescription;
+        private System.Windows.Forms.Label lblValidationError;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnCancel;
+    }
+}
