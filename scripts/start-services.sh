@@ -14,7 +14,7 @@ command -v mariadbd >/dev/null || { apt-get update -qq; DEBIAN_FRONTEND=noninter
 
 # MariaDB: case-insensitive table names must be set before the data folder is initialised.
 OPTS=(--no-defaults --user=root --datadir="$DATADIR" --socket="$SOCK" --skip-networking
-      --lower-case-table-names=1 --sql-mode=NO_ENGINE_SUBSTITUTION --max-allowed-packet=256M
+      --lower-case-table-names=1 --sql-mode=NO_ENGINE_SUBSTITUTION,NO_BACKSLASH_ESCAPES --max-allowed-packet=256M
       --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci --log-error="$DATA/mariadb.log"
       --pid-file="$DATA/mariadb.pid" --log-bin-trust-function-creators=1)
 if ! mariadb --socket="$SOCK" -uroot -e 'select 1' >/dev/null 2>&1; then

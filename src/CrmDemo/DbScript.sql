@@ -1785,7 +1785,7 @@ BEGIN
   IF v_col IS NULL THEN SET v_ok = 0; END IF;
   SET v_type = (SELECT DATA_TYPE FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = p_Tbl AND COLUMN_NAME = v_col);
   SET v_len = (SELECT CHARACTER_MAXIMUM_LENGTH FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = p_Tbl AND COLUMN_NAME = v_col);
-  IF v_ok AND v_lk IS NULL AND v_type IN ('bigint', 'int') AND v_val NOT REGEXP '^-?\\d+$' AND v_val <> '' THEN
+  IF v_ok AND v_lk IS NULL AND v_type IN ('bigint', 'int') AND v_val NOT REGEXP '^-?\d+$' AND v_val <> '' THEN
     SET v_lk = (SELECT TABLE_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND ORDINAL_POSITION = 1
       AND TABLE_NAME = LEFT(v_col, CHAR_LENGTH(v_col) - 2) AND COLUMN_NAME = v_col LIMIT 1);
     SET v_lkcol = (SELECT COLUMN_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = v_lk
@@ -1805,22 +1805,22 @@ BEGIN
     ELSEIF v_type IN ('int', 'bigint', 'smallint', 'decimal', 'double', 'float') THEN
       SET v_val = REPLACE(REPLACE(REPLACE(REPLACE(v_val, ',', ''), '$', ''), '%', ''), ' ', '');
       IF v_val = '' THEN SET v_val = NULL;
-      ELSEIF v_val NOT REGEXP '^(-|\\+)?\\d*\\.?\\d+((e|E)(-|\\+)?\\d+)?$' THEN SET v_ok = 0;
+      ELSEIF v_val NOT REGEXP '^(-|\+)?\d*\.?\d+((e|E)(-|\+)?\d+)?$' THEN SET v_ok = 0;
       ELSEIF v_type IN ('int', 'bigint', 'smallint') THEN SET v_val = ROUND(v_val);
       END IF;
     ELSEIF v_type IN ('datetime', 'date', 'time') THEN
       IF v_val = '' THEN SET v_val = NULL;
       ELSE
         SET v_d = COALESCE(
-          IF(v_val REGEXP '^\\d{1,2}/\\d{1,2}/\\d{4} \\d{1,2}:\\d{2}(:\\d{2})? *(A|P|a|p)(M|m)$', STR_TO_DATE(REPLACE(v_val, ' ', ''), IF(v_val REGEXP ':\\d{2}:', '%m/%d/%Y%h:%i:%s%p', '%m/%d/%Y%h:%i%p')), NULL),
-          IF(v_val REGEXP '^\\d{1,2}/\\d{1,2}/\\d{4} \\d{1,2}:\\d{2}(:\\d{2})?$', STR_TO_DATE(v_val, IF(v_val REGEXP ':\\d{2}:', '%m/%d/%Y %H:%i:%s', '%m/%d/%Y %H:%i')), NULL),
-          IF(v_val REGEXP '^\\d{1,2}/\\d{1,2}/\\d{4}$', STR_TO_DATE(v_val, '%m/%d/%Y'), NULL),
-          IF(v_val REGEXP '^\\d{4}-\\d{1,2}-\\d{1,2}', CAST(v_val AS DATETIME), NULL),
-          IF(v_val REGEXP '^\\d{1,2}:\\d{2}(:\\d{2})? *(A|P|a|p)(M|m)$', STR_TO_DATE(CONCAT('2000-01-01 ', REPLACE(v_val, ' ', '')), IF(v_val REGEXP ':\\d{2}:', '%Y-%m-%d %h:%i:%s%p', '%Y-%m-%d %h:%i%p')), NULL),
-          IF(v_val REGEXP '^\\d{1,2}:\\d{2}(:\\d{2})?$', CAST(CONCAT('2000-01-01 ', v_val) AS DATETIME), NULL),
-          IF(v_val REGEXP '^\\w+, \\w+ \\d{1,2}, \\d{4}$', STR_TO_DATE(v_val, '%W, %M %d, %Y'), NULL),
-          IF(v_val REGEXP '^\\w+ \\d{1,2}, \\d{4}$', STR_TO_DATE(v_val, '%M %d, %Y'), NULL),
-          IF(v_val REGEXP '^\\d{1,2} \\w+ \\d{4}$', STR_TO_DATE(v_val, '%d %M %Y'), NULL));
+          IF(v_val REGEXP '^\d{1,2}/\d{1,2}/\d{4} \d{1,2}:\d{2}(:\d{2})? *(A|P|a|p)(M|m)$', STR_TO_DATE(REPLACE(v_val, ' ', ''), IF(v_val REGEXP ':\d{2}:', '%m/%d/%Y%h:%i:%s%p', '%m/%d/%Y%h:%i%p')), NULL),
+          IF(v_val REGEXP '^\d{1,2}/\d{1,2}/\d{4} \d{1,2}:\d{2}(:\d{2})?$', STR_TO_DATE(v_val, IF(v_val REGEXP ':\d{2}:', '%m/%d/%Y %H:%i:%s', '%m/%d/%Y %H:%i')), NULL),
+          IF(v_val REGEXP '^\d{1,2}/\d{1,2}/\d{4}$', STR_TO_DATE(v_val, '%m/%d/%Y'), NULL),
+          IF(v_val REGEXP '^\d{4}-\d{1,2}-\d{1,2}', CAST(v_val AS DATETIME), NULL),
+          IF(v_val REGEXP '^\d{1,2}:\d{2}(:\d{2})? *(A|P|a|p)(M|m)$', STR_TO_DATE(CONCAT('2000-01-01 ', REPLACE(v_val, ' ', '')), IF(v_val REGEXP ':\d{2}:', '%Y-%m-%d %h:%i:%s%p', '%Y-%m-%d %h:%i%p')), NULL),
+          IF(v_val REGEXP '^\d{1,2}:\d{2}(:\d{2})?$', CAST(CONCAT('2000-01-01 ', v_val) AS DATETIME), NULL),
+          IF(v_val REGEXP '^\w+, \w+ \d{1,2}, \d{4}$', STR_TO_DATE(v_val, '%W, %M %d, %Y'), NULL),
+          IF(v_val REGEXP '^\w+ \d{1,2}, \d{4}$', STR_TO_DATE(v_val, '%M %d, %Y'), NULL),
+          IF(v_val REGEXP '^\d{1,2} \w+ \d{4}$', STR_TO_DATE(v_val, '%d %M %Y'), NULL));
         IF v_d IS NULL THEN SET v_ok = 0;
         ELSE SET v_val = IF(v_type = 'time', TIME_FORMAT(v_d, '%H:%i:%s'), DATE_FORMAT(v_d, '%Y-%m-%d %H:%i:%s'));
         END IF;
@@ -3200,7 +3200,7 @@ BEGIN
   WHILE v_rest <> '' DO
     SET v_item = SUBSTRING_INDEX(v_rest, ',', 1);
     SET v_rest = IF(LOCATE(',', v_rest) > 0, SUBSTRING(v_rest, LOCATE(',', v_rest) + 1), '');
-    IF v_item REGEXP '^\\d+$' AND NOT EXISTS (SELECT 1 FROM AlertUser WHERE ModuleId = p_ModuleId AND Module = p_Module AND UserId = v_item) THEN
+    IF v_item REGEXP '^\d+$' AND NOT EXISTS (SELECT 1 FROM AlertUser WHERE ModuleId = p_ModuleId AND Module = p_Module AND UserId = v_item) THEN
       INSERT INTO AlertUser (UserId, ModuleId, Module, Viewed) VALUES (v_item, p_ModuleId, p_Module, 0);
     END IF;
   END WHILE;

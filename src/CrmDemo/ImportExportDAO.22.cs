@@ -169,7 +169,7 @@ namespace CrmDemo
         /// </summary>
         /// <param name="dr"></param>
         /// <param name="worksheet"></param>
-        private static void populateSpreadsheet(SqlDataReader dr, Microsoft.Office.Interop.Excel.Worksheet worksheet)
+        private static void populateSpreadsheet(SqlDataReader dr, Microsoft.Office.Interop.Excel._Worksheet worksheet)
         {
             //loop through all of the columns for the first row and populate the heading for the spreadsheet worksheet
             string colName = "";

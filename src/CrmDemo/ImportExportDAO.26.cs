@@ -30,9 +30,8 @@ namespace CrmDemo
             Worksheet xlWorksheet = null;
             try
             {
-                // Starts a new Excel instance from its CLSID and casts it to the interop
-                // Application type.
-                excelObj = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                // Starts a new Excel instance.
+                excelObj = new Microsoft.Office.Interop.Excel.Application();
                 // Keeps the instance hidden from the user.
                 excelObj.Visible = false;
                 object misValue = System.Reflection.Missing.Value;

@@ -61,10 +61,9 @@ namespace CrmDemo
                 oSheet.Cells[1, i - 2] = headerText;
             }
 
-            // The last grid row is always skipped. A grid holding one row or none writes no data
-            // rows, only the header. Grid row i lands in Excel row i + 2, just under the header in
-            // row 1.
-            for (int i = 0; i < dataGridMain.Rows.Count - 1; i++)
+            // Every grid row is written (the grid has no new-row line). Grid row i lands in Excel
+            // row i + 2, just under the header in row 1.
+            for (int i = 0; i < dataGridMain.Rows.Count; i++)
             {
                 // This keeps the same column offset as the header loop, so grid column j lines up
                 // with Excel column j - 1 under its header.

@@ -31,7 +31,7 @@ namespace CrmDemo
             this.cboPaymentTerm = RecordEditHelper.Combo(this, "Payment Term:", 0, 5);
             this.address = RecordEditHelper.Address(this, 6);
             this.lineItems = new RecordEditHelper.LineItems(this, 11, "InvoiceLineItem", "InvoiceNumber", true);
-            this.txtTerms = RecordEditHelper.Memo(this, "Terms & Conditions:", 21, 3);
+            this.txtTerms = RecordEditHelper.Memo(this, "Terms and Conditions:", 21, 3);
             this.txtDescription = RecordEditHelper.Memo(this, "Description:", 24, 3);
             RecordEditHelper.Finish(this, this.btnSave, this.btnCancel, 27);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);

@@ -32,7 +32,7 @@ namespace CrmDemo
             this.txtSalesCommission = RecordEditHelper.Text(this, "Sales Commission:", 1, 5);
             this.address = RecordEditHelper.Address(this, 6);
             this.lineItems = new RecordEditHelper.LineItems(this, 11, "PurchaseOrderLineItem", "PurchaseOrderId", false);
-            this.txtTerms = RecordEditHelper.Memo(this, "Terms & Conditions:", 21, 3);
+            this.txtTerms = RecordEditHelper.Memo(this, "Terms and Conditions:", 21, 3);
             this.txtDescription = RecordEditHelper.Memo(this, "Description:", 24, 3);
             RecordEditHelper.Finish(this, this.btnSave, this.btnCancel, 27);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);

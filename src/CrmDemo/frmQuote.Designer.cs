@@ -28,7 +28,7 @@ namespace CrmDemo
             this.cboAccount = RecordEditHelper.Combo(this, "Account:", 1, 3);
             this.address = RecordEditHelper.Address(this, 4);
             this.lineItems = new RecordEditHelper.LineItems(this, 9, "QuoteLineItem", "QuoteNumber", false);
-            this.txtTerms = RecordEditHelper.Memo(this, "Terms & Conditions:", 19, 3);
+            this.txtTerms = RecordEditHelper.Memo(this, "Terms and Conditions:", 19, 3);
             this.txtDescription = RecordEditHelper.Memo(this, "Description:", 22, 3);
             RecordEditHelper.Finish(this, this.btnSave, this.btnCancel, 25);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);

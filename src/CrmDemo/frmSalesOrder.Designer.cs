@@ -33,7 +33,7 @@ namespace CrmDemo
             this.txtSalesCommission = RecordEditHelper.Text(this, "Sales Commission:", 0, 6);
             this.address = RecordEditHelper.Address(this, 7);
             this.lineItems = new RecordEditHelper.LineItems(this, 12, "SalesOrderLineItem", "SONumber", false);
-            this.txtTerms = RecordEditHelper.Memo(this, "Terms & Conditions:", 22, 3);
+            this.txtTerms = RecordEditHelper.Memo(this, "Terms and Conditions:", 22, 3);
             this.txtDescription = RecordEditHelper.Memo(this, "Description:", 25, 3);
             RecordEditHelper.Finish(this, this.btnSave, this.btnCancel, 28);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);

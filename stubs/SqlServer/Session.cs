@@ -108,11 +108,11 @@ class Session
         var cs = new MySqlConnectionStringBuilder(mariaCs)
         {
             AllowUserVariables = true, ConvertZeroDateTime = true, GuidFormat = MySqlGuidFormat.None,
-            Pooling = false, DefaultCommandTimeout = 0, Database = loginDb
+            Pooling = false, DefaultCommandTimeout = 0, Database = loginDb, NoBackslashEscapes = true
         };
         db = new MySqlConnection(cs.ConnectionString);
         db.Open();
-        // T-SQL semantics: backslash is no escape character, no strict type checks.
+        // T-SQL semantics: backslash is no escape character (for MySqlConnector too), no strict type checks.
         new MySqlCommand("SET SESSION sql_mode = 'NO_ENGINE_SUBSTITUTION,NO_BACKSLASH_ESCAPES'", db).ExecuteNonQuery();
         currentDb = loginDb;
     }
@@ -189,10 +189,11 @@ class Session
             }
             else aff = Procedure(n, ps, outs);
             if (aff == null) { io.Done(DoneProc, Attn, 0, 0); return; }
+            // The affected-row count goes in DONEINPROC only (the client adds up every count it gets).
             if (aff >= 0) io.Done(DoneInProc, More | Count, 0, aff.Value);
             io.U8(0x79); io.U32(0);                                   // RETURNSTATUS 0
             foreach (var o in outs) ReturnValue(o.Ordinal, o.P, o.Value);
-            io.Done(DoneProc, more | (aff >= 0 ? Count : 0), 0, Math.Max(aff.Value, 0));
+            io.Done(DoneProc, more, 0, 0);
         }
         catch (Exception e) { Fail(e, DoneProc, more, n); }
     }
@@ -270,10 +271,22 @@ class Session
             try { currentDb = new MySqlCommand("SELECT IFNULL(DATABASE(), '')", db).ExecuteScalar() as string ?? ""; } catch (MySqlException) { }
     }
 
+    // INSERT INTO t VALUES (...) without a column list: SQL Server leaves out the identity column, MariaDB
+    // doesn't, so the list of t's other columns is written in.
+    string IdentityColumns(string sql)
+    {
+        var m = Regex.Match(sql, @"^\s*INSERT\s+INTO\s+`?(\w+)`?\s+VALUES\s*\(", RegexOptions.IgnoreCase);
+        if (!m.Success) return sql;
+        var q = new MySqlCommand("SELECT GROUP_CONCAT(CONCAT('`', COLUMN_NAME, '`') ORDER BY ORDINAL_POSITION) FROM information_schema.COLUMNS " +
+            "WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @t AND EXTRA NOT LIKE '%auto_increment%'", db);
+        q.Parameters.AddWithValue("@t", m.Groups[1].Value);
+        return q.ExecuteScalar() is string cols ? sql.Insert(m.Groups[1].Index + m.Groups[1].Length + (sql[m.Groups[1].Index + m.Groups[1].Length] == '`' ? 1 : 0), " (" + cols + ")") : sql;
+    }
+
     MySqlCommand Command(string sql, IEnumerable<Param> ps)
     {
         if (db.State != System.Data.ConnectionState.Open) Open();
-        var cmd = new MySqlCommand(sql == null ? null : Translate.Sql(sql), db);
+        var cmd = new MySqlCommand(sql == null ? null : IdentityColumns(Translate.Sql(sql)), db);
         if (sql != null && Trace && cmd.CommandText != sql) Log("  as: " + cmd.CommandText);
         foreach (var p in ps ?? Enumerable.Empty<Param>()) cmd.Parameters.AddWithValue(p.Name, p.Value ?? DBNull.Value);
         return cmd;
@@ -288,7 +301,7 @@ class Session
         {
             if (rd.FieldCount == 0) continue;
             var cols = rd.GetColumnSchema().Cast<MySqlDbColumn>().ToArray();
-            var types = cols.Select(Map).ToArray();
+            var types = cols.Select(c => Map(c, io.Version)).ToArray();
             io.U8(0x81); io.U16(cols.Length);
             for (int i = 0; i < cols.Length; i++)
             {
@@ -321,7 +334,7 @@ class Session
     }
 
     // MariaDB column type → a TDS type that Mono's reader turns into the .NET type SQL Server would give.
-    static TdsType Map(MySqlDbColumn c)
+    static TdsType Map(MySqlDbColumn c, int version)
     {
         int size = c.ColumnSize ?? 0;
         switch (c.ProviderType)
@@ -340,7 +353,7 @@ class Session
                 return TdsType.Of(TdsType.DecimalN, 17, prec, (byte)Math.Min(c.NumericScale ?? 0, prec));
             case MySqlDbType.DateTime: case MySqlDbType.Timestamp: case MySqlDbType.Date: case MySqlDbType.Newdate:
                 return TdsType.Of(TdsType.DateTimeN, 8);
-            case MySqlDbType.Time: return TdsType.Of(TdsType.NVarChar, 32);
+            case MySqlDbType.Time: return version >= 0x73 ? TdsType.Of(TdsType.Time, 5) : TdsType.Of(TdsType.NVarChar, 32);
             case MySqlDbType.Binary: case MySqlDbType.VarBinary:
                 return size > 0 && size <= 8000 ? TdsType.Of(TdsType.BigVarBin, size) : TdsType.Of(TdsType.Image, 0);
             case MySqlDbType.Blob: case MySqlDbType.TinyBlob: case MySqlDbType.MediumBlob: case MySqlDbType.LongBlob: case MySqlDbType.Geometry:
@@ -362,7 +375,8 @@ class Session
             0x3E => TdsType.Of(TdsType.FltN, 8), 0x3C => TdsType.Of(TdsType.MoneyN, 8), 0x7A => TdsType.Of(TdsType.MoneyN, 4),
             0x3A or 0x3D => TdsType.Of(TdsType.DateTimeN, 8),
             TdsType.IntN or TdsType.BitN or TdsType.FltN or TdsType.MoneyN or TdsType.Guid => t,
-            TdsType.DateTimeN => TdsType.Of(TdsType.DateTimeN, 8),
+            TdsType.DateTimeN or TdsType.Date or TdsType.DateTime2 or TdsType.DateTimeOffset => TdsType.Of(TdsType.DateTimeN, 8),
+            TdsType.Time => TdsType.Of(TdsType.Time, 5),
             TdsType.DecimalN or TdsType.NumericN => TdsType.Of(t.Id, 17, Math.Max(t.Prec, (byte)1), t.Scale),
             TdsType.BigVarBin or TdsType.BigBinary or TdsType.Image => TdsType.Of(TdsType.BigVarBin, 8000),
             _ => TdsType.Of(TdsType.NVarChar, 8000)
@@ -386,6 +400,7 @@ class Session
             case TdsType.MoneyN: case TdsType.DecimalN: case TdsType.NumericN: return Convert.ToDecimal(v, inv);
             case TdsType.DateTimeN: return v is DateTime ? v : DateTime.Parse(Convert.ToString(v, inv), inv);
             case TdsType.Guid: return v is Guid ? v : Guid.Parse(v.ToString());
+            case TdsType.Time: return v is TimeSpan ? v : TimeSpan.Parse(Convert.ToString(v, inv), inv);
             default: return v is byte[] ? v : TdsIO.Str(v);
         }
     }

@@ -9,7 +9,7 @@ class TdsType
 {
     public const byte IntN = 0x26, BitN = 0x68, FltN = 0x6D, MoneyN = 0x6E, DateTimeN = 0x6F, DecimalN = 0x6A,
         NumericN = 0x6C, Guid = 0x24, BigVarBin = 0xA5, BigVarChar = 0xA7, BigBinary = 0xAD, BigChar = 0xAF,
-        NVarChar = 0xE7, NChar = 0xEF, Text = 0x23, NText = 0x63, Image = 0x22;
+        NVarChar = 0xE7, NChar = 0xEF, Text = 0x23, NText = 0x63, Image = 0x22, Date = 0x28, Time = 0x29, DateTime2 = 0x2A, DateTimeOffset = 0x2B;
     public byte Id;
     public int Len;            // byte length (fixed/N types) or maximum length
     public byte Prec, Scale;
@@ -48,6 +48,8 @@ class TdsReader
             case 0x38: case 0x3A: case 0x3B: case 0x7A: t.Len = 4; break;     // int, smalldatetime, real, smallmoney
             case 0x3C: case 0x3D: case 0x3E: case 0x7F: t.Len = 8; break;     // money, datetime, float, bigint
             case TdsType.DecimalN: case TdsType.NumericN: t.Len = U8(); t.Prec = (byte)U8(); t.Scale = (byte)U8(); break;
+            case TdsType.Date: t.Len = 3; break;
+            case TdsType.Time: case TdsType.DateTime2: case TdsType.DateTimeOffset: t.Scale = (byte)U8(); break;
             case TdsType.Text: case TdsType.NText: case TdsType.Image:
                 t.Len = (int)U32(); if (t.HasCollation && version >= 0x71) P += 5; break;
             default:
@@ -95,10 +97,25 @@ class TdsReader
                 var v = (decimal)m / (decimal)BigInteger.Pow(10, t.Scale);
                 return b[0] == 1 ? v : -v;
             case TdsType.Guid: return new Guid(b);
+            case TdsType.Date: return DateOf(b, 0);
+            case TdsType.Time: return TimeOf(b, n, t.Scale);
+            case TdsType.DateTime2: case TdsType.DateTimeOffset:
+                int tl = t.Id == TdsType.DateTime2 ? n - 3 : n - 5;
+                var dt2 = DateOf(b, tl).Add(TimeOf(b, tl, t.Scale));
+                return t.Id == TdsType.DateTime2 ? dt2 : dt2.AddMinutes(BitConverter.ToInt16(b, n - 2));
             case TdsType.NVarChar: case TdsType.NChar: case TdsType.NText: return Encoding.Unicode.GetString(b);
             case TdsType.BigVarChar: case TdsType.BigChar: case TdsType.Text: case 0x27: case 0x2F: return Encoding.Latin1.GetString(b);
             default: return b;                                                // binary types
         }
+    }
+
+    static DateTime DateOf(byte[] b, int o) => new DateTime(1, 1, 1).AddDays(b[o] | b[o + 1] << 8 | b[o + 2] << 16);
+    static TimeSpan TimeOf(byte[] b, int n, int scale)
+    {
+        long units = 0;
+        for (int i = n - 1; i >= 0; i--) units = units << 8 | b[i];
+        for (int i = scale; i < 7; i++) units *= 10;
+        return new TimeSpan(units);
     }
 
     static bool IsOldString(byte id) => id == 0x27 || id == 0x2F || id == 0x25 || id == 0x2D;
@@ -176,7 +193,7 @@ class TdsIO
         {
             int len = Math.Min(max, n - off); bool last = eom && off + len == n;
             s.Write(new byte[] { 4, (byte)(last ? 1 : 0), (byte)((len + 8) >> 8), (byte)(len + 8), 0, 51, packetId++, 0 });
-            s.Write(d, off, len); if (Environment.GetEnvironmentVariable("TDS_HEX") == "1") Console.WriteLine("out " + Convert.ToHexString(d, off, len)); off += len;
+            s.Write(d, off, len); off += len;
             if (last) break;
         }
         var rest = d.AsSpan(off, n - off).ToArray();
@@ -213,6 +230,7 @@ class TdsIO
     {
         U8(t.Id);
         if (t.Id == TdsType.DecimalN || t.Id == TdsType.NumericN) { U8(17); U8(t.Prec); U8(t.Scale); }
+        else if (t.Id == TdsType.Time) U8(7);
         else if (t.IsLong) { U32(0x7FFFFFFF); if (t.HasCollation && Version >= 0x71) Bytes(Collation); }
         else if (t.IsShortLen) { U16(t.Len); if (t.HasCollation && Version >= 0x71) Bytes(Collation); }
         else U8(t.Len);
@@ -259,6 +277,11 @@ class TdsIO
                 var mb = new byte[16]; scaled.TryWriteBytes(mb, out _, isUnsigned: true); Bytes(mb);
                 return;
             case TdsType.Guid: U8(16); Bytes(((Guid)v).ToByteArray()); return;
+            case TdsType.Time:                                            // scale 7: 100 ns units in 5 bytes
+                long units = (v is TimeSpan span ? span : TimeSpan.Parse(Str(v))).Ticks % TimeSpan.TicksPerDay;
+                if (units < 0) units += TimeSpan.TicksPerDay;
+                U8(5); U32(units); U8((int)(units >> 32));
+                return;
         }
         byte[] b = v is byte[] raw ? raw
             : t.Id == TdsType.BigVarChar || t.Id == TdsType.BigChar || t.Id == TdsType.Text ? Encoding.Latin1.GetBytes(Str(v))

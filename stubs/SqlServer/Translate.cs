@@ -39,6 +39,8 @@ static class Translate
             s = s.Substring(0, end) + " LIMIT " + top.Groups[2].Value + s.Substring(end);
             s = s.Remove(top.Index, top.Length).Insert(top.Index, "SELECT " + top.Groups[1].Value);
         }
+        // SCOPE_IDENTITY() / @@IDENTITY → LAST_INSERT_ID().
+        s = Regex.Replace(s, @"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b", "LAST_INSERT_ID()", CI);
         // GETDATE() → NOW().
         s = Regex.Replace(s, @"\bGETDATE\s*\(\s*\)", "NOW()", CI);
         // datetime ± number of days (GETDATE() - @d, SubEndDate + 3650) → DATE_ADD/DATE_SUB.
@@ -89,7 +91,8 @@ static class Translate
             }
             else if (c == '[')
             {
-                end = sql.IndexOf(']', i); if (end < 0) end = sql.Length - 1;
+                end = sql.IndexOf(']', i);
+                if (end < 0) { sb.Append(c); i++; continue; }
                 string name = sql.Substring(i + 1, end - i - 1);
                 if (name.Equals("dbo", StringComparison.OrdinalIgnoreCase) && end + 1 < sql.Length && sql[end + 1] == '.') { i = end + 2; continue; }
                 sb.Append('\x03').Append(lits.Count).Append('\x04'); lits.Add("`" + name + "`");

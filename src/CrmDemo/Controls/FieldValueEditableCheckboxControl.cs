@@ -10,8 +10,6 @@ namespace CrmDemo.Controls
     /// </summary>
     public partial class FieldValueEditableCheckboxControl : UserControl
     {
-        private int index = 0;
-        private bool exist = false;
         private FieldValueKey key;
         private string fieldName;
         private bool required = false;
@@ -43,21 +41,6 @@ namespace CrmDemo.Controls
             return key;
         }
 
-        internal void setKey(FieldValueKey key)
-        {
-            this.key = key;
-        }
-
-        public int getIndex()
-        {
-            return index;
-        }
-
-        public void setIndex(int i)
-        {
-            index = i;
-        }
-
         public string getFieldName()
         {
             return fieldName;
@@ -66,16 +49,6 @@ namespace CrmDemo.Controls
         public void setFieldName(string fieldName)
         {
             this.fieldName = fieldName;
-        }
-
-        public void setIsExist(bool value)
-        {
-            exist = value;
-        }
-
-        public bool isExist()
-        {
-            return exist;
         }
 
         public void setRequired(bool value)
@@ -151,21 +124,6 @@ namespace CrmDemo.Controls
         public void hideControls()
         {
             setModeVisibility(false);
-            linkEdit.Visible = true;
-        }
-
-        public void hideAllControls()
-        {
-            setModeVisibility(false);
-        }
-
-        public void hideEditControl()
-        {
-            linkEdit.Visible = false;
-        }
-
-        public void showEditControl()
-        {
             linkEdit.Visible = true;
         }
 

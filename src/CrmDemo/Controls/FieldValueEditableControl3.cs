@@ -11,8 +11,6 @@ namespace CrmDemo.Controls
     /// </summary>
     public partial class FieldValueEditableControl3 : UserControl
     {
-        private int index = 0;
-        private bool exist = false;
         private FieldValueKey key;
         private string fieldName;
         private bool required = false;
@@ -50,21 +48,6 @@ namespace CrmDemo.Controls
             return key;
         }
 
-        internal void setKey(FieldValueKey key)
-        {
-            this.key = key;
-        }
-
-        public int getIndex()
-        {
-            return index;
-        }
-
-        public void setIndex(int i)
-        {
-            index = i;
-        }
-
         public string getFieldName()
         {
             return fieldName;
@@ -73,16 +56,6 @@ namespace CrmDemo.Controls
         public void setFieldName(string fieldName)
         {
             this.fieldName = fieldName;
-        }
-
-        public void setIsExist(bool value)
-        {
-            exist = value;
-        }
-
-        public bool isExist()
-        {
-            return exist;
         }
 
         public void setRequired(bool value)
@@ -211,11 +184,6 @@ namespace CrmDemo.Controls
         public void hideEditControl()
         {
             linkEdit.Visible = false;
-        }
-
-        public void showEditControl()
-        {
-            linkEdit.Visible = true;
         }
 
         private void setModeVisibility(bool edit)

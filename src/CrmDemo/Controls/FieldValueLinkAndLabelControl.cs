@@ -10,14 +10,12 @@ namespace CrmDemo.Controls
     /// </summary>
     public partial class FieldValueLinkAndLabelControl : UserControl
     {
-        private int index;
-        private bool exist = false;
         private FieldValueKey key;
         private string fieldName;
         private string module = "";
         private long moduleId;
         private string activityType = "";
-        private string email;
+        private string email = null;
 
         internal delegate void FieldValueLink_ClickedHandler(FieldValueKey key);
         internal event FieldValueLink_ClickedHandler FieldValueLink_Clicked;
@@ -32,26 +30,6 @@ namespace CrmDemo.Controls
             this.key = key;
         }
 
-        internal FieldValueKey getKey()
-        {
-            return key;
-        }
-
-        internal void setKey(FieldValueKey key)
-        {
-            this.key = key;
-        }
-
-        public int getIndex()
-        {
-            return index;
-        }
-
-        public void setIndex(int i)
-        {
-            index = i;
-        }
-
         public string getFieldName()
         {
             return fieldName;
@@ -60,16 +38,6 @@ namespace CrmDemo.Controls
         public void setFieldName(string fieldName)
         {
             this.fieldName = fieldName;
-        }
-
-        public void setIsExist(bool value)
-        {
-            exist = value;
-        }
-
-        public bool isExist()
-        {
-            return exist;
         }
 
         public void setFieldValueLink(string value)
@@ -110,11 +78,6 @@ namespace CrmDemo.Controls
         public string getEmail()
         {
             return email;
-        }
-
-        public void setEmail(string email)
-        {
-            this.email = email;
         }
 
         private void linkFieldValue_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

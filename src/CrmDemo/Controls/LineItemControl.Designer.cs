@@ -26,7 +26,7 @@ namespace CrmDemo.Controls
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
             this.Name = "LineItemControl";
-            this.Size = new System.Drawing.Size(945, 23);
+            this.Size = new System.Drawing.Size(920, 23);
             this.ResumeLayout(false);
         }
     }

@@ -9,7 +9,7 @@ namespace CrmDemo.Controls
     /// </summary>
     public partial class LineItemControl : UserControl
     {
-        internal static readonly int[] COLUMN_WIDTHS = { 30, 150, 70, 50, 75, 75, 140, 75, 65, 85, 55, 75 };
+        internal static readonly int[] COLUMN_WIDTHS = { 25, 135, 80, 40, 70, 70, 125, 70, 65, 120, 50, 70 };
 
         public LineItemControl(string rowNumber, string productName, string quantityInStock, string quantity,
             string unitPrice, string listPrice, string description, string lineTotal, string discount,

@@ -27,7 +27,7 @@ namespace CrmDemo.Controls
             this.BackColor = System.Drawing.Color.Gainsboro;
             this.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
             this.Name = "ProductDetailsHeaderControl";
-            this.Size = new System.Drawing.Size(945, 23);
+            this.Size = new System.Drawing.Size(920, 23);
             this.ResumeLayout(false);
         }
     }

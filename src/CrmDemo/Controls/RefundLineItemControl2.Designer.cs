@@ -26,7 +26,7 @@ namespace CrmDemo.Controls
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
             this.Name = "RefundLineItemControl2";
-            this.Size = new System.Drawing.Size(780, 23);
+            this.Size = new System.Drawing.Size(785, 23);
             this.ResumeLayout(false);
         }
     }

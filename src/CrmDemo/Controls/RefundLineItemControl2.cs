@@ -8,7 +8,7 @@ namespace CrmDemo.Controls
     /// </summary>
     public partial class RefundLineItemControl2 : UserControl
     {
-        internal static readonly int[] COLUMN_WIDTHS = { 30, 200, 90, 90, 90, 80, 90, 110 };
+        internal static readonly int[] COLUMN_WIDTHS = { 25, 200, 100, 90, 90, 80, 90, 110 };
 
         public RefundLineItemControl2(string rowNumber, string productName, string quantityToRefund, string unitPrice,
             string listPrice, string tax, string lineTotal, bool isRefundIssued)

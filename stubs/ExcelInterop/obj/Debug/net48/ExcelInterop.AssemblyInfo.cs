@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("Microsoft.Office.Interop.Excel")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+c96222c7288b41e344103474f5e4b38f5b33bf29")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+d423334588a72d673ac47b59e8a615609e9cc4a3")]
 [assembly: System.Reflection.AssemblyProductAttribute("Microsoft.Office.Interop.Excel")]
 [assembly: System.Reflection.AssemblyTitleAttribute("Microsoft.Office.Interop.Excel")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
