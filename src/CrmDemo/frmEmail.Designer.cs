@@ -74,7 +74,7 @@ namespace CrmDemo
             this.tsbRemoveFormatting = new System.Windows.Forms.ToolStripButton();
             this.tsbInsertLink = new System.Windows.Forms.ToolStripButton();
             this.tsbRemoveLink = new System.Windows.Forms.ToolStripButton();
-            this.webBrowser1 = new System.Windows.Forms.WebBrowser();
+            this.webBrowser1 = new mshtml.HtmlEditBox();
             this.flpSendEmail = new System.Windows.Forms.FlowLayoutPanel();
             this.pnlButtons = new System.Windows.Forms.Panel();
             this.btnInsertTemplate = new System.Windows.Forms.Button();
@@ -799,7 +799,7 @@ namespace CrmDemo
         private System.Windows.Forms.ToolStripButton tsbRemoveFormatting;
         private System.Windows.Forms.ToolStripButton tsbInsertLink;
         private System.Windows.Forms.ToolStripButton tsbRemoveLink;
-        private System.Windows.Forms.WebBrowser webBrowser1;
+        private mshtml.HtmlEditBox webBrowser1;
         private System.Windows.Forms.FlowLayoutPanel flpSendEmail;
         private System.Windows.Forms.Panel pnlButtons;
         private System.Windows.Forms.Button btnInsertTemplate;
