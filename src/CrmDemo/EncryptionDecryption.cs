@@ -42,13 +42,13 @@ namespace CrmDemo
         }
 
         /// <summary>
-        /// Exact inverse of Encrypt; null stays null. Text that Encrypt did not produce throws
+        /// Exact inverse of Encrypt; null and "" (no password stored) stay as they are. Text that Encrypt did not produce throws
         /// FormatException or CryptographicException.
         /// </summary>
         public static string Decrypt(string cipherText)
         {
-            if (cipherText == null)
-                return null;
+            if (string.IsNullOrEmpty(cipherText))
+                return cipherText;
             using (Aes aes = CreateAes())
             using (ICryptoTransform decryptor = aes.CreateDecryptor())
             {

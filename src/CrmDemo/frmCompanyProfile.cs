@@ -117,7 +117,7 @@ namespace CrmDemo
             checkText(txtCountry, false, Constants.COMPANY_COUNTRY_MAX_CHARS);
             checkText(txtPhone, false, Constants.COMPANY_PHONE_MAX_CHARS);
             checkText(txtFax, false, Constants.COMPANY_FAX_MAX_CHARS);
-            foreach (Control c in Controls)
+            foreach (Control c in new Control[] { txtCompanyName, txtStreet, txtCity, txtState, txtZip, txtCountry, txtPhone, txtFax })
             {
                 if (!errorProvider1.GetError(c).Equals(""))
                     return false;

@@ -73,7 +73,7 @@ namespace CrmDemo
             errorProvider1.SetError(txtCvv, StringUtils.IsNumber(cvv, false) && cvv.Length >= 3 && cvv.Length <= 4 ? "" : "Not a valid CVV");
             bool expired = Convert.ToInt32(cboExpireYear.Text) == DateTime.Today.Year && cboExpireMonth.SelectedIndex + 1 < DateTime.Today.Month;
             errorProvider1.SetError(cboExpireMonth, expired ? "The card has expired" : "");
-            foreach (Control c in Controls)
+            foreach (Control c in new Control[] { txtFirstName, txtLastName, txtCardNumber, txtCvv, cboExpireMonth })
             {
                 if (!errorProvider1.GetError(c).Equals(""))
                     return false;

@@ -42,7 +42,7 @@ namespace CrmDemo
             errorProvider1.SetError(txtConfirmPassword, txtPassword.Text.Equals(txtConfirmPassword.Text) ? "" : "The passwords do not match");
             checkText(txtTitle, false, Constants.TITLE_MAX_CHARS);
             checkText(txtPhone, false, Constants.PHONE_MAX_CHARS);
-            foreach (Control c in Controls)
+            foreach (Control c in new Control[] { txtFirstName, txtLastName, txtUsername, txtPassword, txtConfirmPassword, txtTitle, txtPhone })
             {
                 if (!errorProvider1.GetError(c).Equals(""))
                     return false;

@@ -1,10 +1,10 @@
 # Stand-in for the outside SMTP server the program sends through (System.Net.Mail): a loopback server
 # (Debian's python3-aiosmtpd) with STARTTLS on a self-signed certificate for localhost/127.0.0.1, made on
 # first start and relaxed to @SECLEVEL=0 for Mono's TLS, and AUTH that accepts any user. Every message is
-# kept in a Maildir: <dir>/Maildir/new. Usage: smtp_standin.py [dir] [port]  (env CRM_MAIL_DIR, CRM_SMTP_PORT;
-# defaults /tmp/crm-mail and 2525). The certificate is <dir>/cert.pem; Mono trusts it after
-# `cert-sync --user <dir>/cert.pem` (start.sh does that).
-import os, ssl, subprocess, sys, time
+# kept in a Maildir: <dir>/Maildir/new; a recipient in the .invalid domain is refused (550).
+# Usage: smtp_standin.py [dir] [port] (env CRM_MAIL_DIR, CRM_SMTP_PORT; defaults /tmp/crm-mail and 2525).
+# The certificate is <dir>/cert.pem; Mono trusts it after `cert-sync --user <dir>/cert.pem` (start.sh).
+import os, ssl, subprocess, sys, time, warnings
 try:
     from aiosmtpd.controller import Controller
 except ImportError:  # a python without the Debian package (e.g. pyenv) first on PATH
@@ -27,15 +27,25 @@ if not (os.path.exists(cert) and os.path.exists(key)):
 
 ctx = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
 ctx.load_cert_chain(cert, key)
+warnings.simplefilter("ignore", DeprecationWarning)
 ctx.minimum_version = ssl.TLSVersion.TLSv1
 ctx.set_ciphers("DEFAULT:@SECLEVEL=0")
+
+
+class Handler(Mailbox):
+    # A recipient in the reserved .invalid domain is refused (550), as a real server refuses an unknown mailbox.
+    async def handle_RCPT(self, server, session, envelope, address, rcpt_options):
+        if address.lower().endswith(".invalid"):
+            return "550 5.1.1 <%s>: Recipient address rejected: no such mailbox" % address
+        envelope.rcpt_tos.append(address)
+        return "250 OK"
 
 
 def auth(server, session, envelope, mechanism, auth_data):
     return AuthResult(success=True)
 
 
-c = Controller(Mailbox(os.path.join(folder, "Maildir")), hostname="127.0.0.1", port=port, tls_context=ctx,
+c = Controller(Handler(os.path.join(folder, "Maildir")), hostname="127.0.0.1", port=port, tls_context=ctx,
                require_starttls=False, authenticator=auth, auth_require_tls=False)
 c.start()
 print("listening on 127.0.0.1:%d, Maildir %s" % (port, os.path.join(folder, "Maildir")), flush=True)
