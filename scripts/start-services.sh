@@ -45,8 +45,6 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/"$PORT") 2>/dev/null; then
   (exec 3<>/dev/tcp/127.0.0.1/"$PORT") 2>/dev/null || { cat "$DATA/sqlserver.log" >&2; exit 1; }
 fi
 
-# Mail stand-in (stubs/mail), when present.
-if [ -f "$ROOT/stubs/mail/smtp_standin.py" ] && ! (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null; then
-  (cd "$ROOT/stubs/mail" && nohup python3 smtp_standin.py >"$DATA/smtp.log" 2>&1 &)
-fi
+# Mail stand-in (stubs/mail): SMTP with STARTTLS on 127.0.0.1:2525, its certificate trusted by Mono.
+[ -f "$ROOT/stubs/mail/start.sh" ] && bash "$ROOT/stubs/mail/start.sh"
 echo "services up: MariaDB $SOCK, SQL Server stand-in 127.0.0.1:$PORT"

@@ -1715,7 +1715,7 @@ CREATE TABLE `TemplateType` (
   `TemplateType` VARCHAR(150) NOT NULL
 );
 GO
-INSERT INTO `TemplateType` (`TemplateType`) VALUES ('Email'), ('Newsletter');
+INSERT INTO `TemplateType` (`TemplateType`) VALUES ('Blank'), ('OneColumnOneImage'), ('OneColumnTwoImages');
 GO
 CREATE TABLE `TransactionStatus` (
   Id INT AUTO_INCREMENT PRIMARY KEY,

@@ -300,6 +300,8 @@ namespace CrmDemo
                 // From text is used only in the history row.
                 message.From = new MailAddress(EmailCredentials.SENDER_EMAIL, Constants.USER_FULL_NAME);
                 message.To.Add(to);
+                if (cc != null) message.CC.Add(cc);
+                if (bcc != null) message.Bcc.Add(bcc);
                 message.Subject = subject;
                 message.ReplyTo = new MailAddress(Constants.USERNAME);
                 message.IsBodyHtml = true;
@@ -331,7 +333,9 @@ namespace CrmDemo
 
                     smtp.Send(message);
                     // Disposing the message releases the attachment file handles. That happens
-                    // before the upload methods below reopen the same files.
+                    // before the upload methods below reopen the same files (Mono's Dispose leaves
+                    // the attachments open, so they are disposed first).
+                    message.Attachments.Dispose();
                     message.Dispose();
 
 
@@ -462,7 +466,7 @@ namespace CrmDemo
                 // file is never attached.
                 sizeInInt = Convert.ToInt32(size);
                 fileName = fileInfo.Name;
-                ac.setIndex(ctr++);
+                ac.setIndex(attachmentControls.Count);
                 ac.setFileNameLabel(fileName + " (" + sizeInInt + " bytes)");
                 ac.setFilePath(filePath);
                 ac.DeleteButton_Clicked += HandleDeleteButton_Clicked;
@@ -503,7 +507,7 @@ namespace CrmDemo
                     size = fileInfo.Length;
                     sizeInInt = Convert.ToInt32(size);
                     fileName = fileInfo.Name;
-                    ac.setIndex(ctr++);
+                    ac.setIndex(attachmentControls.Count);
                     ac.setFileNameLabel(fileName + " (" + sizeInInt + " bytes)");
                     ac.setFilePath(filePath);
                     ac.DeleteButton_Clicked += HandleDeleteButton_Clicked;
@@ -526,6 +530,8 @@ namespace CrmDemo
             AttachmentControl ac = attachmentControls[index];
             flpEmail.Controls.Remove(ac);
             attachmentControls.Remove(ac);
+            for (int i = 0; i < attachmentControls.Count; i++)
+                attachmentControls[i].setIndex(i);
         }
 
         /// <summary>

@@ -587,9 +587,8 @@ namespace CrmDemo
                     }
                     else
                     {
-                        // Only the Custom path needs its radio button enabled here. rdoCustom is
-                        // not set to checked, so neither radio button may be selected after load.
-                        rdoCustom.Enabled = true;
+                        // The Custom path selects its radio button here.
+                        rdoCustom.Checked = true;
                         enableControls();
                     }
                 

@@ -1,0 +1,19 @@
+using Xunit;
+
+namespace CrmDemo.Tests
+{
+    [Collection("client")]
+    public class StartTests
+    {
+        readonly ClientFixture client;
+        public StartTests(ClientFixture client) { this.client = client; }
+
+        [Fact]
+        public void NewClientRegistersWithFreeTrialAndLogsIn()
+        {
+            Assert.NotEqual(0, Constants.USERID);
+            Assert.Equal(client.Company, Properties.Settings.Default["CrmDatabase"]);
+            Assert.Equal(1L, System.Convert.ToInt64(client.Scalar("select count(*) from UserAccount where Admin = 1")));
+        }
+    }
+}
