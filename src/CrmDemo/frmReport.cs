@@ -81,21 +81,23 @@ namespace CrmDemo
             lblRange.Visible = cboRange.Visible = lblTo.Visible = dtpTo.Visible = range;
             lblFrom.Visible = dtpFrom.Visible = range || (filter & ReportFilter.Date) != 0;
             lblFrom.Text = range ? "From" : "Date";
-            lblAccount.Visible = cboAccount.Visible = (filter & ReportFilter.Account) != 0;
-            lblStatus.Visible = clbStatus.Visible = (filter & ReportFilter.Status) != 0;
+            bool account = (filter & ReportFilter.Account) != 0;
+            bool status = (filter & ReportFilter.Status) != 0;
+            lblAccount.Visible = cboAccount.Visible = account;
+            lblStatus.Visible = clbStatus.Visible = status;
             cboDateField.SelectedIndex = 0;
             dtpFrom.Value = dtpTo.Value = DateTime.Today;
             if (range)
             {
                 setRange("This Year");
             }
-            if (cboAccount.Visible)
+            if (account)
             {
                 cboAccount.Items.Add("(All Accounts)");
                 loadLookup("select AccountId, AccountName from Account order by AccountName", cboAccount.Items, accountIds);
                 cboAccount.SelectedIndex = 0;
             }
-            if (clbStatus.Visible)
+            if (status)
             {
                 loadLookup("select Id, Status from InvoiceStatus order by Id", clbStatus.Items, statusIds);
                 for (int i = 0; i < clbStatus.Items.Count; i++)
@@ -115,7 +117,7 @@ namespace CrmDemo
                 grid.ReadOnly = true;
                 grid.AllowUserToAddRows = false;
                 grid.AllowUserToDeleteRows = false;
-                grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
+                grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 grid.Dock = DockStyle.Fill;
                 grids[i] = grid;
                 Control cell = grid;
