@@ -161,7 +161,7 @@ namespace CrmDemo
             // With UseShellExecute the path is handed to the shell, which opens it in the
             // application registered for its extension (.xlsx or .txt).
             excelProcess.StartInfo.UseShellExecute = true;
-            excelProcess.Start();
+            ShellOpen.Start(excelProcess);
         }
 
         /// <summary>

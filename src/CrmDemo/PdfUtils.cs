@@ -518,7 +518,7 @@ namespace CrmDemo
             Process process = new Process();
             process.StartInfo.FileName = filename;
             process.StartInfo.UseShellExecute = true;
-            process.Start();   
+            ShellOpen.Start(process);
         }
 
         public void openQuotePdf(string filename)
@@ -527,7 +527,7 @@ namespace CrmDemo
             Process process = new Process();
             process.StartInfo.FileName = filename;
             process.StartInfo.UseShellExecute = true;
-            process.Start();
+            ShellOpen.Start(process);
         }
 
         public void openSalesOrderPdf(string filename)
@@ -537,7 +537,7 @@ namespace CrmDemo
             Process process = new Process();
             process.StartInfo.FileName = filename;
             process.StartInfo.UseShellExecute = true;
-            process.Start();
+            ShellOpen.Start(process);
         }
 
         public void openPurchaseOrderPdf(string filename)
@@ -546,7 +546,7 @@ namespace CrmDemo
             Process process = new Process();
             process.StartInfo.FileName = filename;
             process.StartInfo.UseShellExecute = true;
-            process.Start();
+            ShellOpen.Start(process);
         }
 
         public void openPaymentReceiptPdf(string filename)
@@ -555,7 +555,7 @@ namespace CrmDemo
             Process process = new Process();
             process.StartInfo.FileName = filename;
             process.StartInfo.UseShellExecute = true;
-            process.Start();
+            ShellOpen.Start(process);
         }
 
         public void openRefundReceiptPdf(string filename)
@@ -564,7 +564,7 @@ namespace CrmDemo
             Process process = new Process();
             process.StartInfo.FileName = filename;
             process.StartInfo.UseShellExecute = true;
-            process.Start();
+            ShellOpen.Start(process);
         }
 
         public void generateSalesOrder(String salesOrderFilename, bool showMessage)

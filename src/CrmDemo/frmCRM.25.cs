@@ -975,7 +975,7 @@ namespace CrmDemo
                     // With UseShellExecute set, Windows opens the file with whatever program is
                     // associated with its extension.
                     proc.StartInfo.UseShellExecute = true;
-                    proc.Start();
+                    ShellOpen.Start(proc);
                 }
             }
             else if (item.Equals("View"))

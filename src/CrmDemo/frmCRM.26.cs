@@ -976,7 +976,7 @@ namespace CrmDemo
                     string link = url.Contains("://") ? url : "http://" + url;
                     Uri uri;
                     if (Uri.TryCreate(link, UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
-                        System.Diagnostics.Process.Start(uri.AbsoluteUri);
+                        ShellOpen.Start(uri.AbsoluteUri);
                 }
             }
         }

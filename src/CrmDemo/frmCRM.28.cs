@@ -294,7 +294,7 @@ Process process = new Process();
 process.StartInfo.FileName = Settings.Default.InvoicePath + paymentReceiptFileName + ".pdf";
 // Shell execute opens the PDF in whatever viewer is registered for the file type.
 process.StartInfo.UseShellExecute = true;
-process.Start();
+ShellOpen.Start(process);
 }
 break;
 #endregion
@@ -860,7 +860,7 @@ viewWorplaceItem();
 }
 private void reportAnIssueBugToolStripMenuItem_Click(object sender, EventArgs e)
 {
-Process.Start("http://helpdesk.example/helpdesk/open.php");
+ShellOpen.Start("http://helpdesk.example/helpdesk/open.php");
 }
 private void toolStripButton1_Click_1(object sender, EventArgs e)
 {

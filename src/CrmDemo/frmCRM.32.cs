@@ -783,7 +783,7 @@ namespace CrmDemo
             Process process = new Process();
             process.StartInfo.FileName = Properties.Settings.Default.InvoicePath + fileName + ".pdf";
             process.StartInfo.UseShellExecute = true;
-            process.Start();
+            ShellOpen.Start(process);
         }
 
         /// <summary>

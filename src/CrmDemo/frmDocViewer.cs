@@ -72,7 +72,7 @@ namespace CrmDemo
                 Process proc = new Process();
                 proc.StartInfo.FileName = filePath;
                 proc.StartInfo.UseShellExecute = true;
-                proc.Start();
+                ShellOpen.Start(proc);
             }
             catch (Exception ex)
             {

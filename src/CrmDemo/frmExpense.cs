@@ -81,7 +81,7 @@ namespace CrmDemo
             {
                 string name = EditTableUtils.downloadReceiptToDefaultFolder(receiptAttachmentId);
                 if (name.Length > 0)
-                    System.Diagnostics.Process.Start(Path.Combine(Properties.Settings.Default.ExpensePath, name));
+                    ShellOpen.Start(Path.Combine(Properties.Settings.Default.ExpensePath, name));
             }
             catch (Exception ex)
             {
