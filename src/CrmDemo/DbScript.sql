@@ -22,7 +22,7 @@ CREATE TABLE `UserAccount` (
   Carrier VARCHAR(100) NULL,
   SmtpAddress VARCHAR(150) NULL,
   `Port` INT NULL,
-  IsSystemDefaultEmail BOOLEAN NOT NULL DEFAULT 0,
+  IsSystemDefaultEmail BOOLEAN NOT NULL DEFAULT 1,
   Dashboard BOOLEAN NOT NULL DEFAULT 1,
   LeadReport BOOLEAN NOT NULL DEFAULT 1,
   AccountAndContactReport BOOLEAN NOT NULL DEFAULT 1,

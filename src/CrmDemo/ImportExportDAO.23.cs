@@ -403,7 +403,7 @@ namespace CrmDemo
                     objCommandObject.Parameters.Add("@OtherCity", SqlDbType.VarChar, 40).Value = StringUtils.dbNullIfNull(c.getOtherCity());
                     objCommandObject.Parameters.Add("@OtherState", SqlDbType.VarChar, 25).Value = StringUtils.dbNullIfNull(c.getOtherState());
                     objCommandObject.Parameters.Add("@OtherZip", SqlDbType.VarChar, IMPORT_OPPORTUNITY_COLUMNS_COUNT).Value = StringUtils.dbNullIfNull(c.getOtherZip());
-                    objCommandObject.Parameters.Add("@OtherCountry", SqlDbType.VarChar, 50).Value = StringUtils.dbNullIfNull(c.getMailingCountry());
+                    objCommandObject.Parameters.Add("@OtherCountry", SqlDbType.VarChar, 50).Value = StringUtils.dbNullIfNull(c.getOtherCountry());
                     objCommandObject.Parameters.Add("@Description", SqlDbType.Text).Value = StringUtils.dbNullIfNull(c.getDescription());
 
                     objCommandObject.CommandType = CommandType.Text;

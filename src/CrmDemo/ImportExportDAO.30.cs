@@ -47,17 +47,18 @@ namespace CrmDemo
                     tempVendor.setVendorName(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 1]).Text.ToString()));
 
                     tempVendor.setPhone(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 2]).Text.ToString()));
-                    tempVendor.setWebsite(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 3]).Text.ToString()));
-                    tempVendor.setCategory(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 4]).Text.ToString()));
-                    tempVendor.setGLAccountId(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 5]).Text.ToString()));
+                    tempVendor.setEmail(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 3]).Text.ToString()));
+                    tempVendor.setWebsite(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 4]).Text.ToString()));
+                    tempVendor.setCategory(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 5]).Text.ToString()));
+                    tempVendor.setGLAccountId(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 6]).Text.ToString()));
 
-                    tempVendor.setStreet(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 6]).Text.ToString()));
-                    tempVendor.setCity(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 7]).Text.ToString()));
-                    tempVendor.setState(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 8]).Text.ToString()));
-                    tempVendor.setZip(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 9]).Text.ToString()));
-                    tempVendor.setCountry(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 10]).Text.ToString()));
-                    tempVendor.setDescription(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 11]).Text.ToString()));
-                    tempVendor.setFax(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, IMPORT_OPPORTUNITY_COLUMNS_COUNT]).Text.ToString()));
+                    tempVendor.setStreet(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 7]).Text.ToString()));
+                    tempVendor.setCity(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 8]).Text.ToString()));
+                    tempVendor.setState(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 9]).Text.ToString()));
+                    tempVendor.setZip(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 10]).Text.ToString()));
+                    tempVendor.setCountry(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 11]).Text.ToString()));
+                    tempVendor.setDescription(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, 12]).Text.ToString()));
+                    tempVendor.setFax(cellValue_NullIfEmpty(((Range)excelSheet.Cells[i, IMPORT_VENDOR_COLUMNS_COUNT]).Text.ToString()));
 
                     vendorList.Add(tempVendor);
                 }

@@ -55,10 +55,10 @@ namespace CrmDemo
                     newImportCase.setAccountId(cellValue_NullIfEmpty(wrkBookSheet.Cells[i, 9].Text.ToString()));                    
                     newImportCase.setOpportunityId(cellValue_NullIfEmpty(wrkBookSheet.Cells[i, 10].Text.ToString()));                    
                     newImportCase.setReportedBy(cellValue_NullIfEmpty(wrkBookSheet.Cells[i, 11].Text.ToString()));
-                    newImportCase.setPhone(cellValue_NullIfEmpty(wrkBookSheet.Cells[i, IMPORT_VENDOR_COLUMNS_COUNT].Text.ToString()));
-                    newImportCase.setEmail(cellValue_NullIfEmpty(wrkBookSheet.Cells[i, 14].Text.ToString()));                    
-                    newImportCase.setDescription(cellValue_NullIfEmpty(wrkBookSheet.Cells[i, IMPORT_CASE_COLUMNS_COUNT].Text.ToString()));                    
-                    newImportCase.setInternalComments(cellValue_NullIfEmpty(wrkBookSheet.Cells[i, 16].Text.ToString()));                    
+                    newImportCase.setPhone(cellValue_NullIfEmpty(wrkBookSheet.Cells[i, 12].Text.ToString()));
+                    newImportCase.setEmail(cellValue_NullIfEmpty(wrkBookSheet.Cells[i, 13].Text.ToString()));                    
+                    newImportCase.setDescription(cellValue_NullIfEmpty(wrkBookSheet.Cells[i, 14].Text.ToString()));                    
+                    newImportCase.setInternalComments(cellValue_NullIfEmpty(wrkBookSheet.Cells[i, IMPORT_CASE_COLUMNS_COUNT].Text.ToString()));                    
 
                     allCases.Add(newImportCase);
                     

@@ -51,7 +51,7 @@ namespace CrmDemo
 
             // Module1 and Module2 are read before the label controls are built, because they
             // decide which module labels exist.
-            module1 = DataReaderUtils.GetStringOrNull(myReader, 6);
+            module1 = DataReaderUtils.GetStringOrNull(myReader, 6) ?? "";
             module2 = DataReaderUtils.GetStringOrNull(myReader, 8);
 
             // Each label control takes the next index. The Lead or Contact branch takes two extra,

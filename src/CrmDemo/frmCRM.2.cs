@@ -523,10 +523,11 @@ namespace CrmDemo
                 {
 
                     tsslUsername.Text = Constants.USERNAME;
-                    // Both timers start before the subscription is checked, so they are already
+                    // The timers start before the subscription is checked, so they are already
                     // running on the paths that end in Application.Exit.
                     timerMessage.Start();
                     timerAds.Start();
+                    timerAlert.Start();
 
                     #region setting email credentials for UserRegistrationEmail
                     if (ua.isSystemDefaultEmail())

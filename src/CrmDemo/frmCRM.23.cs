@@ -918,13 +918,13 @@ namespace CrmDemo
         /// </summary>
         private void populateLeadCampaignsData(long leadId)
         {
-            // Every join here is an inner join, so a membership appears only when its campaign
-            // status, campaign type and member status rows all exist.
+            // A membership appears only when its member status row exists; a campaign without a
+            // status or type still shows, as in the contact's list.
             string leadCampaignQuery = "select cm.MemberId ,c.CampaignId, c.CampaignName, cs.Status, ct.Type, c.StartDate, c.EndDate, " +
               "c.ExpectedRevenue, c.BudgetedCost, ms.Status As MemberStatus " +
               "from Campaign c inner join CampaignMember cm on c.CampaignId = cm.CampaignId " +
-              "inner join CampaignStatus cs on c.StatusID = cs.Id " +
-              "inner join CampaignType ct on c.TypeId = ct.Id " +
+              "left outer join CampaignStatus cs on c.StatusID = cs.Id " +
+              "left outer join CampaignType ct on c.TypeId = ct.Id " +
               "inner join MemberStatus ms on cm.MemberStatusId = ms.Id " +
               "where cm.LeadId = " + leadId;
 

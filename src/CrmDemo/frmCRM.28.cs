@@ -212,7 +212,8 @@ frmCred.ShowDialog();
 private void applyCreditsToolStripMenuItem_Click(object sender, EventArgs e)
 {
 frmCredits frmCred = new frmCredits();
-frmCred.setAccountId(this.moduleId);
+// The menu shows on an invoice, so the credits are those of the invoice's account.
+frmCred.setAccountId(this.accountId);
 frmCred.ApplyCreditsClicked += new frmCredits.ApplyCreditsClickHandler(HandleApplyCreditsClicked);
 frmCred.ShowDialog();
 }
@@ -802,8 +803,8 @@ selectionEnd = selectionEnd.AddDays(7);
 }
 else if (calendarView.Equals("Month"))
 {
-selectionStart = CalendarUtils.GetFirstDayOfNextMonth(selectionStart.Year, selectionStart.Month);
 selectionEnd = CalendarUtils.GetLastDayOfNextMonth(selectionStart.Year, selectionStart.Month);
+selectionStart = CalendarUtils.GetFirstDayOfNextMonth(selectionStart.Year, selectionStart.Month);
 }
 calendar1.SetViewRange(selectionStart, selectionEnd);
 lblRange.Text = selectionStart.ToShortDateString() + " - " + selectionEnd.ToShortDateString();
@@ -830,8 +831,8 @@ selectionEnd = selectionEnd.AddDays(-7);
 }
 else if (calendarView.Equals("Month"))
 {
-selectionStart = CalendarUtils.GetFirstDayOfPreviousMonth(selectionStart.Year, selectionStart.Month);
 selectionEnd = CalendarUtils.GetLastDayOfPreviousMonth(selectionStart.Year, selectionStart.Month);
+selectionStart = CalendarUtils.GetFirstDayOfPreviousMonth(selectionStart.Year, selectionStart.Month);
 }
 calendar1.SetViewRange(selectionStart, selectionEnd);
 lblRange.Text = selectionStart.ToShortDateString() + " - " + selectionEnd.ToShortDateString();

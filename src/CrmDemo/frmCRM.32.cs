@@ -719,6 +719,8 @@ namespace CrmDemo
         private void linkIssueRefundAmount_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             long invoiceNumber = moduleId;
+            if (EditTableUtils.isNextRefundAllowed(invoiceNumber) && EditTableUtils.isEligibleForRefund(invoiceNumber) && !addRefundLine(invoiceNumber))
+                return;
             double amount = 0;
             string xml = "";
             SqlConnection refundConn = CrmDatabase.GetConnection();
@@ -759,6 +761,51 @@ namespace CrmDemo
                     : DetailStrings.DETAILS_REFUNDED_AS_CREDIT_ISSUED;
                 EditTableUtils.addInvoiceActivity(invoiceNumber, string.Format(details, amount, invoiceNumber), Constants.USERID);
                 viewWorplaceItem("Invoice", invoiceNumber, activityType);
+            }
+        }
+
+        /// <summary>
+        /// With no refund line pending, the user picks the paid invoice's line to refund: it becomes a pending
+        /// RefundLineItem (keyed by the invoice line) for its whole refundable quantity at what was charged for it.
+        /// </summary>
+        private bool addRefundLine(long invoiceNumber)
+        {
+            List<string> lines = new List<string>();
+            SqlConnection lineConn = CrmDatabase.GetConnection();
+            try
+            {
+                lineConn.Open();
+                SqlCommand cmd = new SqlCommand("select ili.LineItemId, p.ProductName, ili.QuantityAvailableForRefund from InvoiceLineItem ili " +
+                    "inner join Product p on ili.ProductId = p.ProductId where ili.QuantityAvailableForRefund > 0 and ili.InvoiceNumber = @InvoiceNumber", lineConn);
+                cmd.Parameters.AddWithValue("@InvoiceNumber", invoiceNumber);
+                SqlDataReader dr = cmd.ExecuteReader();
+                while (dr.Read())
+                    lines.Add(DataReaderUtils.GetInt64OrNull(dr, 0) + " - " + DataReaderUtils.GetStringOrNull(dr, 1) + " x " + DataReaderUtils.GetInt32OrNull(dr, 2));
+                dr.Close();
+                string line = lines.Count == 0 ? null : promptForValue("Issue Refund", "Line to refund:", lines);
+                if (String.IsNullOrEmpty(line)) return lines.Count == 0;
+                string[] statements = {
+                    "insert into RefundLineItem (LineItemId, InvoiceNumber, ProductId, ProductName, QuantityToRefund, ListPrice, LineTotal, Tax, IsRefundIssued) " +
+                    "select ili.LineItemId, ili.InvoiceNumber, ili.ProductId, p.ProductName, ili.QuantityAvailableForRefund, ili.ListPrice, " +
+                    "ROUND(ili.NetTotal * ili.QuantityAvailableForRefund / ili.Quantity, 2), ROUND(ili.Tax * ili.QuantityAvailableForRefund / ili.Quantity, 2), 0 " +
+                    "from InvoiceLineItem ili inner join Product p on ili.ProductId = p.ProductId where ili.LineItemId = @LineItemId",
+                    "update InvoiceLineItem set QuantityAvailableForRefund = 0 where LineItemId = @LineItemId" };
+                foreach (string sql in statements)
+                {
+                    cmd = new SqlCommand(sql, lineConn);
+                    cmd.Parameters.AddWithValue("@LineItemId", Convert.ToInt64(line.Split(' ')[0]));
+                    cmd.ExecuteNonQuery();
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return false;
+            }
+            finally
+            {
+                lineConn.Close();
             }
         }
 
@@ -1000,9 +1047,8 @@ namespace CrmDemo
         {
             if (Constants.USERID == 0 || !Properties.Settings.Default.AllAlerts || !Properties.Settings.Default.EventAlerts)
                 return;
-            List<AlertUser> alerts = EditTableUtils.getAlertUsersByDaysElapsed_Event(Convert.ToInt32(Properties.Settings.Default.EventAlertsDaysBefore));
-            if (alerts.Count > 0 && !frmAlertDialog.Visible)
-                frmAlertDialog.Show(this);
+            if (!frmAlertDialog.Visible)
+                frmAlertDialog.showAlerts(Convert.ToInt32(Properties.Settings.Default.EventAlertsDaysBefore));
         }
 
         private void timerMessage_Tick(object sender, EventArgs e)

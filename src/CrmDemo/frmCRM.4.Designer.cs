@@ -601,7 +601,6 @@ namespace CrmDemo
 		
 		private void toolStrip1_ItemClicked_1(object sender, ToolStripItemClickedEventArgs e)
 		{
-			showOpportunities();
 			hideCalendarPanel();
 		}
 		

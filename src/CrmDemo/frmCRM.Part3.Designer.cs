@@ -1060,6 +1060,19 @@ namespace CrmDemo
             // lblLastPaymentMinus
             // 
             this.lblLastPaymentMinus.AutoSize = true;
+            // 
+            // Tools > Alerts: the alert manager (frmAlertManager)
+            // 
+            System.Windows.Forms.ToolStripMenuItem alertsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            alertsToolStripMenuItem.Name = "alertsToolStripMenuItem";
+            alertsToolStripMenuItem.Text = "Alerts";
+            alertsToolStripMenuItem.Click += new System.EventHandler(this.alertsToolStripMenuItem_Click);
+            this.toolStripMenuItem1.DropDownItems.Add(alertsToolStripMenuItem);
+        }
+
+        private void alertsToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            new frmAlertManager().ShowDialog();
         }
     }
 }

@@ -126,6 +126,8 @@ namespace CrmDemo
             v.Number(txtSeconds, false, false);
             v.Text(txtDescription, Constants.DESCRIPTION_MAX_CHARS, false);
             v.Text(txtCallResult, Constants.CALL_RESULT_MAX_CHARS, false);
+            // The call view shows the lead or contact called (their phone and e-mail), so one is required.
+            if (RecordEditHelper.SelectedId(cboRecord1) == 0) v.Error(cboRecord1, ValidationMessages.ERROR_FIELD_REQUIRED);
             if (!v.Done()) return;
 
             string m1 = RecordEditHelper.ComboText(cboModule1), m2 = RecordEditHelper.ComboText(cboModule2);

@@ -134,8 +134,7 @@ namespace CrmDemo
 
         private void frmComponent_Load(object sender, EventArgs e)
         {
-            // The edit branch loads the saved values before filling the combos, and the combo
-            // loads clear only the item lists, so the text set from the database stays in place.
+            // The edit branch fills the combos first, so the saved type and report select their items.
             initializeDbConnection();
             if (isNew)
             {
@@ -149,8 +148,8 @@ namespace CrmDemo
             else
             {
                 this.Text = "Edit Component";
-                loadComponentData(dashboardId);
                 setDefaults();
+                loadComponentData(dashboardId);
                 
             }
 
@@ -474,6 +473,9 @@ namespace CrmDemo
         /// </summary>
         private void rdoTable_CheckedChanged(object sender, EventArgs e)
         {
+            // A table component is saved with the type "Table".
+            if (rdoTable.Checked)
+                cboComponentType.SelectedItem = "Table";
             cboComponentType.Enabled = false;
         }
 

@@ -307,7 +307,7 @@ namespace CrmDemo
                 message.IsBodyHtml = true;
                 // The body is the live HTML of the editor at the moment Send is clicked, not the
                 // htmlBody template.
-                message.Body = webBrowser1.DocumentText;
+                message.Body = body = webBrowser1.DocumentText;
                 string filePath = "";
 
                 // Each attachment is opened from its file path here. A path that no longer exists

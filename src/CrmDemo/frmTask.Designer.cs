@@ -19,7 +19,7 @@ namespace CrmDemo
             this.btnCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
             this.txtSubject = RecordEditHelper.Text(this, "Subject:", 0, 0);
-            this.dtpDueDate = RecordEditHelper.Date(this, "Due Date:", 1, 0, true, false);
+            this.dtpDueDate = RecordEditHelper.Date(this, "Due Date:", 1, 0, false, false);
             this.cboStatus = RecordEditHelper.Combo(this, "Status:", 0, 1);
             this.cboPriority = RecordEditHelper.Combo(this, "Priority:", 1, 1);
             this.cboModule1 = RecordEditHelper.Combo(this, "Contact/Lead:", 0, 2);

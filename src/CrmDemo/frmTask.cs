@@ -140,8 +140,8 @@ namespace CrmDemo
             if (repeat && dtpEndDate.Value.Date < dtpStartDate.Value.Date) v.Error(dtpEndDate, "The end date is before the start date");
             if (!v.Done()) return;
 
-            // A recurring task starts on its first day at the due time.
-            DateTime due = repeat ? dtpStartDate.Value.Date + dtpDueDate.Value.TimeOfDay : dtpDueDate.Value;
+            // A due date is a day (the calendar places a task at 10:00 of it); a recurring task starts on its first day.
+            DateTime due = (repeat ? dtpStartDate.Value : dtpDueDate.Value).Date;
             RecordEditHelper.Fields f = taskFields(due, chkRecurring.Checked);
             if (repeat) f.Add("StartDate", dtpStartDate.Value.Date).Add("EndDate", dtpEndDate.Value.Date);
             SqlConnection conn = CrmDatabase.GetConnection();

@@ -152,7 +152,7 @@ namespace CrmDemo.Properties
         [UserScopedSetting, DefaultSettingValue("")]
         public string TermsAndConditions { get { return (string)this["TermsAndConditions"]; } set { this["TermsAndConditions"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("")]
+        [UserScopedSetting, DefaultSettingValue("Default")]
         public string DefaultDashboard { get { return (string)this["DefaultDashboard"]; } set { this["DefaultDashboard"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("False")]

@@ -1,0 +1,286 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.Calendar;
+using Xunit;
+
+namespace CrmDemo.Tests
+{
+    /// <summary>Products, price books, vendors, cases, solutions (K), activities and calendar (L), expenses (M), alerts.</summary>
+    [Collection("client")]
+    public class CatalogTests
+    {
+        readonly ClientFixture client;
+        readonly frmCRM crm;
+        public CatalogTests(ClientFixture client) { this.client = client; crm = client.Crm; Dialogs.Take(); Dialogs.Answer = DialogResult.Yes; }
+
+        static string Uniq(string p) { return p + Guid.NewGuid().ToString("N").Substring(0, 8); }
+        object Db(string sql, object p) { return client.Scalar(sql, new SqlParameter("@p", p)); }
+        long Long(string sql, object p) { return Convert.ToInt64(Db(sql, p)); }
+
+        /// <summary>Runs the action (a click that opens T modally); the handler fills T and saves it.</summary>
+        static void Save<T>(Action open, Action<T> fill) where T : Form
+        {
+            Dialogs.On<T>(f => { fill(f); Ui.Click(f, "btnSave_Click"); if (f.Visible) f.Close(); });
+            open();
+        }
+
+        void New<T>(string listHandler, Action<T> fill) where T : Form
+        {
+            Ui.Click(crm, listHandler);
+            Save(() => Ui.Click(crm, "btnNew_Click"), fill);
+        }
+
+        /// <summary>Finds the record through the list's search and opens it with View.</summary>
+        void Open(string listHandler, string name)
+        {
+            Ui.Text(crm, "txtSearch", name);
+            Ui.Click(crm, listHandler);
+            Ui.Text(crm, "txtSearch", "");
+            DataGridView g = Ui.Get<DataGridView>(crm, "dataGridMain");
+            Assert.Equal(1, g.Rows.Count);
+            g.Rows[0].Selected = true;
+            Ui.Click(crm, "btnView_Click");
+        }
+
+        long NewProduct(string name)
+        {
+            New<frmProduct>("btnProducts_Click", f => { Ui.Text(f, "txtProductName", name); Ui.Text(f, "txtUnitPrice", "12.5"); });
+            return Long("select ProductId from Product where ProductName = @p", name);
+        }
+
+        /// <summary>Every cell of the grid as text.</summary>
+        static string Cells(DataGridView g) { return string.Join("|", g.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value))); }
+
+        CalendarItem[] Items() { return Ui.Get<Calendar>(crm, "calendar1").Items.ToArray(); }
+
+        [Fact]
+        public void L1_L2_TaskFromActivitiesIsDueThatDayAndShowsOnItInTheCalendar()
+        {
+            string subject = Uniq("Task");
+            Ui.Click(crm, "btnActivity_Click");
+            Save<frmTask>(() => Ui.Click(crm, "btnNewTask_Click"), f => Ui.Text(f, "txtSubject", subject));
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(Db("select DueDate from Task where Subject = @p", subject)));
+            Assert.Contains(subject, Cells(Ui.Get<DataGridView>(crm, "dataGridMain")));
+
+            Ui.Click(crm, "btnCalendar_Click");
+            Ui.Click(crm, "toolStripButtonDay_Click");
+            CalendarItem item = Items().Single(i => i.Text == subject);
+            Assert.Equal(DateTime.Today.AddHours(10), item.StartDate);
+        }
+
+        [Fact]
+        public void L1_RecurringEventAndCallAreSavedAndOpenInTheView()
+        {
+            string subject = Uniq("Event");
+            Save<frmEvent>(() => Ui.Click(crm, "btnNewEvent_Click"), f =>
+            {
+                Ui.Text(f, "txtSubject", subject);
+                Ui.Get<CheckBox>(f, "chkRecurring").Checked = true;
+                Ui.Get<DateTimePicker>(f, "dtpEndDate").Value = DateTime.Today.AddDays(2);
+            });
+            Assert.Equal(3L, Long("select count(*) from Event where Subject = @p", subject));
+            Assert.Equal(2L, Long("select count(*) from Event e join Event p on e.ParentEventId = p.EventId where p.Subject = @p", subject));
+
+
+            // A call needs the lead or contact called.
+            string call = Uniq("Call");
+            Save<frmCall>(() => Ui.Click(crm, "btnNewCall_Click"), f => Ui.Text(f, "txtSubject", call));
+            Assert.Contains(ValidationMessages.ERROR_GENERAL_VALIDATION_MSG, Dialogs.Take());
+            Assert.Equal(0L, Long("select count(*) from Call where Subject = @p", call));
+            Ui.Click(crm, "btnLeads_Click");
+            Save<frmLead>(() => Ui.Click(crm, "btnNew_Click"), f => { Ui.Text(f, "txtCompany", call); Ui.Text(f, "txtLastName", call); });
+            long lead = Long("select LeadId from Lead where Company = @p", call);
+            Ui.Click(crm, "btnActivity_Click");
+            Save<frmCall>(() => Ui.Click(crm, "btnNewCall_Click"), f =>
+            {
+                Ui.Text(f, "txtSubject", call);
+                Ui.Call(typeof(RecordEditHelper), "SetModule", Ui.Get<ComboBox>(f, "cboModule1"), Ui.Get<ComboBox>(f, "cboRecord1"), "Lead", lead);
+            });
+            Open("btnActivity_Click", call);
+            Assert.Equal(call, Ui.Get<Control>(crm, "lblName").Text);
+            Assert.Empty(Dialogs.Take());
+        }
+
+        [Fact]
+        public void L3_CalendarMovesByDayWeekAndMonth()
+        {
+            Ui.Click(crm, "btnCalendar_Click");
+            Calendar cal = Ui.Get<Calendar>(crm, "calendar1");
+            Ui.Click(crm, "toolStripButtonDay_Click");
+            Ui.Click(crm, "btnRight_Click");
+            Assert.Equal(DateTime.Today.AddDays(1), cal.ViewStart.Date);
+            Ui.Click(crm, "toolStripButtonWeek_Click");
+            DateTime sunday = cal.ViewStart.Date;
+            Assert.Equal(DayOfWeek.Sunday, sunday.DayOfWeek);
+            Ui.Click(crm, "btnLeft_Click");
+            Assert.Equal(sunday.AddDays(-7), cal.ViewStart.Date);
+
+            // Month steps show one whole month each way.
+            Ui.Click(crm, "toolStripButtonMonth_Click");
+            DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            Ui.Click(crm, "btnRight_Click");
+            Assert.Equal(first.AddMonths(1), cal.ViewStart.Date);
+            Assert.Equal(first.AddMonths(2).AddDays(-1), cal.ViewEnd.Date);
+            Ui.Click(crm, "btnLeft_Click");
+            Ui.Click(crm, "btnLeft_Click");
+            Assert.Equal(first.AddMonths(-1), cal.ViewStart.Date);
+            Assert.Equal(first.AddDays(-1), cal.ViewEnd.Date);
+        }
+
+        [Fact]
+        public void L4_DoubleClickOpensTheTaskAndItsEditIsSaved()
+        {
+            string subject = Uniq("Open");
+            Save<frmTask>(() => Ui.Click(crm, "btnNewTask_Click"), f => Ui.Text(f, "txtSubject", subject));
+            Ui.Click(crm, "btnCalendar_Click");
+            Ui.Click(crm, "toolStripButtonWeek_Click");
+            CalendarItem item = Items().Single(i => i.Text == subject);
+            string loaded = null;
+            Save<frmTask>(() => Ui.Call(crm, "calendar1_ItemDoubleClick", null, new CalendarItemEventArgs(item)),
+                f => { loaded = Ui.Get<Control>(f, "txtSubject").Text; Ui.Text(f, "txtSubject", subject + "!"); });
+            Assert.Equal(subject, loaded);
+            Assert.Equal(1L, Long("select count(*) from Task where Subject = @p", subject + "!"));
+        }
+
+        [Fact]
+        public void L5_UserIsInvitedToAnEventWithNoContact()
+        {
+            string subject = Uniq("Invite");
+            Save<frmEvent>(() => Ui.Click(crm, "btnNewEvent_Click"), f => Ui.Text(f, "txtSubject", subject));
+            Open("btnActivity_Click", subject);
+            Dialogs.On<frmInviteesLookup>(f =>
+            {
+                Ui.Get<DataGridView>(f, "dgvUsers").Rows[0].Cells[0].Value = true;
+                Ui.Click(f, "btnAdd_Click");
+                if (f.Visible) f.Close();
+            });
+            Ui.Call(crm, "linkAddInvitee_LinkClicked", null, null);
+            Assert.Equal(1L, Long("select count(*) from EventInvitees i join Event e on i.EventId = e.EventId where e.Subject = @p and i.Type = 'User'", subject));
+            Assert.Equal(1, Ui.Get<DataGridView>(crm, "dgvInvitees").Rows.Count);
+        }
+
+        [Fact]
+        public void L6_DueAlertIsShownByTheTimerAndDismissed()
+        {
+            Assert.True(Ui.Get<Timer>(crm, "timerAlert").Enabled);
+            string subject = Uniq("Alert");
+            Save<frmEvent>(() => Ui.Click(crm, "btnNewEvent_Click"), f =>
+            {
+                Ui.Text(f, "txtSubject", subject);
+                Ui.Get<DateTimePicker>(f, "dtpStartDateTime").Value = DateTime.Now.AddHours(-1);
+                Ui.Get<CheckBox>(f, "chkAlert").Checked = true;
+            });
+            long eventId = Long("select EventId from Event where Subject = @p", subject);
+            Form dialog = Ui.Get<Form>(crm, "frmAlertDialog");
+            dialog.Hide();
+            Ui.Click(crm, "timerAlert_Tick");
+            Assert.True(dialog.Visible);
+            DataGridView alerts = Ui.Get<DataGridView>(dialog, "dgvAlerts");
+            DataGridViewRow row = alerts.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells[2].Value) == eventId);
+            alerts.ClearSelection();
+            row.Selected = true;
+            Ui.Click(dialog, "btnDismiss_Click");
+            Assert.True(Convert.ToBoolean(Db("select Viewed from AlertUser where Module = 'Event' and ModuleId = @p", eventId)));
+            dialog.Hide();
+        }
+
+        [Fact]
+        public void L6_AlertManagerFromToolsMenuListsANewAlert()
+        {
+            string name = Uniq("Alrt");
+            string listed = null;
+            Dialogs.On<frmAlertManager>(m =>
+            {
+                Save<frmAlert>(() => Ui.Click(m, "btnNewAlert_Click"), f => { Ui.Text(f, "txtName", name); f.Controls.Find("cboModule", true)[0].Text = "Event"; });
+                listed = Cells(Ui.Get<DataGridView>(m, "dgvAlerts"));
+                m.Close();
+            });
+            Ui.Click(crm, "alertsToolStripMenuItem_Click");
+            Assert.Contains(name, listed);
+        }
+
+        [Fact]
+        public void K1_ProductCustomFieldValueIsSaved()
+        {
+            string field = Uniq("Cf");
+            Save<frmCustomField>(() => Ui.Click(crm, "toolStripMenuItem2_Click"), f => { Ui.Text(f, "txtFieldName", field); Ui.Text(f, "txtFieldLabel", field); });
+            string name = Uniq("Prod");
+            long id = NewProduct(name);
+            Open("btnProducts_Click", name);
+            Controls.CustomFieldTextControl cf = Ui.Get<FlowLayoutPanel>(crm, "flpCustomFields").Controls.OfType<Controls.CustomFieldTextControl>()
+                .Single(c => Ui.Get<Control>(c, "lblFieldLabel").Text.StartsWith(field));
+            Ui.Text(cf, "txtFieldValue", "2 years");
+            Ui.Call(crm, "HandleProductCustomFieldSaveClicked", cf.Parent.Controls.IndexOf(cf));
+            Assert.Equal("2 years", client.Scalar("select FieldValue from ProductV where ProductId = @id and FieldName = @f",
+                new SqlParameter("@id", id), new SqlParameter("@f", field)));
+        }
+
+        [Fact]
+        public void K3_K6_SolutionAndCaseAreCreatedFromTheProductView()
+        {
+            string name = Uniq("Prod"), account = Uniq("Acct");
+            New<frmAccount>("btnAccounts_Click", f => Ui.Text(f, "txtAccountName", account));
+            long id = NewProduct(name);
+            Open("btnProducts_Click", name);
+            string solution = Uniq("Sol"), subject = Uniq("Case");
+            Save<frmSolution>(() => Ui.Call(crm, "linkNewSolution_LinkClicked", null, null), f => { Ui.Text(f, "txtSolutionTitle", solution); Ui.Text(f, "txtQuestion", "Q"); Ui.Text(f, "txtAnswer", "A"); });
+            Save<frmCase>(() => Ui.Call(crm, "linkNewCase_LinkClicked", null, null), f =>
+            {
+                Ui.Text(f, "txtSubject", subject);
+                foreach (string c in new[] { "cboStatus", "cboOrigin", "cboAccount" }) Ui.Get<ComboBox>(f, c).SelectedIndex = Ui.Get<ComboBox>(f, c).Items.Count - 1;
+                Ui.Get<ComboBox>(f, "cboAccount").SelectedIndex = Ui.Get<ComboBox>(f, "cboAccount").FindStringExact(account);
+            });
+            Assert.Equal(id, Long("select ProductId from Solution where SolutionTitle = @p", solution));
+            Assert.Equal(id, Long("select ProductId from [Case] where Subject = @p", subject));
+            Assert.Contains(subject, Cells(Ui.Get<DataGridView>(crm, "dgvCases")));
+            Assert.Contains(solution, Cells(Ui.Get<DataGridView>(crm, "dgvSolutions")));
+        }
+
+        [Fact]
+        public void K4_ProductIsCreatedFromTheVendorView()
+        {
+            string vendor = Uniq("Vend"), product = Uniq("Prod");
+            New<frmVendor>("btnVendors_Click", f => Ui.Text(f, "txtVendorName", vendor));
+            Open("btnVendors_Click", vendor);
+            Save<frmProduct>(() => Ui.Call(crm, "linkNewProduct_LinkClicked", null, null), f => Ui.Text(f, "txtProductName", product));
+            Assert.Equal(Long("select VendorId from Vendor where VendorName = @p", vendor), Long("select VendorId from Product where ProductName = @p", product));
+            Assert.Contains(product, Cells(Ui.Get<DataGridView>(crm, "dgvProducts2")));
+        }
+
+        [Fact]
+        public void K_PriceBookIsCreatedAndListed()
+        {
+            string name = Uniq("Book");
+            New<frmPriceBook>("btnPriceBook_Click", f => Ui.Text(f, "txtPriceBookName", name));
+            Assert.Equal(1L, Long("select count(*) from PriceBook where PriceBookName = @p", name));
+            Open("btnPriceBook_Click", name);
+            Assert.Empty(Dialogs.Take());
+        }
+
+        [Fact]
+        public void M_ExpenseIsSavedWithItsHistoryAndACategoryIsAdded()
+        {
+            string category = Uniq("Cat");
+            Dialogs.On<Form>(f =>
+            {
+                f.Controls.OfType<TextBox>().First().Text = category;
+                f.DialogResult = DialogResult.OK;
+            });
+            Ui.Click(crm, "expenseCategoryToolStripMenuItem_Click");
+            Assert.Equal(1L, Long("select count(*) from ExpenseCategory where Category = @p", category));
+
+            string reference = Uniq("Ref");
+            New<frmExpense>("btnExpense_Click", f =>
+            {
+                Ui.Get<ComboBox>(f, "cboCategory").SelectedItem = category;
+                Ui.Text(f, "txtAmount", "42.50");
+                Ui.Text(f, "txtReferenceNumber", reference);
+            });
+            long id = Long("select ExpenseNumber from Expense where ReferenceNumber = @p", reference);
+            Assert.Equal(42.5m, Convert.ToDecimal(Db("select Amount from Expense where ExpenseNumber = @p", id)));
+            Assert.True(Long("select count(*) from ExpenseHistory where ExpenseNumber = @p", id) > 0);
+        }
+    }
+}
