@@ -16,7 +16,7 @@ namespace CrmDemo
         private void frmAbout_Load(object sender, EventArgs e)
         {
             lblProductName.Text = Application.ProductName;
-            lblVersion.Text = "Version " + Application.ProductVersion;
+            lblVersion.Text = "Version " + Application.ProductVersion.Split('+')[0];
         }
 
         private void btnOK_Click(object sender, EventArgs e)

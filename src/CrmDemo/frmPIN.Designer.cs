@@ -6,6 +6,13 @@ namespace CrmDemo
 
         protected override void Dispose(bool disposing)
         {
+            // The caller's OKClicked handler disposes this form while it is still shown modally; Mono then
+            // leaves the owner window disabled, so the dialog is closed instead and its modal loop ends.
+            if (disposing && Modal && Visible)
+            {
+                Close();
+                return;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

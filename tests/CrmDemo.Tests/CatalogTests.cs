@@ -13,7 +13,7 @@ namespace CrmDemo.Tests
     {
         readonly ClientFixture client;
         readonly frmCRM crm;
-        public CatalogTests(ClientFixture client) { this.client = client; crm = client.Crm; Dialogs.Take(); Dialogs.Answer = DialogResult.Yes; }
+        public CatalogTests(ClientFixture client) { this.client = client; client.Fresh(); crm = client.Crm; Dialogs.Take(); Dialogs.Answer = DialogResult.Yes; }
 
         static string Uniq(string p) { return p + Guid.NewGuid().ToString("N").Substring(0, 8); }
         object Db(string sql, object p) { return client.Scalar(sql, new SqlParameter("@p", p)); }

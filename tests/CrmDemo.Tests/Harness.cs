@@ -142,6 +142,12 @@ namespace CrmDemo.Tests
             Ui.Pump();
         }
 
+        /// <summary>Each test starts from the main window with an empty search box, as a user opening a list.</summary>
+        public void Fresh()
+        {
+            Ui.Text(Crm, "txtSearch", "");
+        }
+
         /// <summary>Runs a query on the client's CRM database and returns the first column of the first row.</summary>
         public object Scalar(string sql, params SqlParameter[] parameters)
         {
@@ -156,6 +162,7 @@ namespace CrmDemo.Tests
 
         public void Dispose()
         {
+            Dialogs.Answer = DialogResult.Yes;
             Crm.Close();
         }
     }

@@ -13,7 +13,7 @@ namespace CrmDemo.Tests
     {
         readonly ClientFixture client;
         readonly frmCRM crm;
-        public ListsTests(ClientFixture client) { this.client = client; crm = client.Crm; Dialogs.Take(); }
+        public ListsTests(ClientFixture client) { this.client = client; client.Fresh(); crm = client.Crm; Dialogs.Take(); }
 
         T Get<T>(string name) { return Ui.Get<T>(crm, name); }
         DataGridView Grid { get { return Get<DataGridView>("dataGridMain"); } }

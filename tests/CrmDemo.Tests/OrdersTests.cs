@@ -18,7 +18,7 @@ namespace CrmDemo.Tests
     {
         readonly ClientFixture client;
         readonly frmCRM crm;
-        public OrdersTests(ClientFixture client) { this.client = client; crm = client.Crm; Dialogs.Take(); Dialogs.Answer = DialogResult.Yes; }
+        public OrdersTests(ClientFixture client) { this.client = client; client.Fresh(); crm = client.Crm; Dialogs.Take(); Dialogs.Answer = DialogResult.Yes; }
 
         static string Uniq(string p) { return p + Guid.NewGuid().ToString("N").Substring(0, 8); }
         static SqlParameter P(object v) { return new SqlParameter("@p", v); }

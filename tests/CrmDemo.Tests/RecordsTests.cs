@@ -13,7 +13,7 @@ namespace CrmDemo.Tests
     {
         readonly ClientFixture client;
         readonly frmCRM crm;
-        public RecordsTests(ClientFixture client) { this.client = client; crm = client.Crm; Dialogs.Take(); Dialogs.Answer = DialogResult.Yes; }
+        public RecordsTests(ClientFixture client) { this.client = client; client.Fresh(); crm = client.Crm; Dialogs.Take(); Dialogs.Answer = DialogResult.Yes; }
 
         static string Uniq(string p) { return p + Guid.NewGuid().ToString("N").Substring(0, 8); }
         long Long(string sql, object p) { return Convert.ToInt64(client.Scalar(sql, new SqlParameter("@p", p))); }
