@@ -74,7 +74,7 @@ namespace CrmDemo
                     return;
                 }
                 string method = (string)cboRefundMethod.SelectedItem;
-                if (!EditTableUtils.addRefundHistory(invoice.Id, amount, "<RefundedLineItems></RefundedLineItems>", method))
+                if (!EditTableUtils.addRefundHistory(invoice.Id, amount, null, method))
                     return;
                 details = "Cash".Equals(method) ? DetailStrings.DETAILS_REFUNDED_AS_CASH_PAID_ISSUED : DetailStrings.DETAILS_REFUNDED_AS_CHECK_PAID_ISSUED;
             }
