@@ -187,6 +187,13 @@ namespace CrmDemo
             {
                 activityType = fieldValueEditable.getActivityType();
             }
+            else if (key.getDataType().Equals(DataTypes.Url.ToString()))
+            {
+                // The Website link has no module: it opens the address in the browser.
+                String url = fieldValueEditable.getFielValueLink();
+                if (!String.IsNullOrEmpty(url))
+                    ShellOpen.Start(url.Contains("://") ? url : "http://" + url);
+            }
             else
             {
                 WORKPLACE_STATE = module;

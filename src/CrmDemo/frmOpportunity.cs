@@ -1,7 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
@@ -39,8 +36,7 @@ WHERE OpportunityId = @OpportunityId";
         private bool contactLocked;
         private long productId;
         private bool isNewOpportunityRole;
-        private ErrorProvider errorProvider1 = new ErrorProvider();
-        private Dictionary<Control, (int max, bool required, char kind)> rules = new Dictionary<Control, (int max, bool required, char kind)>();
+        private RecordFormRules rules = new RecordFormRules();
 
         public frmOpportunity()
         {
@@ -89,9 +85,9 @@ WHERE OpportunityId = @OpportunityId";
 
         private void frmOpportunity_Load(object sender, EventArgs e)
         {
-            fillCombo(cboType, EditTableUtils.getOpportunityTypeItems());
-            fillCombo(cboLeadSource, EditTableUtils.getLeadSourceItems());
-            fillCombo(cboStage, EditTableUtils.getStageItems());
+            RecordFormRules.fillCombo(cboType, EditTableUtils.getOpportunityTypeItems());
+            RecordFormRules.fillCombo(cboLeadSource, EditTableUtils.getLeadSourceItems());
+            RecordFormRules.fillCombo(cboStage, EditTableUtils.getStageItems());
             if (!isNew)
             {
                 this.Text = "Edit Opportunity";
@@ -102,8 +98,8 @@ WHERE OpportunityId = @OpportunityId";
                 // A new opportunity of a contact starts with the contact's account.
                 accountId = getContactAccountId();
             }
-            fillLookup(cboAccount, "select AccountId, AccountName from Account order by AccountName", accountId);
-            fillLookup(cboContact, "select ContactId, FirstName, LastName from Contact order by FirstName, LastName", contactId);
+            RecordFormRules.fillLookup(cboAccount, "select AccountId, AccountName from Account order by AccountName", accountId);
+            RecordFormRules.fillLookup(cboContact, "select ContactId, FirstName, LastName from Contact order by FirstName, LastName", contactId);
             cboAccount.Enabled = !accountLocked;
             cboContact.Enabled = !contactLocked;
         }
@@ -132,39 +128,24 @@ WHERE OpportunityId = @OpportunityId";
 
         private void loadOpportunity()
         {
-            SqlConnection conn = CrmDatabase.GetConnection();
-            try
+            // Column order of QUERY_GET_OPPORTUNITY: 2 OpportunityName, 3 AccountId, 5 DefaultRoleContactId,
+            // 7 Type, 8 NextStep, 9 Source, 10 Amount, 11 ClosingDate, 12 Stage, 13 Probability, 14 ExpectedRevenue, 15 Description.
+            RecordFormRules.load(DbQueries.QUERY_GET_OPPORTUNITY + opportunityId, rdr =>
             {
-                conn.Open();
-                // Column order of QUERY_GET_OPPORTUNITY: 2 OpportunityName, 3 AccountId, 5 DefaultRoleContactId,
-                // 7 Type, 8 NextStep, 9 Source, 10 Amount, 11 ClosingDate, 12 Stage, 13 Probability, 14 ExpectedRevenue, 15 Description.
-                SqlCommand cmd = new SqlCommand(DbQueries.QUERY_GET_OPPORTUNITY + opportunityId, conn);
-                SqlDataReader rdr = cmd.ExecuteReader();
-                if (rdr.Read())
-                {
-                    txtOpportunityName.Text = DataReaderUtils.GetStringOrNull(rdr, 2);
-                    accountId = DataReaderUtils.GetInt64OrNull(rdr, 3);
-                    contactId = DataReaderUtils.GetInt64OrNull(rdr, 5);
-                    selectItem(cboType, DataReaderUtils.GetStringOrNull(rdr, 7));
-                    txtNextStep.Text = DataReaderUtils.GetStringOrNull(rdr, 8);
-                    selectItem(cboLeadSource, DataReaderUtils.GetStringOrNull(rdr, 9));
-                    txtAmount.Text = DataReaderUtils.GetDecimalOrNull(rdr, 10);
-                    if (!rdr.IsDBNull(11))
-                        dtpClosingDate.Value = Convert.ToDateTime(rdr.GetValue(11));
-                    selectItem(cboStage, DataReaderUtils.GetStringOrNull(rdr, 12));
-                    txtProbabilityPercentage.Text = DataReaderUtils.GetStringOrNull(rdr, 13);
-                    txtExpectedRevenue.Text = DataReaderUtils.GetDecimalOrNull(rdr, 14);
-                    txtDescription.Text = DataReaderUtils.GetStringOrNull(rdr, 15);
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
-            finally
-            {
-                conn.Close();
-            }
+                txtOpportunityName.Text = DataReaderUtils.GetStringOrNull(rdr, 2);
+                accountId = DataReaderUtils.GetInt64OrNull(rdr, 3);
+                contactId = DataReaderUtils.GetInt64OrNull(rdr, 5);
+                RecordFormRules.selectItem(cboType, DataReaderUtils.GetStringOrNull(rdr, 7));
+                txtNextStep.Text = DataReaderUtils.GetStringOrNull(rdr, 8);
+                RecordFormRules.selectItem(cboLeadSource, DataReaderUtils.GetStringOrNull(rdr, 9));
+                txtAmount.Text = DataReaderUtils.GetDecimalOrNull(rdr, 10);
+                if (!rdr.IsDBNull(11))
+                    dtpClosingDate.Value = Convert.ToDateTime(rdr.GetValue(11));
+                RecordFormRules.selectItem(cboStage, DataReaderUtils.GetStringOrNull(rdr, 12));
+                txtProbabilityPercentage.Text = DataReaderUtils.GetStringOrNull(rdr, 13);
+                txtExpectedRevenue.Text = DataReaderUtils.GetDecimalOrNull(rdr, 14);
+                txtDescription.Text = DataReaderUtils.GetStringOrNull(rdr, 15);
+            });
         }
 
         /// <summary>The probability of each stage, as in the inline stage editor of the opportunity view.</summary>
@@ -218,51 +199,20 @@ WHERE OpportunityId = @OpportunityId";
 
         private bool saveOpportunity()
         {
-            SqlConnection conn = CrmDatabase.GetConnection();
-            try
+            return RecordFormRules.save(isNew ? INSERT_OPPORTUNITY : UPDATE_OPPORTUNITY, isNew, "@OpportunityId", ref opportunityId, p =>
             {
-                conn.Open();
-                SqlCommand cmd = new SqlCommand(isNew ? INSERT_OPPORTUNITY : UPDATE_OPPORTUNITY, conn);
-                if (!isNew)
-                    cmd.Parameters.AddWithValue("@OpportunityId", opportunityId);
-                cmd.Parameters.AddWithValue("@UserId", Constants.USERID);
-                cmd.Parameters.AddWithValue("@OpportunityName", dbText(txtOpportunityName));
-                cmd.Parameters.AddWithValue("@AccountId", dbId(lookupId(cboAccount)));
-                cmd.Parameters.AddWithValue("@ContactId", dbId(lookupId(cboContact)));
-                cmd.Parameters.AddWithValue("@Type", dbText(cboType));
-                cmd.Parameters.AddWithValue("@NextStep", dbText(txtNextStep));
-                cmd.Parameters.AddWithValue("@LeadSource", dbText(cboLeadSource));
-                cmd.Parameters.AddWithValue("@Amount", dbNumber(txtAmount));
-                cmd.Parameters.AddWithValue("@ClosingDate", dtpClosingDate.Value.Date);
-                cmd.Parameters.AddWithValue("@Stage", dbText(cboStage));
-                cmd.Parameters.AddWithValue("@ProbabilityPercentage", dbNumber(txtProbabilityPercentage));
-                cmd.Parameters.AddWithValue("@ExpectedRevenue", dbNumber(txtExpectedRevenue));
-                cmd.Parameters.AddWithValue("@Description", dbText(txtDescription));
-                if (isNew)
-                    opportunityId = Convert.ToInt64(cmd.ExecuteScalar());
-                else
-                    cmd.ExecuteNonQuery();
-                return true;
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-                return false;
-            }
-            finally
-            {
-                conn.Close();
-            }
+                RecordFormRules.texts(p, txtOpportunityName, cboType, txtNextStep, cboLeadSource, cboStage, txtDescription);
+                RecordFormRules.numbers(p, txtAmount, txtProbabilityPercentage, txtExpectedRevenue);
+                p.AddWithValue("@AccountId", RecordFormRules.dbLookup(cboAccount));
+                p.AddWithValue("@ContactId", RecordFormRules.dbLookup(cboContact));
+                p.AddWithValue("@ClosingDate", dtpClosingDate.Value.Date);
+            });
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (!isValidationSuccessfull())
-            {
-                lblValidationError.Text = ValidationMessages.ERROR_GENERAL_VALIDATION_MSG;
+            if (!rules.isValidationSuccessfull(lblValidationError))
                 return;
-            }
-            lblValidationError.Text = ValidationMessages.MESSAGE_EMPTY;
             bool created = isNew;
             if (!saveOpportunity())
                 return;
@@ -281,158 +231,12 @@ WHERE OpportunityId = @OpportunityId";
 
         private void registerValidationEvents()
         {
-            rule(txtOpportunityName, Constants.OPPRTUNITY_NAME_MAX_CHARS, false, 't');
-            rule(cboAccount, Constants.ACCOUNT_NAME_MAX_CHARS, true, 't');
-            rule(txtNextStep, Constants.NEXT_STEP_MAX_CHARS, false, 't');
-            rule(txtAmount, 15, false, 'n');
-            rule(cboStage, Constants.CATEGORY_MAX_CHARS, true, 't');
-            rule(txtDescription, Constants.DESCRIPTION_MAX_CHARS, false, 't');
+            rules.rule(txtOpportunityName, Constants.OPPRTUNITY_NAME_MAX_CHARS, false, 't');
+            rules.rule(cboAccount, Constants.ACCOUNT_NAME_MAX_CHARS, true, 't');
+            rules.rule(txtNextStep, Constants.NEXT_STEP_MAX_CHARS, false, 't');
+            rules.rule(txtAmount, 15, false, 'n');
+            rules.rule(cboStage, Constants.CATEGORY_MAX_CHARS, true, 't');
+            rules.rule(txtDescription, Constants.DESCRIPTION_MAX_CHARS, false, 't');
         }
-
-        #region helpers
-        /// <summary>
-        /// Registers a field check run when the field loses focus and again on Save. kind: 't' text,
-        /// 'w' whole number, 'n' numeric, 'e' email address, 'u' URL.
-        /// </summary>
-        private void rule(Control c, int max, bool required, char kind)
-        {
-            rules[c] = (max, required, kind);
-            c.Validating += new CancelEventHandler(field_Validating);
-        }
-
-        private void field_Validating(object sender, CancelEventArgs e)
-        {
-            validateField((Control)sender);
-        }
-
-        private bool validateField(Control c)
-        {
-            var r = rules[c];
-            string v = text(c);
-            string error = ValidationMessages.MESSAGE_EMPTY;
-            if (v == null)
-            {
-                if (r.required)
-                    error = ValidationMessages.ERROR_FIELD_REQUIRED;
-            }
-            else if (v.Length > r.max)
-                error = ValidationMessages.ERROR_MAX_CHAR_LIMIT + r.max;
-            else if (r.kind == 'w' && !StringUtils.IsNumber(v, false))
-                error = ValidationMessages.ERROR_NOT_VALID_WHOLE_NUMBER;
-            else if (r.kind == 'n' && !StringUtils.IsNumber(v, true))
-                error = ValidationMessages.ERROR_NOT_VALID_NUMERIC_NUMBER;
-            else if (r.kind == 'e' && !StringUtils.IsValidEmailAddress(v))
-                error = ValidationMessages.ERROR_NOT_VALID_EMAIL_ADDRESS;
-            else if (r.kind == 'u' && !StringUtils.IsValidUrl(v))
-                error = ValidationMessages.ERROR_NOT_VALID_URL;
-            errorProvider1.SetError(c, error);
-            return error.Length == 0;
-        }
-
-        private bool isValidationSuccessfull()
-        {
-            bool valid = true;
-            foreach (Control c in rules.Keys)
-                valid = validateField(c) && valid;
-            return valid;
-        }
-
-        /// <summary>The trimmed text of a field, or null when it is empty or "-None-".</summary>
-        private static string text(Control c)
-        {
-            string v = c.Text.Trim();
-            return v.Length == 0 || StringUtils.isNone(v) ? null : v;
-        }
-
-        private static object dbText(Control c)
-        {
-            return (object)text(c) ?? DBNull.Value;
-        }
-
-        private static object dbNumber(Control c)
-        {
-            string v = text(c);
-            return v == null ? (object)DBNull.Value : Convert.ToDecimal(v);
-        }
-
-        private static void fillCombo(ComboBox cbo, List<string> items)
-        {
-            cbo.Items.Add("-None-");
-            foreach (string s in items)
-                cbo.Items.Add(s);
-            cbo.SelectedIndex = 0;
-        }
-
-        private static void selectItem(ComboBox cbo, string value)
-        {
-            int i = value == null ? -1 : cbo.FindStringExact(value);
-            cbo.SelectedIndex = i < 0 ? 0 : i;
-        }
-
-        /// <summary>
-        /// Fills a record combo from sql (id, then name columns joined by spaces) after an empty
-        /// item, and selects the record id.
-        /// </summary>
-        private static void fillLookup(ComboBox cbo, string sql, long id)
-        {
-            cbo.Items.Clear();
-            cbo.Items.Add(new LookupItem(0, ""));
-            SqlConnection conn = CrmDatabase.GetConnection();
-            try
-            {
-                conn.Open();
-                SqlDataReader rdr = new SqlCommand(sql, conn).ExecuteReader();
-                while (rdr.Read())
-                {
-                    List<string> name = new List<string>();
-                    for (int i = 1; i < rdr.FieldCount; i++)
-                        if (!rdr.IsDBNull(i))
-                            name.Add(DataReaderUtils.GetStringOrNull(rdr, i));
-                    LookupItem item = new LookupItem(DataReaderUtils.GetInt64OrNull(rdr, 0), string.Join(" ", name));
-                    cbo.Items.Add(item);
-                    if (item.id == id)
-                        cbo.SelectedItem = item;
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
-            finally
-            {
-                conn.Close();
-            }
-            if (cbo.SelectedIndex < 0)
-                cbo.SelectedIndex = 0;
-        }
-
-        private class LookupItem
-        {
-            public long id;
-            public string name;
-
-            public LookupItem(long id, string name)
-            {
-                this.id = id;
-                this.name = name;
-            }
-
-            public override string ToString()
-            {
-                return name;
-            }
-        }
-
-        private static long lookupId(ComboBox cbo)
-        {
-            LookupItem item = cbo.SelectedItem as LookupItem;
-            return item == null ? 0 : item.id;
-        }
-
-        private static object dbId(long id)
-        {
-            return id > 0 ? (object)id : DBNull.Value;
-        }
-        #endregion
     }
 }

@@ -218,6 +218,26 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
+        public void K2_LeadAndAccountAreCreatedFromTheProductViewAndDeleted()
+        {
+            string name = Uniq("Prod");
+            long id = NewProduct(name);
+            Open("btnProducts_Click", name);
+            Save<frmLead>(() => Ui.Call(crm, "linkNewLead2_LinkClicked", null, null), f => { Ui.Text(f, "txtCompany", name); Ui.Text(f, "txtLastName", name); });
+            Save<frmAccount>(() => Ui.Call(crm, "linkNewAccount_LinkClicked", null, null), f => Ui.Text(f, "txtAccountName", name));
+            Assert.Equal(1L, Long("select count(*) from LeadProductRole r join Lead l on l.LeadId = r.LeadId where l.Company = @p", name));
+            Assert.Equal(1L, Long("select count(*) from AccountProductRole r join Account a on a.AccountId = r.AccountId where a.AccountName = @p", name));
+            Assert.Contains(name, Cells(Ui.Get<DataGridView>(crm, "dgvLeads")));
+            Assert.Contains(name, Cells(Ui.Get<DataGridView>(crm, "dgvAccounts")));
+
+            Ui.Call(crm, "dgvLeads_CellContentClick", null, new DataGridViewCellEventArgs(1, 0));
+            Ui.Call(crm, "dgvAccounts_CellContentClick", null, new DataGridViewCellEventArgs(1, 0));
+            Assert.Equal(0, Ui.Get<DataGridView>(crm, "dgvLeads").Rows.Count + Ui.Get<DataGridView>(crm, "dgvAccounts").Rows.Count);
+            Assert.Equal(0L, Long("select count(*) from Lead where Company = @p", name));
+            Assert.Equal(0L, Long("select count(*) from Account where AccountName = @p", name));
+        }
+
+        [Fact]
         public void K3_K6_SolutionAndCaseAreCreatedFromTheProductView()
         {
             string name = Uniq("Prod"), account = Uniq("Acct");
@@ -281,6 +301,22 @@ namespace CrmDemo.Tests
             long id = Long("select ExpenseNumber from Expense where ReferenceNumber = @p", reference);
             Assert.Equal(42.5m, Convert.ToDecimal(Db("select Amount from Expense where ExpenseNumber = @p", id)));
             Assert.True(Long("select count(*) from ExpenseHistory where ExpenseNumber = @p", id) > 0);
+        }
+
+        [Fact]
+        public void M1_ReceiptImageIsAttachedToTheExpenseAndShown()
+        {
+            string reference = Uniq("Rcpt");
+            New<frmExpense>("btnExpense_Click", f => { ComboBox c = Ui.Get<ComboBox>(f, "cboCategory"); c.SelectedIndex = c.Items.Count - 1; Ui.Text(f, "txtAmount", "9.99"); Ui.Text(f, "txtReferenceNumber", reference); });
+            long id = Long("select ExpenseNumber from Expense where ReferenceNumber = @p", reference);
+            Open("btnExpense_Click", reference);
+            string image = System.IO.Path.Combine(System.IO.Path.GetTempPath(), reference + ".png");
+            using (var bmp = new System.Drawing.Bitmap(40, 30)) bmp.Save(image, System.Drawing.Imaging.ImageFormat.Png);
+            Dialogs.OnFileDialog(image);
+            Ui.Click(crm, "btnAttachReceipt_Click");
+            Assert.True(Long("select ReceiptAttachmentId from Expense where ExpenseNumber = @p", id) > 0);
+            Assert.Equal(40, Ui.Get<PictureBox>(crm, "picReceipt").Image.Width);
+            Assert.Equal(1L, Long("select count(*) from ExpenseHistory where Description = 'Receipt Attached' and ExpenseNumber = @p", id));
         }
     }
 }

@@ -20,13 +20,24 @@ namespace CrmDemo.Tests
     {
         public static readonly List<string> Messages = new List<string>();
         public static DialogResult Answer = DialogResult.OK;
-        static readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
+        static readonly Dictionary<string, Action<Form>> handlers = new Dictionary<string, Action<Form>>();
         static readonly HashSet<Form> handled = new HashSet<Form>();
         static Thread watcher;
 
         public static void On<T>(Action<T> handler) where T : Form
         {
-            lock (handlers) handlers[typeof(T)] = f => handler((T)f);
+            lock (handlers) handlers[typeof(T).Name] = f => handler((T)f);
+        }
+
+        /// <summary>Answers the program's open or save file dialogs with path, as if typed and confirmed.</summary>
+        public static void OnFileDialog(string path)
+        {
+            lock (handlers) handlers["DialogForm"] = f =>
+            {
+                object dialog = Ui.Get<object>(f, "owner");
+                Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Ui.Get<Button>(dialog, "openSaveButton").PerformClick();
+            };
         }
 
         /// <summary>The messages shown since the last call, emptied.</summary>
@@ -61,7 +72,7 @@ namespace CrmDemo.Tests
                         lock (Messages) Messages.Add((string)text.GetValue(f));
                         f.BeginInvoke((Action)(() => f.DialogResult = Answer));
                     }
-                    else if (f.Modal && handlers.TryGetValue(f.GetType(), out handler))
+                    else if (f.Modal && handlers.TryGetValue(f.GetType().Name, out handler))
                     {
                         handled.Add(f);
                         f.BeginInvoke((Action)(() => handler(f)));

@@ -277,5 +277,87 @@ namespace CrmDemo.Tests
             Ui.Click(crm, "timerMessage_Tick");
             Assert.Equal(notice, Get<Label>("lblCommonMessage").Text);
         }
+
+        [Fact]
+        public void A2_LinkingThisPcToAnExistingClientConfiguresItAndLogsIn()
+        {
+            var settings = Properties.Settings.Default;
+            string[] keys = { "CrmServer", "CrmDatabase", "ServerGroup" };
+            object[] saved = keys.Select(k => settings[k]).ToArray();
+            int logins = 0;
+            try
+            {
+                foreach (string primary in new[] { "not-an-address", Unique("nobody") + "@acme.test", client.Username })
+                {
+                    settings["IsClientConfigured"] = false;
+                    settings["CrmDatabase"] = "";
+                    Dialogs.On<frmWelcome>(w => { Ui.Get<RadioButton>(w, "rdoExistingClient").Checked = true; Ui.Text(w, "txtPrimaryUsername", primary); Ui.Click(w, "btnNext_Click"); if (w.Visible) w.Close(); });
+                    Dialogs.On<frmLogin>(l => { logins++; Ui.Text(l, "txtUsername", client.Username); Ui.Text(l, "txtPassword", ClientFixture.Password); Ui.Click(l, "btnLogin_Click"); });
+                    Ui.Call(crm, "frmCRM_Shown", null, EventArgs.Empty);
+                }
+                List<string> shown = Dialogs.Take();
+                Assert.Contains("Please enter the valid email address", shown);
+                Assert.Contains(shown, m => m.EndsWith("does not exist. Please select New Client from the Welcome dialog"));
+                Assert.Contains("The primary username " + client.Username + " has been successfully linked and configured on this machine.", shown);
+                Assert.Equal(1, logins);
+                Assert.True((bool)settings["IsClientConfigured"]);
+                Assert.Equal(client.Company, settings["CrmDatabase"]);
+                Assert.Equal(client.Username, Get<ToolStripItem>("tsslUsername").Text);
+            }
+            finally
+            {
+                for (int i = 0; i < keys.Length; i++) settings[keys[i]] = saved[i];
+                settings["IsClientConfigured"] = true;
+                settings.Save();
+            }
+        }
+
+        [Fact]
+        public void A6_ExitAsksAndNoKeepsTheApplicationOpen()
+        {
+            Dialogs.Answer = DialogResult.No;
+            try { Ui.Click(crm, "exitToolStripMenuItem_Click"); } finally { Dialogs.Answer = DialogResult.OK; }
+            Assert.Contains("This will close down the whole application. Confirm?", Dialogs.Take());
+            Assert.True(crm.Visible);
+        }
+
+        [Fact]
+        public void A7_AdsFromTheUserProfileDatabaseShowAndRotate()
+        {
+            Func<string, object[], int> up = (sql, values) =>
+            {
+                using (SqlConnection conn = UserProfileDatabase.GetConnection())
+                {
+                    conn.Open();
+                    SqlCommand cmd = new SqlCommand(sql, conn);
+                    for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                    return cmd.ExecuteNonQuery();
+                }
+            };
+            List<int> added = new List<int>();
+            try
+            {
+                up("update Account set ShowAds = 1 where AccountNumber = @p0", new object[] { Constants.PRIMARY_USER_ACCOUNT_NUM });
+                for (int id = 1; id <= 4; id++)
+                {
+                    var stream = new System.IO.MemoryStream();
+                    using (var bmp = new System.Drawing.Bitmap(10 * id, 10)) bmp.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                    if (up("insert into AdImage (ImageId, [Blob], FileName, Created) select @p0, @p1, 'ad.png', GETDATE() from (select 1 as x) t where not exists (select 1 from AdImage where ImageId = @p0)", new object[] { id, stream.ToArray() }) == 1) added.Add(id);
+                }
+                Ui.Call(crm, "displayAds");
+                PictureBox[] slots = Enumerable.Range(1, 4).Select(i => Get<PictureBox>("picSlot" + i)).ToArray();
+                Assert.True(Get<Control>("flpAds").Visible);
+                Assert.All(slots, s => Assert.NotNull(s.Image));
+                System.Drawing.Image second = slots[1].Image;
+                Ui.Click(crm, "timerAds_Tick");
+                Assert.Same(second, slots[0].Image);
+            }
+            finally
+            {
+                up("update Account set ShowAds = 0 where AccountNumber = @p0", new object[] { Constants.PRIMARY_USER_ACCOUNT_NUM });
+                foreach (int id in added) up("delete from AdImage where ImageId = @p0", new object[] { id });
+                Ui.Call(crm, "displayAds");
+            }
+        }
     }
 }

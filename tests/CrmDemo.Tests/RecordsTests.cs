@@ -208,6 +208,26 @@ namespace CrmDemo.Tests
             Assert.Equal("Contacted", client.Scalar("select s.Status from Lead l join LeadStatus s on l.LeadStatusId = s.Id where l.LeadId = @p", new SqlParameter("@p", id)));
         }
 
+
+        [Fact]
+        public void D4_DateFieldEditsInline()
+        {
+            long opp = NewOpportunity(Uniq("Date"));
+            bool full = Ui.Get<Control>(crm, "flowLayoutPanel2").Visible;
+            if (!full) Ui.Click(crm, "btnFullModule_Click"); // the date editor is in the full details
+            try
+            {
+                Controls.FieldValueEditableControl5 closing = Field<Controls.FieldValueEditableControl5>("ClosingDate");
+                Link(closing, "linkEdit_LinkClicked");
+                Ui.Get<DateTimePicker>(closing, "dtpFieldValue").Value = new DateTime(2031, 3, 14);
+                Link(closing, "linkSave_LinkClicked");
+                Assert.Empty(Dialogs.Take());
+                Assert.Equal(new DateTime(2031, 3, 14), Convert.ToDateTime(client.Scalar("select ClosingDate from Opportunity where OpportunityId = @p", new SqlParameter("@p", opp))));
+                Assert.Equal(new DateTime(2031, 3, 14), DateTime.Parse(closing.getFielValueLabel()));
+            }
+            finally { if (!full) Ui.Click(crm, "btnFullModule_Click"); }
+        }
+
         [Fact]
         public void D9_D11_AttachmentIsStoredListedAndDeleted()
         {
@@ -223,6 +243,33 @@ namespace CrmDemo.Tests
             Cell("dgvAttachments", "dgvAttachments_CellContentClick", 0, 0);
             Assert.Equal(0, g.Rows.Count);
             Assert.Equal(0L, Long("select count(*) from LeadAttachment where LeadId = @p", id));
+        }
+
+
+        [Fact]
+        public void D10_AttachmentIsDownloadedAndViewed()
+        {
+            string name = Uniq("Dl");
+            long id = NewLead(name);
+            Open("btnLeads_Click", name);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name + ".txt");
+            System.IO.File.WriteAllText(file, "receipt text " + name);
+            Ui.Call(crm, "uploadLeadFile", id, file, (int)Constants.USERID);
+            Ui.Call(crm, "populateLeadAttachments", id);
+            System.IO.File.Delete(file);
+            Cell("dgvAttachments", "dgvAttachments_CellContentClick", 0, 2);
+            ContextMenuStrip menu = Ui.Get<ContextMenuStrip>(crm, "contextMenuAttachment");
+            menu.Close();
+            Dialogs.Answer = DialogResult.No;
+            Ui.Call(crm, "contextMenuAttachment_ItemClicked", menu, new ToolStripItemClickedEventArgs(Ui.Get<ToolStripItem>(crm, "menuItemDownload")));
+            string shown = Dialogs.Take().Single();
+            string path = shown.Substring(shown.IndexOf('/')).Replace(". Do you want to open?", "");
+            Assert.Equal("receipt text " + name, System.IO.File.ReadAllText(path));
+
+            Ui.Call(crm, "contextMenuAttachment_ItemClicked", menu, new ToolStripItemClickedEventArgs(Ui.Get<ToolStripItem>(crm, "menuItemView")));
+            frmDocViewer viewer = Application.OpenForms.OfType<frmDocViewer>().Single();
+            try { Assert.Equal("receipt text " + name, Ui.Get<RichTextBox>(viewer, "rtbDocument").Text.Trim()); }
+            finally { viewer.Close(); }
         }
 
         [Fact]
@@ -265,6 +312,28 @@ namespace CrmDemo.Tests
             Assert.Equal(0, Grid("dgvCampaigns").Rows.Count);
         }
 
+
+        [Fact]
+        public void F4_D16_MailToTheLeadIsSentLoggedViewedAndDeleted()
+        {
+            string name = Uniq("Mail");
+            long id = NewLead(name);
+            Open("btnLeads_Click", name);
+            Dialogs.On<frmEmail>(f => { Assert.Equal(name + "@x.test", Ui.Get<Control>(f, "txtTo").Text); Ui.Text(f, "txtSubject", "Hello " + name); Ui.Click(f, "btnSend_Click"); if (f.Visible) f.Close(); });
+            Ui.Call(crm, "linkSendEmail_LinkClicked", null, null);
+            Assert.Equal(1L, Long("select count(*) from LeadEmail where LeadId = @p", id));
+            Assert.Contains(System.IO.Directory.GetFiles("/tmp/crm-mail/Maildir/new"), m => System.IO.File.ReadAllText(m).Contains("Hello " + name));
+            Assert.Equal(1, Grid("dgvEmails").Rows.Count);
+
+            string subject = null;
+            Dialogs.On<frmEmailViewer>(f => { subject = Ui.Get<Control>(f, "txtSubject").Text; f.Close(); });
+            Cell("dgvEmails", "dgvEmails_CellContentClick", 0, 3);
+            Assert.Equal("Hello " + name, subject);
+            Cell("dgvEmails", "dgvEmails_CellContentClick", 0, 0);
+            Assert.Equal(0, Grid("dgvEmails").Rows.Count);
+            Assert.Equal(0L, Long("select count(*) from LeadEmail where LeadId = @p", id));
+        }
+
         [Fact]
         public void G1_G2_H1_AccountGetsMemberAccountContactAndOpportunity()
         {
@@ -293,6 +362,29 @@ namespace CrmDemo.Tests
             Assert.Equal(0L, Long("select count(*) from Opportunity where AccountId = @p", account));
             Assert.Equal(0L, Long("select count(*) from Contact where AccountId = @p", account));
             Assert.Equal(0L, Long("select count(*) from Account where ParentAccountId = @p", account));
+        }
+
+
+        [Fact]
+        public void G3_G4_RefundIsIssuedAndCreditsApplyThroughClickHere()
+        {
+            string name = Uniq("Cred");
+            long account = NewAccount(name);
+            long invoice = Convert.ToInt64(client.Scalar("insert into Invoice (Subject, AccountId, InvoiceDate, SubTotal, GrandTotal, BalanceDue) values (@p, " + account + ", GETDATE(), 100, 100, 100); select SCOPE_IDENTITY()", new SqlParameter("@p", name)));
+            Open("btnAccounts_Click", name);
+            Dialogs.On<frmIssueCredit>(f => { Ui.Text(f, "txtAmount", "15"); Ui.Get<RadioButton>(f, "rdoRefund").Checked = true; Ui.Get<ComboBox>(f, "cboRefundMethod").SelectedItem = "Cash"; Ui.Click(f, "btnIssue_Click"); if (f.Visible) f.Close(); });
+            Ui.Click(crm, "btnIssueCredits_Click");
+            Assert.Equal(15m, Convert.ToDecimal(client.Scalar("select RefundAmount from RefundHistory where InvoiceNumber = @p", new SqlParameter("@p", invoice))));
+            Assert.Equal("Cash", client.Scalar("select m.Method from RefundHistory r join PaymentMethod m on r.PaymentMethodId = m.Id where r.InvoiceNumber = @p", new SqlParameter("@p", invoice)));
+            Assert.Equal(0m, Convert.ToDecimal(client.Scalar("select coalesce(Credits, 0) from Account where AccountId = @p", new SqlParameter("@p", account))));
+
+            Dialogs.On<frmIssueCredit>(f => { Ui.Text(f, "txtAmount", "30"); Ui.Click(f, "btnIssue_Click"); if (f.Visible) f.Close(); });
+            Ui.Click(crm, "btnIssueCredits_Click");
+            Dialogs.On<frmCredits>(f => { Ui.Text(f, "txtAmount", "20"); Ui.Click(f, "btnApply_Click"); if (f.Visible) f.Close(); });
+            Ui.Call(crm, "linkClickHere_LinkClicked", null, null);
+            Assert.Empty(Dialogs.Take());
+            Assert.Equal(80m, Convert.ToDecimal(client.Scalar("select BalanceDue from Invoice where InvoiceNumber = @p", new SqlParameter("@p", invoice))));
+            Assert.Equal(10m, Convert.ToDecimal(client.Scalar("select Credits from Account where AccountId = @p", new SqlParameter("@p", account))));
         }
 
         [Fact]
@@ -328,6 +420,33 @@ namespace CrmDemo.Tests
             Assert.Equal(2L, Long("select count(*) from CampaignMember where CampaignId = @p", campaign));
         }
 
+
+        [Fact]
+        public void I4_TemplateIsMadeAttachedToTheCampaignAndEdited()
+        {
+            string name = Uniq("Tpl");
+            long campaign = NewCampaign(name);
+            Open("btnCampaigns_Click", name);
+            Dialogs.On<Templates.frmBlank>(f => { Ui.Text(f, "txtTemplateName", name); Ui.Click(f, "btnSave_Click"); if (f.Visible) f.Close(); });
+            Dialogs.On<Templates.frmTemplateManager>(f =>
+            {
+                Ui.Click(f, "btnNewBlank_Click");
+                DataGridView g = Ui.Get<DataGridView>(f, "dgvTemplates");
+                g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(r.Cells[1].Value)).Cells[1];
+                Ui.Click(f, "btnOK_Click");
+                if (f.Visible) f.Close();
+            });
+            Ui.Click(crm, "btnAttachTemplate_Click");
+            long template = Long("select TemplateId from EmailTemplate where TemplateName = @p", name);
+            Assert.Equal(template, Long("select TemplateId from Campaign where CampaignId = @p", campaign));
+            Assert.Equal(name, Ui.Get<Control>(crm, "linkTemplateName").Text);
+
+            Dialogs.On<Templates.frmBlank>(f => { Assert.Equal(name, Ui.Get<Control>(f, "txtTemplateName").Text); Ui.Text(f, "txtTemplateName", name + "2"); Ui.Click(f, "btnSave_Click"); if (f.Visible) f.Close(); });
+            Ui.Call(crm, "linkTemplateName_LinkClicked", null, null);
+            Assert.Equal(name + "2", client.Scalar("select TemplateName from EmailTemplate where TemplateId = @p", new SqlParameter("@p", template)));
+            Assert.Equal(name + "2", Ui.Get<Control>(crm, "linkTemplateName").Text);
+        }
+
         [Fact]
         public void D5_D13_YesNoFieldEditsInlineAndEditButtonOpensTheRecord()
         {
@@ -344,6 +463,29 @@ namespace CrmDemo.Tests
             Ui.Click(crm, "button1_Click");
             Assert.Equal("Gotham", client.Scalar("select MailingCity from Contact where ContactId = @p", new SqlParameter("@p", id)));
             Assert.True(Ui.Get<DataGridView>(crm, "dataGridMain").Rows.Count > 0);
+        }
+
+
+        [Fact]
+        public void D6_FieldLinksOpenOwnerEmailWebsiteAndRelatedRecord()
+        {
+            string name = Uniq("Link");
+            NewLead(name);
+            Open("btnLeads_Click", name);
+            string user = null, to = null;
+            Dialogs.On<frmViewUser>(f => { user = Ui.Get<Control>(f, "txtUsername").Text; f.Close(); });
+            Link(Field<Controls.FieldValueLinkControl>("LeadOwner"), "linkFieldValue_LinkClicked");
+            Assert.Equal(client.Username, user);
+            Dialogs.On<frmEmail>(f => { to = Ui.Get<Control>(f, "txtTo").Text; f.Close(); });
+            Link(Field<Controls.FieldValueEditableControl3>("Email"), "linkFieldValue_LinkClicked");
+            Assert.Equal(name + "@x.test", to);
+            Link(Field<Controls.FieldValueEditableControl3>("Website"), "linkFieldValue_LinkClicked");
+            Assert.Equal("Lead", Ui.Get<string>(crm, "WORKPLACE_STATE"));
+
+            NewOpportunity(name + "O");
+            Link(Field<Controls.FieldValueLinkControl>("AccountId"), "linkFieldValue_LinkClicked");
+            Assert.Equal("Account", Ui.Get<string>(crm, "WORKPLACE_STATE"));
+            Assert.Equal(name + "O", Ui.Get<Control>(crm, "lblName").Text);
         }
 
         [Fact]
@@ -385,6 +527,52 @@ namespace CrmDemo.Tests
             Assert.Equal(0, open.Rows.Count);
             Assert.Equal(1, Grid("dgvClosedActivities").Rows.Count);
             Assert.Equal(4L, Long("select StatusId from Task where TaskId = @p", task));
+        }
+
+
+        [Fact]
+        public void E2_ActivityGridsEditOpenAndDelete()
+        {
+            string name = Uniq("Act");
+            NewContact(name);
+            Open("btnContacts_Click", name);
+            Dialogs.On<frmTask>(f => { Ui.Text(f, "txtSubject", name); Ui.Click(f, "btnSave_Click"); if (f.Visible) f.Close(); });
+            Ui.Call(crm, "linkNewTask_LinkClicked", null, null);
+            Dialogs.On<frmEvent>(f => { Ui.Text(f, "txtSubject", name + "E"); Ui.Click(f, "btnSave_Click"); if (f.Visible) f.Close(); });
+            Ui.Call(crm, "linkNewEvent_LinkClicked", null, null);
+            long task = Long("select TaskId from Task where Subject = @p", name);
+            DataGridView open = Grid("dgvOpenActivities");
+            Assert.Equal(2, open.Rows.Count);
+            int t = open.Rows.Cast<DataGridViewRow>().Single(r => Col(open, r.Index, 6) == "Task").Index;
+
+            // Edit opens the task beside the view; its save refreshes the grid.
+            Cell("dgvOpenActivities", "dgvOpenActivities_CellContentClick", t, 0);
+            frmTask edit = Application.OpenForms.OfType<frmTask>().Single();
+            Ui.Text(edit, "txtSubject", name + "T");
+            Ui.Click(edit, "btnSave_Click");
+            if (edit.Visible) edit.Close();
+            Assert.Contains(open.Rows.Cast<DataGridViewRow>(), r => Col(open, r.Index, 5) == name + "T");
+
+            // Del removes the open event; the task, closed, is deleted from the closed grid.
+            int ev = open.Rows.Cast<DataGridViewRow>().Single(r => Col(open, r.Index, 6) == "Event").Index;
+            Cell("dgvOpenActivities", "dgvOpenActivities_CellContentClick", ev, 1);
+            Assert.Equal(0L, Long("select count(*) from Event where Subject = @p", name + "E"));
+            Cell("dgvOpenActivities", "dgvOpenActivities_CellContentClick", 0, 1);
+            Cell("dgvClosedActivities", "dgvClosedActivities_CellContentClick", 0, 1);
+            Assert.Equal(0, Grid("dgvClosedActivities").Rows.Count);
+            Assert.Equal(0L, Long("select count(*) from Task where TaskId = @p", task));
+        }
+
+        [Fact]
+        public void E2_ActivitySubjectOpensTheActivity()
+        {
+            string name = Uniq("Subj");
+            NewContact(name);
+            Open("btnContacts_Click", name);
+            Dialogs.On<frmTask>(f => { Ui.Text(f, "txtSubject", name + "T"); Ui.Click(f, "btnSave_Click"); if (f.Visible) f.Close(); });
+            Ui.Call(crm, "linkNewTask_LinkClicked", null, null);
+            Cell("dgvOpenActivities", "dgvOpenActivities_CellContentClick", 0, 5);
+            Assert.Equal(name + "T", Ui.Get<Control>(crm, "lblName").Text);
         }
 
         [Fact]
@@ -429,6 +617,35 @@ namespace CrmDemo.Tests
             Cell("dgvContactRoles", "dgvContactRoles_CellContentClick", 0, 0);
             Assert.Equal(0, Grid("dgvContactRoles").Rows.Count);
             Assert.Equal(0L, Long("select count(*) from OpportunityContactRole where OpportunityId = @p", opp));
+        }
+
+        [Fact]
+        public void J2_J3_AccountGetsSalesOrderWhichGetsInvoiceAndBothAreDeleted()
+        {
+            string name = Uniq("SO");
+            long account = NewAccount(name);
+            Open("btnAccounts_Click", name);
+            Dialogs.On<frmSalesOrder>(f => { Ui.Text(f, "txtSubject", name); Ui.Click(f, "btnSave_Click"); if (f.Visible) f.Close(); });
+            Ui.Call(crm, "linkNewSalesOrder_LinkClicked", null, null);
+            long so = Long("select SONumber from SalesOrder where Subject = @p", name);
+            Assert.Equal(account, Long("select AccountId from SalesOrder where SONumber = @p", so));
+            Assert.Equal(1, Grid("dgvSalesOrders").Rows.Count);
+
+            Cell("dgvSalesOrders", "dgvSalesOrders_CellContentClick", 0, 3);
+            Assert.Equal(name, Ui.Get<Control>(crm, "lblName").Text);
+            Open("btnSalesOrder_Click", name);
+            Dialogs.On<frmInvoice>(f => { Ui.Text(f, "txtSubject", name + "I"); Ui.Click(f, "btnSave_Click"); if (f.Visible) f.Close(); });
+            Ui.Call(crm, "linkNewInvoice_LinkClicked", null, null);
+            Assert.Equal(so, Long("select SONumber from Invoice where Subject = @p", name + "I"));
+            Assert.Equal(1, Grid("dgvInvoices").Rows.Count);
+            Cell("dgvInvoices", "dgvInvoices_CellContentClick", 0, 1);
+            Assert.Equal(0, Grid("dgvInvoices").Rows.Count);
+            Assert.Equal(0L, Long("select count(*) from Invoice where SONumber = @p", so));
+
+            Open("btnAccounts_Click", name);
+            Cell("dgvSalesOrders", "dgvSalesOrders_CellContentClick", 0, 1);
+            Assert.Equal(0, Grid("dgvSalesOrders").Rows.Count);
+            Assert.Equal(0L, Long("select count(*) from SalesOrder where SONumber = @p", so));
         }
     }
 }
