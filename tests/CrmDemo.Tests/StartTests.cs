@@ -13,7 +13,8 @@ namespace CrmDemo.Tests
         {
             Assert.NotEqual(0, Constants.USERID);
             Assert.Equal(client.Company, Properties.Settings.Default["CrmDatabase"]);
-            Assert.Equal(1L, System.Convert.ToInt64(client.Scalar("select count(*) from UserAccount where Admin = 1")));
+            Assert.Equal(1L, System.Convert.ToInt64(client.Scalar("select count(*) from UserAccount where Admin = 1 and IsPrimaryUser = 1 and Username = @u",
+                new System.Data.SqlClient.SqlParameter("@u", client.Username))));
         }
     }
 }
