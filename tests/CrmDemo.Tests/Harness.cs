@@ -132,6 +132,9 @@ namespace CrmDemo.Tests
         {
             Username = Company.ToLower() + "@acme.test";
             Dialogs.Start();
+            // A fresh settings file, as on a new machine: the welcome dialog comes first.
+            Properties.Settings.Default.Reset();
+            ModuleViewSettings.Default.Reset();
             Properties.Settings.Default["IsClientConfigured"] = false;
             Dialogs.On<frmWelcome>(w =>
             {
