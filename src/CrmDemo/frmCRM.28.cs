@@ -305,8 +305,8 @@ private void frmCRM_Shown(object sender, EventArgs e)
 {
 maximizeFrmCRM();
 bool fin = Settings.Default.IsClientConfigured;
-// A configured client goes straight to login, with a Cancel handler; a first run goes through the
-// welcome form, whose login has no Cancel handler.
+// A configured client goes straight to login; a first run goes through the welcome form first. Cancel
+// on either login closes the application.
 if (fin == true)
 {
 frmLogin = new frmLogin();
@@ -325,6 +325,7 @@ private void HandleWelcomeNext_Clicked()
 {
 frmLogin = new frmLogin();
 frmLogin.LoginClicked += new frmLogin.LoginClickHandler(HandleLogin_Clicked);
+frmLogin.CancelClicked += new frmLogin.CancelClickHandler(HandleCancel_Clicked);
 frmLogin.ShowDialog();
 }
 private void convertToSalesOrderToolStripMenuItem_Click(object sender, EventArgs e)
