@@ -127,6 +127,8 @@ namespace CrmDemo.Tests
         public readonly string Company = "CrmTest" + DateTime.Now.ToString("MMddHHmmss");
         public readonly string Username;
         public const string Password = "Secret123";
+        /// <summary>The messages the program showed while registering and logging in.</summary>
+        public readonly List<string> StartMessages;
 
         public ClientFixture()
         {
@@ -154,6 +156,7 @@ namespace CrmDemo.Tests
             Crm.Show();
             for (int i = 0; i < 600 && Constants.USERID == 0; i++) Ui.Pump(100);
             Ui.Pump();
+            StartMessages = Dialogs.Take();
         }
 
         /// <summary>Each test starts from the main window with an empty search box, as a user opening a list.</summary>
