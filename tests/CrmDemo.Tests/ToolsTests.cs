@@ -39,8 +39,8 @@ namespace CrmDemo.Tests
         {
             return Directory.GetFiles("/tmp/crm-mail/Maildir/new").Select(File.ReadAllText).FirstOrDefault(m => m.Contains(a) && m.Contains(b));
         }
-        /// <summary>python3 on a spreadsheet: "fill src out key" adds a data row under the template header
-        /// (prints column=value for the text cells); "text file" prints the file's strings.</summary>
+        /// <summary>python3 on a spreadsheet: "fill src out key [row [Column=value]]" adds a data row (row 2 unless
+        /// given) under the template's rows (prints column=value for the text cells); "text file" prints the file's strings.</summary>
         static string Py(params string[] args)
         {
             const string script = @"import zipfile,re,sys
@@ -49,7 +49,7 @@ if sys.argv[1]=='text': print('|'.join(ss));sys.exit()
 s=re.sub(r'<x:dimension[^>]*/>','',z.read('xl/worksheets/sheet1.xml').decode());r1=re.search(r'<x:row r=""1"".*?</x:row>',s,re.S).group(0)
 L='leadsourceid leadstatusid industryid ratingid accounttypeid ownershipid casetypeid casestatusid caseoriginid casepriorityid casereasonid opportunitytypeid stageid statusid categorynameid usageunitid manufacturerid productcategoryid glaccountid'.split()
 N='amount annualrevenue noofemployees employees unitprice commissionrate tax quantityordered quantityinstock reorderlevel quantityindemand probabilitypercentage expectedrevenue'.split()
-c=''
+c='';R,O=(sys.argv[5:]+['2',''])[:2]
 for i,h in enumerate([ss[int(v)] for v in re.findall(r'<x:v>(.*?)</x:v>',r1)]):
  l=h.lower();col=('A' if i>25 else '')+chr(65+i%26)
  if l.endswith('id') and l!='skypeid': v='1' if l in L else None
@@ -57,9 +57,10 @@ for i,h in enumerate([ss[int(v)] for v in re.findall(r'<x:v>(.*?)</x:v>',r1)]):
  elif l in N: v='5'
  elif l in ('emailoptout','productactive','taxable','published','addtoquickbooks'): v='False'
  else: v=str(i)+sys.argv[4];print(h+'='+v)
- if v: c+='<x:c r=""%s2"" t=""inlineStr""><x:is><x:t>%s</x:t></x:is></x:c>'%(col,v)
+ if O.startswith(h+'='): v=O[len(h)+1:]
+ if v: c+='<x:c r=""%s%s"" t=""inlineStr""><x:is><x:t>%s</x:t></x:is></x:c>'%(col,R,v)
 o=zipfile.ZipFile(sys.argv[3],'w')
-for f in z.infolist(): o.writestr(f,s.replace(r1,r1+'<x:row r=""2"">'+c+'</x:row>') if f.filename=='xl/worksheets/sheet1.xml' else z.read(f.filename))
+for f in z.infolist(): o.writestr(f,s.replace('</x:sheetData>','<x:row r=""'+R+'"">'+c+'</x:row></x:sheetData>') if f.filename=='xl/worksheets/sheet1.xml' else z.read(f.filename))
 o.close()";
             string file = Path.Combine(Path.GetTempPath(), "crm-tools-xlsx.py");
             File.WriteAllText(file, script);
@@ -95,6 +96,25 @@ o.close()";
             Assert.Contains("filename=" + name + ".txt", mail);
             Assert.Contains("Body " + name, (string)Q("select Body from LeadEmail where Subject = @p0", name));
             Assert.Equal(1L, Convert.ToInt64(Q("select count(*) from LeadEmailAttachment a join LeadEmail e on a.EmailId = e.EmailId where e.Subject = @p0", name)));
+        }
+
+        [Fact]
+        public void EmailToRefusedAddressIsReportedAndNotLogged()
+        {
+            string name = Uniq("Refused"); long lead = NewLead(name);
+            Set(crm, "WORKPLACE_STATE", "Lead"); Set(crm, "moduleId", lead); Set(crm, "moduleEmail", name + "@x.invalid");
+            bool open = false;
+            Dialogs.On<frmEmail>(f =>
+            {
+                Ui.Text(f, "txtSubject", name);
+                Ui.Click(f, "btnSend_Click");
+                open = f.Visible; f.Close();
+            });
+            Ui.Call(crm, "linkSendEmail_LinkClicked", null, null);
+            Assert.Equal(new[] { "XXX" }, Dialogs.Take());
+            Assert.True(open);
+            Assert.Equal(0L, Convert.ToInt64(Q("select count(*) from LeadEmail where Subject = @p0", name)));
+            Assert.Null(Mail("Subject: " + name, name));
         }
 
         [Fact]
@@ -206,6 +226,31 @@ o.close()";
                 Assert.Equal(c[0] + "=" + c[1], c[0] + "=" + Q("select [" + c[0] + "] from " + table + " where [" + key + "] = @p0", keyValue));
             Ui.Call(typeof(ImportExportDAO), "exportAll" + module);
             Assert.Contains(keyValue, Py("text", Newest(Properties.Settings.Default.ExportDataPath, module + "_")));
+        }
+
+        /// <summary>Tools ▸ Import Data of three contacts, the middle one with a date of birth that is no date.</summary>
+        [Fact]
+        public void ContactImportSavesGoodRowsAndReportsTheBadOne()
+        {
+            Dialogs.Answer = DialogResult.No;
+            Ui.Call(typeof(ImportExportDAO), "createContactsTemplate");
+            string file = Newest(Properties.Settings.Default.ImportTemplatePath, "ContactsTemplate_");
+            List<string> names = new List<string>();
+            for (int row = 2; row <= 4; row++)
+            {
+                string tag = Uniq("r"), next = Path.Combine(Path.GetTempPath(), "Contacts" + tag + ".xlsx");
+                names.Add(Py("fill", file, next, tag, row.ToString(), row == 3 ? "DateOfBirth=never" : "").Split('\n').Single(l => l.StartsWith("LastName=")).Substring(9));
+                file = next;
+            }
+            Dialogs.On<frmImportData>(f => { Ui.Get<RadioButton>(f, "rdoContacts").Checked = true; Dialogs.OnFileDialog(file); Ui.Click(f, "btnImport_Click"); f.Close(); });
+            Ui.Click(crm, "importDataToolStripMenuItem1_Click");
+            Assert.Equal(new[] { 1L, 0L, 1L }, names.Select(n => Convert.ToInt64(Q("select count(*) from Contact where LastName = @p0", n))));
+            string report = Newest(Properties.Settings.Default.ImportDataPath, "ContactsImportReport_"), text = File.ReadAllText(report);
+            List<string> messages = Dialogs.Take();
+            Assert.Contains(messages, m => m.StartsWith("The following rows were not imported from excel spreadsheet: 3 ."));
+            Assert.Contains(messages, m => m.Contains(report));
+            Assert.Contains("Successfully Imported: 2", text); Assert.Contains("Import Failed: 1", text);
+            Assert.Contains("RowNumber: 3\t", text); Assert.Contains("LastName: " + names[1], text);
         }
 
         [Fact]
