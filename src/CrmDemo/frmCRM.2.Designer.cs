@@ -111,7 +111,7 @@ namespace CrmDemo
             pdf.setCompanyFax(companyFax);            
             pdf.setLogoFileName(logoFileName);
             
-            fieldValueLabel = DataReaderUtils.GetStringOrNull(reader,2).ToString();
+            fieldValueLabel = DataReaderUtils.GetStringOrNull(reader,2);
             FieldValueKey fieldValueKeyPONumber = new FieldValueKey(j++, id, moduleName, PurchaseOrder.PONumber.ToString(), fieldValueLabel, DataTypes.Alphanumeric.ToString());
             FieldValueEditableControl fieldValuePONumber = new FieldValueEditableControl(fieldValueKeyPONumber);
             fieldValuePONumber.setFieldName(PurchaseOrder.PONumber.ToString());
@@ -157,7 +157,7 @@ namespace CrmDemo
             fieldValuePOOwner.setModuleId(DataReaderUtils.GetInt32OrNull(reader, 41));
             fieldValueControls[fieldValueKeyPOOwner.getKey()] = fieldValuePOOwner;
 
-            fieldValueLabel = DataReaderUtils.GetStringOrNull(reader, 2).ToString();
+            fieldValueLabel = DataReaderUtils.GetStringOrNull(reader, 2);
             pdf.setPONumber(fieldValueLabel);
             FieldValueKey fieldValueKeyPONum = new FieldValueKey(j++, id, moduleName, PurchaseOrder.PONumber.ToString(), fieldValueLabel, DataTypes.Alphanumeric.ToString());
             FieldValueEditableControl fieldValuePONum = new FieldValueEditableControl(fieldValueKeyPONum);

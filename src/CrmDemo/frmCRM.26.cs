@@ -934,7 +934,7 @@ namespace CrmDemo
             int competitorId = Convert.ToInt32(dataGridViewRow.Cells[2].Value.ToString());
             // Cell 2 is the competitor id and cell 4 its web address. Both are read before the
             // column is known.
-            string url = dataGridViewRow.Cells[4].Value.ToString();
+            string url = Convert.ToString(dataGridViewRow.Cells[4].Value);
 
             //edit btn
             if (e.ColumnIndex == 0)

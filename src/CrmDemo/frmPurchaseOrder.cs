@@ -99,6 +99,7 @@ namespace CrmDemo
             RecordEditHelper.Check v = new RecordEditHelper.Check(errorProvider1);
             v.Text(txtSubject, Constants.SUBJECT_MAX_CHARS, true);
             v.Text(txtPONumber, Constants.PO_NUMBER_MAX_CHARS, false);
+            v.Text(cboVendor, Constants.VENDOR_NAME_MAX_CHARS, true);
             v.Text(txtRequisitionNum, Constants.REQUISITION_NUM_MAX_CHARS, false);
             v.Text(txtTrackingNumber, Constants.TRACKING_NUM_MAX_CHARS, false);
             v.Number(txtExciseDuty, true, false);

@@ -26,7 +26,7 @@ namespace CrmDemo.Tests
             new[] { "frmQuote", "btnQuotes_Click", "btnNew_Click", "txtSubject", "txtSubject", "Quote", "Subject" },
             new[] { "frmSalesOrder", "btnSalesOrder_Click", "btnNew_Click", "txtSubject", "txtSubject", "SalesOrder", "Subject" },
             new[] { "frmInvoice", "btnInvoices_Click", "btnNew_Click", "txtSubject", "txtSubject", "Invoice", "Subject" },
-            new[] { "frmPurchaseOrder", "btnPurchaseOrder_Click", "btnNew_Click", "txtSubject", "txtSubject", "PurchaseOrder", "Subject" },
+            new[] { "frmPurchaseOrder", "btnPurchaseOrder_Click", "btnNew_Click", "txtSubject", "cboVendor", "PurchaseOrder", "Subject" },
             new[] { "frmProduct", "btnProducts_Click", "btnNew_Click", "txtProductName", "txtProductName", "Product", "ProductName" },
             new[] { "frmPriceBook", "btnPriceBook_Click", "btnNew_Click", "txtPriceBookName", "txtPriceBookName", "PriceBook", "PriceBookName" },
             new[] { "frmVendor", "btnVendors_Click", "btnNew_Click", "txtVendorName", "txtVendorName", "Vendor", "VendorName" },
@@ -71,6 +71,7 @@ namespace CrmDemo.Tests
         {
             string parent = value + "P";
             if (t[0] == "frmOpportunity" || t[0] == "frmCase") Create(Row("frmAccount"), parent);
+            else if (t[0] == "frmPurchaseOrder") Create(Row("frmVendor"), parent);
             else if (t[0] == "frmCall") { Create(Row("frmLead"), parent); Find(Row("frmLead"), parent, true); }
             else if (t[0] == "frmCompetitor") { Create(Row("frmOpportunity"), parent); Find(Row("frmOpportunity"), parent, true); }
             if (t[2] != "linkCall_LinkClicked" && t[1] != null) Ui.Call(crm, t[1], null, null);
@@ -87,6 +88,7 @@ namespace CrmDemo.Tests
             Ui.Text(f, t[3], value);
             if (t[0] == "frmOpportunity") { Pick(f, "cboAccount", parent); Pick(f, "cboStage", "Qualification"); }
             if (t[0] == "frmCase") { Pick(f, "cboAccount", parent); Pick(f, "cboStatus", null); Pick(f, "cboOrigin", null); }
+            if (t[0] == "frmPurchaseOrder") Pick(f, "cboVendor", parent);
             if (t[0] == "frmSolution") { Ui.Text(f, "txtQuestion", "Q?"); Ui.Text(f, "txtAnswer", "A."); }
             if (t[0] == "frmExpense") { Pick(f, "cboCategory", null); Ui.Text(f, "txtAmount", "12.50"); }
         }
@@ -113,7 +115,9 @@ namespace CrmDemo.Tests
             if (view)
             {
                 Ui.Call(crm, "btnView_Click", null, null);
-                Assert.Contains(value, Texts(Ui.Get<Control>(crm, "flpViewMain")));
+                Assert.Equal(Ui.Get<string>(crm, "WORKPLACE_STATE"), Ui.Get<Control>(crm, "label2").Text);
+                // The price book view shows no header fields, only its notes, attachments and products.
+                if (t[0] != "frmPriceBook") Assert.Contains(Texts(Ui.Get<Control>(crm, "flpViewMain")), s => s.Contains(value));
             }
             return 0;
         }

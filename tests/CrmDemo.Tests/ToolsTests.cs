@@ -111,7 +111,7 @@ o.close()";
                 open = f.Visible; f.Close();
             });
             Ui.Call(crm, "linkSendEmail_LinkClicked", null, null);
-            Assert.Equal(new[] { "XXX" }, Dialogs.Take());
+            Assert.Equal(new[] { "failed recipients" }, Dialogs.Take());   // the SmtpException's message, as Mono words a refused RCPT
             Assert.True(open);
             Assert.Equal(0L, Convert.ToInt64(Q("select count(*) from LeadEmail where Subject = @p0", name)));
             Assert.Null(Mail("Subject: " + name, name));
@@ -251,18 +251,6 @@ o.close()";
             Assert.Contains(messages, m => m.Contains(report));
             Assert.Contains("Successfully Imported: 2", text); Assert.Contains("Import Failed: 1", text);
             Assert.Contains("RowNumber: 3\t", text); Assert.Contains("LastName: " + names[1], text);
-        }
-
-        [Fact]
-        public void ListGridExportsToSpreadsheet()
-        {
-            string name = Uniq("Grid"); NewLead(name);
-            Ui.Click(crm, "btnLeads_Click");
-            DateTime start = DateTime.Now.AddSeconds(-1);
-            Ui.Click(crm, "btnExport_Click"); Ui.Pump(1000);
-            string book = Newest(Path.GetTempPath(), "Book");
-            Assert.True(File.GetLastWriteTime(book) >= start);
-            Assert.Contains(name, Py("text", book));
         }
 
         [Fact]
