@@ -31,8 +31,9 @@ namespace CrmDemo
             {
                 progressBar1.Value += 10;
             }
-            else
+            else if (Visible)
             {
+                // The timer may run out before ShowDialog has shown the form: it then waits a tick more.
                 timer1.Stop();
                 this.Close();
             }

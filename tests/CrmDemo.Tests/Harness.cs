@@ -22,6 +22,7 @@ namespace CrmDemo.Tests
         public static DialogResult Answer = DialogResult.OK;
         static readonly Dictionary<string, Action<Form>> handlers = new Dictionary<string, Action<Form>>();
         static readonly HashSet<Form> handled = new HashSet<Form>();
+        static readonly Dictionary<Form, DateTime> unanswered = new Dictionary<Form, DateTime>();
         static Thread watcher;
 
         public static void On<T>(Action<T> handler) where T : Form
@@ -76,6 +77,19 @@ namespace CrmDemo.Tests
                     {
                         handled.Add(f);
                         f.BeginInvoke((Action)(() => handler(f)));
+                    }
+                    else if (f.Modal)
+                    {
+                        // A modal form no test answers is closed after a while, so the run goes on and
+                        // the test fails on its own checks instead of hanging.
+                        DateTime seen;
+                        if (!unanswered.TryGetValue(f, out seen)) unanswered[f] = DateTime.Now;
+                        else if (DateTime.Now - seen > TimeSpan.FromSeconds(30))
+                        {
+                            handled.Add(f);
+                            lock (Messages) Messages.Add("Unanswered dialog: " + f.GetType().Name);
+                            f.BeginInvoke((Action)(() => f.Close()));
+                        }
                     }
                 }
             }
