@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using System.Diagnostics;
 using System.Windows.Forms;
 
 namespace CrmDemo
@@ -137,25 +136,17 @@ namespace CrmDemo
         }
 
         /// <summary>
-        /// Opens a file with the desktop's program for it: the shell first, then xdg-open (Mono
-        /// on Linux has no shell association).
+        /// Opens a file with the desktop's program for it.
         /// </summary>
         internal static void openFile(string path)
         {
             try
             {
-                Process.Start(path);
+                ShellOpen.Start(path);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                try
-                {
-                    Process.Start("xdg-open", "\"" + path + "\"");
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show("The file is at " + path + " but could not be opened: " + ex.Message);
-                }
+                MessageBox.Show("The file is at " + path + " but could not be opened: " + ex.Message);
             }
         }
     }
