@@ -27,7 +27,7 @@ namespace CrmDemo
 			// read goes through an OrNull helper. UserAccount is joined twice: ua for the owner
 			// and ua2 for the last modifier. Under SQL Server's default setting, FirstName + ' ' +
 			// LastName is NULL when either part is NULL.
-			string sql = @"select a.AccountId,ua.FirstName + ' ' + ua.LastName As FullName,r.Rating, a.AccountName, a.AccountSite,a.Phone,a.Fax, a.ParentAccountId,a.AccountName as ParentAccountName, a.Website,a.AccountNumber, a.TickerSymbol, at.Type, o.Ownership, i.Industry, a.Employees, a.AnnualRevenue, a.BillingStreet,a.BillingCity, a.BillingState, a.BillingZip, a.BillingCountry, a.ShippingStreet,a.ShippingCity,  a.ShippingState, a.ShippingZip, a.ShippingCountry,a.Description, a.Created, a.Modified, ua2.FirstName + ' ' + ua2.LastName As ModifiedBy , a.SICCode , a.Credits, ua.UserId, ua2.UserId
+			string sql = @"select a.AccountId,ua.FirstName + ' ' + ua.LastName As FullName,r.Rating, a.AccountName, a.AccountSite,a.Phone,a.Fax, a.ParentAccountId,pa.AccountName as ParentAccountName, a.Website,a.AccountNumber, a.TickerSymbol, at.Type, o.Ownership, i.Industry, a.Employees, a.AnnualRevenue, a.BillingStreet,a.BillingCity, a.BillingState, a.BillingZip, a.BillingCountry, a.ShippingStreet,a.ShippingCity,  a.ShippingState, a.ShippingZip, a.ShippingCountry,a.Description, a.Created, a.Modified, ua2.FirstName + ' ' + ua2.LastName As ModifiedBy , a.SICCode , a.Credits, ua.UserId, ua2.UserId
 from Account a
   left outer join UserAccount ua on a.AccountOwnerId = ua.UserId
   left outer join Rating r on a.RatingId = r.Id

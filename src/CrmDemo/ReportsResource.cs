@@ -193,7 +193,7 @@ namespace CrmDemo
 
         #region Todays Calls
 
-        public static string REPORT_TODAYS_CALLS_QUERY = "select c.Subject, c.CallType, cp.Purpose, c.CallStartDateTime, Convert(varchar(25),c.CallDurationSeconds) + ':' + Convert(varchar(25),c.CallDurationMinutes) As CallDuration from Call c left outer join CallPurpose cp on c.CallPurposeId = cp.Id where  c.{0} between '{1}' and '{2}' ";
+        public static string REPORT_TODAYS_CALLS_QUERY = "select c.Subject, c.CallType, cp.Purpose, c.CallStartDateTime, Convert(varchar(25),c.CallDurationMinutes) + ':' + Convert(varchar(25),c.CallDurationSeconds) As CallDuration from Call c left outer join CallPurpose cp on c.CallPurposeId = cp.Id where  c.{0} between '{1}' and '{2}' ";
 
         public static string REPORT_TODAYS_CALLS_PATH = "CrmDemo.Reports.Activities.rptTodaysCalls.rdlc";
         public static string REPORT_TODAYS_CALLS_DATATABLE = "dtTodaysCalls";
@@ -427,7 +427,7 @@ namespace CrmDemo
         #endregion
         #region Payments Received
 
-        public static string REPORT_PAYMENTS_RECEIVED_QUERY = "select p.PaymentId, p.PaymentDate, p.ReferenceNumber, a.AccountName, pm.Method, inv.GrandTotal As InvoiceAmount, p.AmountReceived As AmountApplied, inv.InvoiceNumber, SUM( rh.RefundAmount) As RefundAmount, a.Credits   from Invoice inv inner join Payments p on inv.InvoiceNumber = p.InvoiceNumber inner join Account a on inv.AccountId = a.AccountId inner join PaymentMethod pm on p.PaymentMethodId = pm.Id inner join RefundHistory rh on inv.InvoiceNumber = rh.InvoiceNumber where p.PaymentDate between '{0}' and '{1}' group by p.PaymentId, p.PaymentDate, p.ReferenceNumber, a.AccountName, pm.Method, inv.GrandTotal, p.AmountReceived, inv.InvoiceNumber,  rh.RefundAmount, a.Credits";
+        public static string REPORT_PAYMENTS_RECEIVED_QUERY = "select p.PaymentId, p.PaymentDate, p.ReferenceNumber, a.AccountName, pm.Method, inv.GrandTotal As InvoiceAmount, p.AmountReceived As AmountApplied, inv.InvoiceNumber, SUM( rh.RefundAmount) As RefundAmount, a.Credits   from Invoice inv inner join Payments p on inv.InvoiceNumber = p.InvoiceNumber inner join Account a on inv.AccountId = a.AccountId inner join PaymentMethod pm on p.PaymentMethodId = pm.Id left outer join RefundHistory rh on inv.InvoiceNumber = rh.InvoiceNumber where p.PaymentDate between '{0}' and '{1}' group by p.PaymentId, p.PaymentDate, p.ReferenceNumber, a.AccountName, pm.Method, inv.GrandTotal, p.AmountReceived, inv.InvoiceNumber, a.Credits";
 
         #endregion
 

@@ -372,6 +372,7 @@ where so.SONumber = ", id);
             programmaticValue = DataReaderUtils.GetStringOrNull(dr, 16);
             // The printout's status comes from this second status block (ordinal 16).
             pdf.setStatus(programmaticValue);
+            string status = programmaticValue;
             FVK_quoteno = new FieldValueKey(fieldValueKeyCounter++, id, module, SalesOrder.Status.ToString(), programmaticValue, DataTypes.WholeNumber.ToString());
             FieldValueEditableControl2 FVC_status1 = new FieldValueEditableControl2(FVK_quoteno);
             FVC_status1.populateCombo(EditTableUtils.getSalesOrderStatusItems());
@@ -722,6 +723,15 @@ where soli.SONumber =  ", id);
 
             // The fields are shown only once every panel is filled and wired.
             showSalesOrderFields();
+
+            if (status != null && status.Equals("Delivered"))
+            {
+                disabelModulePanels();
+            }
+            else
+            {
+                enableModulePanels();
+            }
         }
     }
 }

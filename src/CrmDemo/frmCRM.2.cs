@@ -1252,6 +1252,7 @@ namespace CrmDemo
         private void showActivities()
         {
             WORKPLACE_STATE = WorkplaceItems.Activity.ToString();
+            resetPaging();
 
             label2.Text = "Activities";
 

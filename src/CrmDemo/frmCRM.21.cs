@@ -541,12 +541,12 @@ namespace CrmDemo
         /// Saves the typed note for the current module. isNewNote chooses between create and
         /// update: true inserts a new note for moduleId, and false updates the note that
         /// getNoteId() returns. After an update, isNewNote is set back to true, so the next save
-        /// creates a note unless Edit is clicked again. A state with no case saves nothing and
-        /// leaves the inputs as typed.
+        /// creates a note unless Edit is clicked again. In the Activity state the activity type
+        /// picks the case. A state with no case saves nothing and leaves the inputs as typed.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            switch (WORKPLACE_STATE)
+            switch (WORKPLACE_STATE.Equals("Activity") ? activityType : WORKPLACE_STATE)
             {
                 case "Account":
                     if (isNewNote)
@@ -859,19 +859,20 @@ namespace CrmDemo
 
         /// <summary>
         /// Deletes only after the user answers Yes; on No, nothing is changed. WORKPLACE_STATE
-        /// itself is passed to deleteNote as the module name, and the list is reloaded for that
-        /// same state.
+        /// (the activity type in the Activity state) is passed to deleteNote as the module name,
+        /// and the list is reloaded for that same module.
         /// </summary>
         private void HandleDelLink_Clicked(Int32 index)
         {
             NoteControl noteControl = noteControls[index];                           
+            string module = WORKPLACE_STATE.Equals("Activity") ? activityType : WORKPLACE_STATE;
 
             DialogResult dialogResult = MessageBox.Show("Are you sure you want to delete?", "Delete", MessageBoxButtons.YesNo);
             if (dialogResult == DialogResult.Yes)
             {
                 noteId = noteControl.getNoteId();
-                EditTableUtils.deleteNote(WORKPLACE_STATE, noteId);
-                loadAllNote(WORKPLACE_STATE, moduleId);
+                EditTableUtils.deleteNote(module, noteId);
+                loadAllNote(module, moduleId);
                 resetNotesControls();
             }
         }
@@ -981,11 +982,12 @@ namespace CrmDemo
                 Int32 i = 0;
                 while (reader.Read())
                 {
-                    // Columns are read by ordinal: 0 NoteId, 2 WrittenBy, 4 NoteContent and 6
+                    // Columns are read by ordinal: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4 NoteContent and 6
                     // Modified. Reordering the select list changes what each setter receives.
                     NoteControl noteControl = new NoteControl(i++);
                     noteControl.setNoteId(reader.GetInt32OrNull(0));
                     noteControl.setNoteContentLabel(reader.GetStringOrNull(4));
+                    noteControl.setNoteTitleLabel(reader.GetStringOrNull(3));
                     noteControl.setWrittenByLink(reader.GetStringOrNull(2));
                     noteControl.setDateModifiedLabel(reader.GetDateTimeOrNull(6));
                     noteControls.Add(noteControl);
@@ -1045,6 +1047,7 @@ namespace CrmDemo
                     NoteControl noteControl = new NoteControl(i++);
                     noteControl.setNoteId(reader.GetInt32OrNull(0));
                     noteControl.setNoteContentLabel(reader.GetStringOrNull(4));
+                    noteControl.setNoteTitleLabel(reader.GetStringOrNull(3));
                     noteControl.setWrittenByLink(reader.GetStringOrNull(2));
                     noteControl.setDateModifiedLabel(reader.GetDateTimeOrNull(6));
                     noteControls.Add(noteControl);
@@ -1104,6 +1107,7 @@ namespace CrmDemo
                     NoteControl noteControl = new NoteControl(i++);
                     noteControl.setNoteId(reader.GetInt32OrNull(0));
                     noteControl.setNoteContentLabel(reader.GetStringOrNull(4));
+                    noteControl.setNoteTitleLabel(reader.GetStringOrNull(3));
                     noteControl.setWrittenByLink(reader.GetStringOrNull(2));
                     noteControl.setDateModifiedLabel(reader.GetDateTimeOrNull(6));
                     noteControls.Add(noteControl);

@@ -331,10 +331,8 @@ namespace CrmDemo
                         string editButtonText = "Edit"; // editButtonText and deleteButtonText are used to display as Text for Image columns (Merging of Image column)
                         string deleteButtonText = "Del";
 
-                        // The grid columns are filled positionally. Changing the number or order
-                        // of arguments shifts every later column.
                         dgvOpportunities.Rows.Add(editButtonText, deleteButtonText, opportunityId, opportunityName, 
-                                                  amount, stage, type, probabilityPercentage, closingDate, type);
+                                                  amount, stage, probabilityPercentage, closingDate, type);
                     }
                 }
                 else
@@ -890,7 +888,7 @@ namespace CrmDemo
                         string deleteButtonText = "Del";
 
                         dgvOpportunities.Rows.Add(editButtonText, deleteButtonText, opportunityId, opportunityName,
-                                                  amount, stage, type, probabilityPercentage, closingDate, type);
+                                                  amount, stage, probabilityPercentage, closingDate, type);
                     }
                 }
                 else

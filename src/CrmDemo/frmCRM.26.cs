@@ -768,9 +768,9 @@ namespace CrmDemo
         private void dgvCampaignLeads_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridViewRow dataGridViewRow = (DataGridViewRow)dgvCampaignLeads.Rows[e.RowIndex];
-            // In this grid cell 9 holds the member status, cell 2 the member id and cell 3 the
-            // lead id. The contacts grid keeps the status in cell 8 instead.
-            String memberStatus = dataGridViewRow.Cells[9].Value.ToString();
+            // In this grid cell 10 holds the member status, cell 2 the member id and cell 3 the
+            // lead id. The contacts grid keeps the status in cell 9 instead.
+            String memberStatus = dataGridViewRow.Cells[10].Value.ToString();
             long memberId = Convert.ToInt64(dataGridViewRow.Cells[2].Value.ToString());
             if (e.ColumnIndex == 0)
             {
@@ -808,9 +808,9 @@ namespace CrmDemo
         private void dgvCampaignContacts_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridViewRow dataGridViewRow = (DataGridViewRow)dgvCampaignContacts.Rows[e.RowIndex];
-            // The status is in cell 8 here, not cell 9 as in the leads grid. Both grids keep the
+            // The status is in cell 9 here, not cell 10 as in the leads grid. Both grids keep the
             // ids in cells 2 and 3.
-            String memberStatus = dataGridViewRow.Cells[8].Value.ToString();
+            String memberStatus = dataGridViewRow.Cells[9].Value.ToString();
             long memberId = Convert.ToInt64(dataGridViewRow.Cells[2].Value.ToString());
             if (e.ColumnIndex == 0)
             {

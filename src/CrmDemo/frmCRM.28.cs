@@ -369,6 +369,10 @@ if (MessageBox.Show("This will close down the whole application. Confirm?",
 "Close Application", MessageBoxButtons.YesNo) ==
 DialogResult.Yes)
 {
+// Mono's Application.Exit ends only the innermost (modal) message loop, so a confirmed exit ends the
+// process here.
+if (e.CloseReason == CloseReason.ApplicationExitCall)
+Environment.Exit(0);
 }
 else
 {

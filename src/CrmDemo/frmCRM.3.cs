@@ -978,6 +978,7 @@ namespace CrmDemo
         void showLeads()
         {
             WORKPLACE_STATE = WorkplaceItems.Lead.ToString();
+            resetPaging();
 
             label2.Text = "Leads";
             populateLeadHeaders();
@@ -998,6 +999,7 @@ namespace CrmDemo
         void showExpenses()
         {
             WORKPLACE_STATE = WorkplaceItems.Expense.ToString();
+            resetPaging();
 
             label2.Text = "Expenses";
             populateExpenseHeaders();

@@ -70,6 +70,7 @@ namespace CrmDemo
         private void showContacts()
         {
             WORKPLACE_STATE = WorkplaceItems.Contact.ToString();
+            resetPaging();
             label2.Text = "Contacts";
             populateContactHeaders();
             populateContactData();
@@ -81,6 +82,7 @@ namespace CrmDemo
         private void showCampaigns()
         {
             WORKPLACE_STATE = WorkplaceItems.Campaign.ToString();
+            resetPaging();
             label2.Text = "Campaigns";
             populateCampaignHeaders();
             populateCampaignData();
@@ -92,6 +94,7 @@ namespace CrmDemo
         private void showOpportunities()
         {
             WORKPLACE_STATE = WorkplaceItems.Opportunity.ToString();
+            resetPaging();
             label2.Text = "Opportunities";
             populateOpportunityHeaders();
             populateOpportunityData();
@@ -103,6 +106,7 @@ namespace CrmDemo
         private void showSalesOrders()
         {
             WORKPLACE_STATE = WorkplaceItems.SalesOrder.ToString();
+            resetPaging();
             label2.Text = "Sales Orders";
             populateSalesOrderHeaders();
             populateSalesOrderData();
@@ -115,18 +119,20 @@ namespace CrmDemo
         private void showPurchaseOrders()
         {
             WORKPLACE_STATE = WorkplaceItems.PurchaseOrder.ToString();
+            resetPaging();
             label2.Text = "Purchase Orders";
             populatePurchaseOrderHeaders();
             populatePurchaseOrderData();
             hideActivityControls();
             hideSendEmail();
-            hideSendEmailSubMenus();
+            showSendEmailSubMenus();
             showModuleGrid();
         }
 
         private void showVendors()
         {
             WORKPLACE_STATE = WorkplaceItems.Vendor.ToString();
+            resetPaging();
             label2.Text = "Vendors";
             populateVendorHeaders();
             populateVendorData();
@@ -138,6 +144,7 @@ namespace CrmDemo
         private void showProducts()
         {
             WORKPLACE_STATE = WorkplaceItems.Product.ToString();
+            resetPaging();
             label2.Text = "Products";
             populateProductHeaders();
             populateProductData();
@@ -149,6 +156,7 @@ namespace CrmDemo
         private void showPriceBooks()
         {
             WORKPLACE_STATE = WorkplaceItems.PriceBook.ToString();
+            resetPaging();
             label2.Text = "Price Books";
             populatePriceBookHeaders();
             populatePriceBookData();
@@ -160,6 +168,7 @@ namespace CrmDemo
         private void showCases()
         {
             WORKPLACE_STATE = WorkplaceItems.Case.ToString();
+            resetPaging();
             label2.Text = "Cases";
             populateCaseHeaders();
             populateCaseData();
@@ -171,6 +180,7 @@ namespace CrmDemo
         private void showSolutions()
         {
             WORKPLACE_STATE = WorkplaceItems.Solution.ToString();
+            resetPaging();
             label2.Text = "Solutions";
             populateSolutionHeaders();
             populateSolutionData();

@@ -333,12 +333,15 @@ namespace CrmDemo
 		
 		private void txtSearch_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.Return)
+			if (e.KeyCode == Keys.Return) {
+				resetPaging();
 				search();
+			}
 		}
 		
 		private void btnGo_Click(System.Object sender, System.EventArgs e)
 		{
+			resetPaging();
 			search();
 		}
 		
@@ -359,6 +362,15 @@ namespace CrmDemo
 		private void setRangeLabel()
 		{
 			lblRange.Text = (offset + 1) + " to " + (pageSize + offset);
+		}
+		
+		/// <summary>
+		/// A module list opened from its button, and a new search, start at the first page.
+		/// </summary>
+		private void resetPaging()
+		{
+			offset = 0;
+			setRangeLabel();
 		}
 		
 		private void cboRecordsPerPage_SelectedIndexChanged(System.Object sender, System.EventArgs e)

@@ -445,6 +445,7 @@ namespace CrmDemo
         {
             // show modules
             WORKPLACE_STATE = WorkplaceItems.Quote.ToString();
+            resetPaging();
             label2.Text = "Quotes";
 
             // populate headers and data
@@ -504,6 +505,7 @@ namespace CrmDemo
         {
             // show modules
             WORKPLACE_STATE = WorkplaceItems.Account.ToString();
+            resetPaging();
 
             label2.Text = "Accounts";
 
@@ -1163,6 +1165,7 @@ namespace CrmDemo
         {
             // show modules
             WORKPLACE_STATE = WorkplaceItems.Invoice.ToString();
+            resetPaging();
             label2.Text = "Invoices";
 
             // populate headers and data

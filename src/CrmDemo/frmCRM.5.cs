@@ -17,13 +17,24 @@ namespace CrmDemo
 
 		/// <summary>
 		/// Shows the detail view for a record whose module, id and activity type the caller
-		/// supplies. Unlike the parameterless overload it never reads the grid, so this.moduleId
-		/// and this.moduleEmail must already belong to this record. The Product custom fields,
-		/// Vendor products and Lead/Contact email all read those fields, not id.
+		/// supplies. Unlike the parameterless overload it never reads the grid: it sets
+		/// WORKPLACE_STATE, this.moduleId, the activity type and the Lead/Contact email from its
+		/// arguments, since the view's actions read those fields.
 		/// </summary>
 		private void viewWorplaceItem(string module, long id, string _activityType)
 		{
 			string tandemModule = module;
+			WORKPLACE_STATE = module;
+			this.setModuleId(id);
+			if (module.Equals("Activity"))
+				this.setActivityType(_activityType);
+			else if (module.Equals("Lead"))
+				this.moduleEmail = EditTableUtils.getLeadEmailByLeadId(id);
+			else if (module.Equals("Contact"))
+				this.moduleEmail = EditTableUtils.getContactEmailByContactId(id);
+			// Reloads of this view (after a payment, credits, Organize View) keep this record, not
+			// the grid's selected row, as for a record opened from the calendar.
+			Constants.IS_VIEWED_FROM_CALENDAR = true;
 
 			panelFooterFilter.SendToBack();
 			label2.Text = module;
@@ -40,7 +51,6 @@ namespace CrmDemo
 			hideCalendarPanel();
 			enableModulePanels();
 			hideGridViewPanel_DelAndEdit();
-			// The caption comes from WORKPLACE_STATE, not from the module argument.
 			organizeViewToolStripMenuItem.Text = "Organize " + WORKPLACE_STATE + " View";
 
 			// Every toggle below sets its controls in both branches. The same controls are reused
@@ -259,8 +269,6 @@ namespace CrmDemo
 					break;
 
 				case "Lead":
-					// Relies on moduleEmail being set before the call. The parameterless overload
-					// reads it from the grid instead.
 					lead_email = this.moduleEmail;
 
 					// HEADER FIELDS

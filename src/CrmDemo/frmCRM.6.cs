@@ -511,10 +511,11 @@ namespace CrmDemo
                     fieldValueEditable.setFieldValueLabel(fieldValue);
                     if (matching_fieldValueEditableControl2 != null)
                         matching_fieldValueEditableControl2.setFieldValueLabel(fieldValue);
-                    // Only purchase orders and invoices react to Status. Saving "Delivered" locks
-                    // every module panel. Any other successful save on these screens, including a
-                    // different field or a different status, unlocks them again.
+                    // Only purchase orders, sales orders and invoices react to Status. Saving
+                    // "Delivered" locks every module panel. Any other successful save on these
+                    // screens, including a different field or a different status, unlocks them again.
                     if (WORKPLACE_STATE.Equals("PurchaseOrder")
+                        || WORKPLACE_STATE.Equals("SalesOrder")
                         || WORKPLACE_STATE.Equals("Invoice"))
                     {
                         if (fieldValueEditable.getFieldName().Equals("Status")

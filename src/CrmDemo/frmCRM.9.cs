@@ -143,7 +143,7 @@ namespace CrmDemo {
             String value = "";
             // value is reused for every field. Each key and control takes the string it holds at
             // the moment it is built, so later reassignment leaves earlier fields unchanged.
-            value = DataReaderUtils.GetStringOrNull(reader,1); 
+            value = DataReaderUtils.GetStringOrNull(reader, 38);
             FieldValueKey ownerContact_key = new FieldValueKey(i++, id, table, Contact.ContactOwner.ToString(), value, DataTypes.Alphanumeric.ToString());
             FieldValueLinkControl ownerContact_value = new FieldValueLinkControl(ownerContact_key);
             ownerContact_value.setFieldName(Contact.ContactOwner.ToString());

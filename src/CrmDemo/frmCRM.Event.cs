@@ -64,10 +64,11 @@ namespace CrmDemo
                 while (rdr.Read())
                 {
                     NoteControl nc = new NoteControl(currIndex++);
-                    // These ordinals follow the select list: 0 NoteId, 2 WrittenBy, 4 NoteContent,
+                    // These ordinals follow the select list: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4 NoteContent,
                     // 6 Modified. Inserting or moving a column in the query shifts them.
                     nc.setNoteId(DataReaderUtils.GetInt32OrNull(rdr, 0));
                     nc.setNoteContentLabel(DataReaderUtils.GetStringOrNull(rdr, 4));
+                    nc.setNoteTitleLabel(DataReaderUtils.GetStringOrNull(rdr, 3));
                     nc.setWrittenByLink(DataReaderUtils.GetStringOrNull(rdr, 2));
                     nc.setDateModifiedLabel(DataReaderUtils.GetDateTimeOrNull(rdr, 6));
                     // The control is added to noteControls and gets its handlers before it joins
@@ -140,10 +141,11 @@ namespace CrmDemo
                 while (rdr.Read())
                 {
                     NoteControl nc = new NoteControl(currIndex++);
-                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 4
+                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4
                     // NoteContent, 6 Modified.
                     nc.setNoteId(DataReaderUtils.GetInt32OrNull(rdr, 0));
                     nc.setNoteContentLabel(DataReaderUtils.GetStringOrNull(rdr, 4));
+                    nc.setNoteTitleLabel(DataReaderUtils.GetStringOrNull(rdr, 3));
                     nc.setWrittenByLink(DataReaderUtils.GetStringOrNull(rdr, 2));
                     nc.setDateModifiedLabel(DataReaderUtils.GetDateTimeOrNull(rdr, 6));
                     noteControls.Add(nc);
@@ -211,10 +213,11 @@ namespace CrmDemo
                 while (rdr.Read())
                 {
                     NoteControl nc = new NoteControl(currIndex++);
-                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 4
+                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4
                     // NoteContent, 6 Modified.
                     nc.setNoteId(DataReaderUtils.GetInt32OrNull(rdr, 0));
                     nc.setNoteContentLabel(DataReaderUtils.GetStringOrNull(rdr, 4));
+                    nc.setNoteTitleLabel(DataReaderUtils.GetStringOrNull(rdr, 3));
                     nc.setWrittenByLink(DataReaderUtils.GetStringOrNull(rdr, 2));
                     nc.setDateModifiedLabel(DataReaderUtils.GetDateTimeOrNull(rdr, 6));
                     noteControls.Add(nc);
@@ -281,10 +284,11 @@ namespace CrmDemo
                 while (rdr.Read())
                 {
                     NoteControl nc = new NoteControl(currIndex++);
-                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 4
+                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4
                     // NoteContent, 6 Modified.
                     nc.setNoteId(DataReaderUtils.GetInt32OrNull(rdr, 0));
                     nc.setNoteContentLabel(DataReaderUtils.GetStringOrNull(rdr, 4));
+                    nc.setNoteTitleLabel(DataReaderUtils.GetStringOrNull(rdr, 3));
                     nc.setWrittenByLink(DataReaderUtils.GetStringOrNull(rdr, 2));
                     nc.setDateModifiedLabel(DataReaderUtils.GetDateTimeOrNull(rdr, 6));
                     noteControls.Add(nc);
@@ -354,10 +358,11 @@ namespace CrmDemo
                 while (rdr.Read())
                 {
                     NoteControl nc = new NoteControl(currIndex++);
-                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 4
+                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4
                     // NoteContent, 6 Modified.
                     nc.setNoteId(DataReaderUtils.GetInt32OrNull(rdr, 0));
                     nc.setNoteContentLabel(DataReaderUtils.GetStringOrNull(rdr, 4));
+                    nc.setNoteTitleLabel(DataReaderUtils.GetStringOrNull(rdr, 3));
                     nc.setWrittenByLink(DataReaderUtils.GetStringOrNull(rdr, 2));
                     nc.setDateModifiedLabel(DataReaderUtils.GetDateTimeOrNull(rdr, 6));
                     noteControls.Add(nc);
@@ -433,10 +438,11 @@ namespace CrmDemo
                 while (rdr.Read())
                 {
                     NoteControl nc = new NoteControl(currIndex++);
-                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 4
+                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4
                     // NoteContent, 6 Modified.
                     nc.setNoteId(DataReaderUtils.GetInt32OrNull(rdr, 0));
                     nc.setNoteContentLabel(DataReaderUtils.GetStringOrNull(rdr, 4));
+                    nc.setNoteTitleLabel(DataReaderUtils.GetStringOrNull(rdr, 3));
                     nc.setWrittenByLink(DataReaderUtils.GetStringOrNull(rdr, 2));
                     nc.setDateModifiedLabel(DataReaderUtils.GetDateTimeOrNull(rdr, 6));
                     noteControls.Add(nc);
@@ -503,10 +509,11 @@ namespace CrmDemo
                 while (rdr.Read())
                 {
                     NoteControl nc = new NoteControl(currIndex++);
-                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 4
+                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4
                     // NoteContent, 6 Modified.
                     nc.setNoteId(DataReaderUtils.GetInt32OrNull(rdr, 0));
                     nc.setNoteContentLabel(DataReaderUtils.GetStringOrNull(rdr, 4));
+                    nc.setNoteTitleLabel(DataReaderUtils.GetStringOrNull(rdr, 3));
                     nc.setWrittenByLink(DataReaderUtils.GetStringOrNull(rdr, 2));
                     nc.setDateModifiedLabel(DataReaderUtils.GetDateTimeOrNull(rdr, 6));
                     noteControls.Add(nc);
@@ -575,10 +582,11 @@ namespace CrmDemo
                 while (rdr.Read())
                 {
                     NoteControl nc = new NoteControl(currIndex++);
-                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 4
+                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4
                     // NoteContent, 6 Modified.
                     nc.setNoteId(DataReaderUtils.GetInt32OrNull(rdr, 0));
                     nc.setNoteContentLabel(DataReaderUtils.GetStringOrNull(rdr, 4));
+                    nc.setNoteTitleLabel(DataReaderUtils.GetStringOrNull(rdr, 3));
                     nc.setWrittenByLink(DataReaderUtils.GetStringOrNull(rdr, 2));
                     nc.setDateModifiedLabel(DataReaderUtils.GetDateTimeOrNull(rdr, 6));
                     noteControls.Add(nc);
@@ -647,10 +655,11 @@ namespace CrmDemo
                 while (rdr.Read())
                 {
                     NoteControl nc = new NoteControl(currIndex++);
-                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 4
+                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4
                     // NoteContent, 6 Modified.
                     nc.setNoteId(DataReaderUtils.GetInt32OrNull(rdr, 0));
                     nc.setNoteContentLabel(DataReaderUtils.GetStringOrNull(rdr, 4));
+                    nc.setNoteTitleLabel(DataReaderUtils.GetStringOrNull(rdr, 3));
                     nc.setWrittenByLink(DataReaderUtils.GetStringOrNull(rdr, 2));
                     nc.setDateModifiedLabel(DataReaderUtils.GetDateTimeOrNull(rdr, 6));
                     noteControls.Add(nc);
@@ -716,10 +725,11 @@ namespace CrmDemo
                 while (rdr.Read())
                 {
                     NoteControl nc = new NoteControl(currIndex++);
-                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 4
+                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4
                     // NoteContent, 6 Modified.
                     nc.setNoteId(DataReaderUtils.GetInt32OrNull(rdr, 0));
                     nc.setNoteContentLabel(DataReaderUtils.GetStringOrNull(rdr, 4));
+                    nc.setNoteTitleLabel(DataReaderUtils.GetStringOrNull(rdr, 3));
                     nc.setWrittenByLink(DataReaderUtils.GetStringOrNull(rdr, 2));
                     nc.setDateModifiedLabel(DataReaderUtils.GetDateTimeOrNull(rdr, 6));
                     noteControls.Add(nc);
@@ -786,10 +796,11 @@ namespace CrmDemo
                 while (rdr.Read())
                 {
                     NoteControl nc = new NoteControl(currIndex++);
-                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 4
+                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4
                     // NoteContent, 6 Modified.
                     nc.setNoteId(DataReaderUtils.GetInt32OrNull(rdr, 0));
                     nc.setNoteContentLabel(DataReaderUtils.GetStringOrNull(rdr, 4));
+                    nc.setNoteTitleLabel(DataReaderUtils.GetStringOrNull(rdr, 3));
                     nc.setWrittenByLink(DataReaderUtils.GetStringOrNull(rdr, 2));
                     nc.setDateModifiedLabel(DataReaderUtils.GetDateTimeOrNull(rdr, 6));
                     noteControls.Add(nc);
@@ -855,10 +866,11 @@ namespace CrmDemo
                 while (rdr.Read())
                 {
                     NoteControl nc = new NoteControl(currIndex++);
-                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 4
+                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4
                     // NoteContent, 6 Modified.
                     nc.setNoteId(DataReaderUtils.GetInt32OrNull(rdr, 0));
                     nc.setNoteContentLabel(DataReaderUtils.GetStringOrNull(rdr, 4));
+                    nc.setNoteTitleLabel(DataReaderUtils.GetStringOrNull(rdr, 3));
                     nc.setWrittenByLink(DataReaderUtils.GetStringOrNull(rdr, 2));
                     nc.setDateModifiedLabel(DataReaderUtils.GetDateTimeOrNull(rdr, 6));
                     noteControls.Add(nc);
@@ -925,10 +937,11 @@ namespace CrmDemo
                 while (rdr.Read())
                 {
                     NoteControl nc = new NoteControl(currIndex++);
-                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 4
+                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4
                     // NoteContent, 6 Modified.
                     nc.setNoteId(DataReaderUtils.GetInt32OrNull(rdr, 0));
                     nc.setNoteContentLabel(DataReaderUtils.GetStringOrNull(rdr, 4));
+                    nc.setNoteTitleLabel(DataReaderUtils.GetStringOrNull(rdr, 3));
                     nc.setWrittenByLink(DataReaderUtils.GetStringOrNull(rdr, 2));
                     nc.setDateModifiedLabel(DataReaderUtils.GetDateTimeOrNull(rdr, 6));
                     noteControls.Add(nc);
@@ -994,10 +1007,11 @@ namespace CrmDemo
                 while (rdr.Read())
                 {
                     NoteControl nc = new NoteControl(currIndex++);
-                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 4
+                    // Same ordinals as the select list above: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4
                     // NoteContent, 6 Modified.
                     nc.setNoteId(DataReaderUtils.GetInt32OrNull(rdr, 0));
                     nc.setNoteContentLabel(DataReaderUtils.GetStringOrNull(rdr, 4));
+                    nc.setNoteTitleLabel(DataReaderUtils.GetStringOrNull(rdr, 3));
                     nc.setWrittenByLink(DataReaderUtils.GetStringOrNull(rdr, 2));
                     nc.setDateModifiedLabel(DataReaderUtils.GetDateTimeOrNull(rdr, 6));
                     noteControls.Add(nc);

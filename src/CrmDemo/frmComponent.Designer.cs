@@ -70,7 +70,7 @@ namespace CrmDemo {
             this.cboComponentType.Name = "cboComponentType";
             this.cboComponentType.Size = new System.Drawing.Size(121, 21);
             this.cboComponentType.TabIndex = 12;
-            this.cboComponentType.Text = "Column";
+            this.cboComponentType.Text = "Bar Chart";
             // 
             // lblValidationError
             // 

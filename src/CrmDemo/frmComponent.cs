@@ -270,6 +270,8 @@ namespace CrmDemo
 
             populateSourceReportCombo();
             populateComponentTypeList();
+            // The type shown by default is selected, so a save reads it from SelectedItem.
+            this.cboComponentType.SelectedItem = this.cboComponentType.Text;
 
 
 

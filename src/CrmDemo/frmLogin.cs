@@ -8,7 +8,8 @@ namespace CrmDemo
     /// <summary>
     /// Checks the typed username and password against UserAccount and hands the result to the
     /// caller by LoginClicked. It does not close itself on Login: the caller closes it on success
-    /// or writes the failure into it with setLabelLoginResult.
+    /// or writes the failure into it with setLabelLoginResult. Cancel hands the choice to the caller
+    /// by CancelClicked; the dialog stays open unless the application closes.
     /// </summary>
     public partial class frmLogin : Form
     {
@@ -101,10 +102,6 @@ namespace CrmDemo
             if (CancelClicked != null)
             {
                 CancelClicked();
-            }
-            if (!IsDisposed)
-            {
-                this.Close();
             }
         }
     }

@@ -50,6 +50,7 @@ namespace CrmDemo
         public frmSyncEmail()
         {
             InitializeComponent();  
+            registerValidationEvents();
         }
 
         protected override void Dispose(bool disposing)
@@ -356,8 +357,8 @@ namespace CrmDemo
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            // Dispose removes the form without a DialogResult, and no changes are saved.
-            this.Dispose();
+            // The dialog closes without saving any changes.
+            this.Close();
         }
 
         public string getUserName()

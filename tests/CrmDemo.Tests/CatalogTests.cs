@@ -71,6 +71,28 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
+        public void L_TaskNoteFromTheActivitiesListIsSavedAndKeepsItsTitleWhenEdited()
+        {
+            string subject = Uniq("Note");
+            Ui.Click(crm, "btnActivity_Click");
+            Save<frmTask>(() => Ui.Click(crm, "btnNewTask_Click"), f => Ui.Text(f, "txtSubject", subject));
+            long task = Long("select TaskId from Task where Subject = @p", subject);
+            Open("btnActivity_Click", subject);
+            Ui.Call(crm, "txtNoteContent_Enter", null, EventArgs.Empty);
+            Ui.Click(crm, "lblAddaTitle_Click");
+            Ui.Text(crm, "txtNoteTitle", "Agenda");
+            Ui.Text(crm, "txtNoteContent", "Bring slides");
+            Ui.Click(crm, "btnSave_Click");
+            Controls.NoteControl note = Ui.Get<System.Collections.Generic.List<Controls.NoteControl>>(crm, "noteControls").Single();
+            Assert.Equal("Agenda", note.getNoteTitleLabel());
+
+            Ui.Call(note, "linkEdit_LinkClicked", null, null);
+            Ui.Text(crm, "txtNoteContent", "Bring the slides");
+            Ui.Click(crm, "btnSave_Click");
+            Assert.Equal("Agenda|Bring the slides", Db("select concat(NoteTitle, '|', NoteContent) from TaskNote where TaskId = @p", task));
+        }
+
+        [Fact]
         public void L1_RecurringEventAndCallAreSavedAndOpenInTheView()
         {
             string subject = Uniq("Event");

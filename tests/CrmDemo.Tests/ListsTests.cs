@@ -122,6 +122,35 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
+        public void ModuleListAndNewSearchStartAtTheFirstPage()
+        {
+            string token = Unique("First"), two = Unique("Two");
+            AddLeads(token, 12);
+            AddLeads(two, 2);
+            client.Scalar("insert into Contact (ContactOwnerId, LastName, Created) values (@u, @l, GETDATE())", new SqlParameter("@u", Constants.USERID), new SqlParameter("@l", token));
+            SearchLeads(token);
+            ComboBox perPage = Get<ComboBox>("cboRecordsPerPage");
+            int before = perPage.SelectedIndex;
+            try
+            {
+                perPage.SelectedIndex = 0;
+                Ui.Click(crm, "btnNavigateNext_Click");
+                Ui.Text(crm, "txtSearch", two);
+                Ui.Click(crm, "btnGo_Click");
+                Assert.Equal(2, Grid.Rows.Count);
+                Assert.Equal("1 to 10", Get<Label>("lblRange").Text);
+
+                SearchLeads(token);
+                Ui.Click(crm, "btnNavigateNext_Click");
+                Ui.Text(crm, "txtSearch", "");
+                Ui.Click(crm, "btnContacts_Click");
+                Assert.NotEqual(0, Grid.Rows.Count);
+                Assert.Equal("1 to 10", Get<Label>("lblRange").Text);
+            }
+            finally { perPage.SelectedIndex = before < 0 ? 1 : before; }
+        }
+
+        [Fact]
         public void SortByColumnHeader()
         {
             string token = Unique("Sort");

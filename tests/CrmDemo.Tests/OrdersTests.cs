@@ -234,6 +234,22 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
+        public void InvoiceOpenedFromItsAccountTakesThePaymentAndTheNote()
+        {
+            string name = Uniq("Drill");
+            long account = Account(name), invoice = Invoice(name, account);
+            Open("btnAccounts_Click", name);
+            Cell("dgvInvoices", "dgvInvoices_CellContentClick", 0, 3);
+            Payment("40");
+            Assert.Empty(refused);
+            Assert.Equal(60m, Dec("select BalanceDue from Invoice where InvoiceNumber = @p", invoice));
+            Ui.Text(crm, "txtNoteContent", "Paid in part");
+            Ui.Click(crm, "btnSave_Click");
+            Assert.Equal(1L, Long("select count(*) from InvoiceNote where InvoiceNumber = @p", invoice));
+            Assert.Equal(0L, Long("select count(*) from AccountNote where AccountId = @p", account));
+        }
+
+        [Fact]
         public void J9_RecordPaymentsChangeBalanceAndStatusLogActivityAndMailThanks()
         {
             string name = Uniq("Pay");
@@ -383,6 +399,21 @@ namespace CrmDemo.Tests
             string mail = MailTo(name + "@x.test");
             Assert.NotNull(mail);
             Assert.Contains("Invoice_" + invoice + ".pdf", mail);
+        }
+
+        [Fact]
+        public void PurchaseOrderIsMailedToItsVendorWithItsPdf()
+        {
+            string name = Uniq("POMail");
+            long vendor = Own("Vendor", "VendorOwnerId", "VendorId", Insert("insert into Vendor (VendorName, Email) values (@p, concat(@p, '@v.test'))", name));
+            long po = Own("PurchaseOrder", "PurchaseOrderOwnerId", "PurchaseOrderId", Insert("insert into PurchaseOrder (Subject, PONumber, VendorId, SubTotal, Discount, Tax, Adjustment, GrandTotal) values (@p, @p, " + vendor + ", 40, 0, 4, 0, 44)", name));
+            Open("btnPurchaseOrder_Click", name);
+            Assert.True(Ui.Get<ToolStripMenuItem>(crm, "submenuToVendor").Available);
+            Dialogs.On<frmEmail>(f => Ui.Click(f, "btnSend_Click"));
+            Ui.Click(crm, "submenuToVendor_Click");
+            string mail = MailTo(name + "@v.test");
+            Assert.NotNull(mail);
+            Assert.Contains("PurchaseOrder_" + po + ".pdf", mail);
         }
     }
 }

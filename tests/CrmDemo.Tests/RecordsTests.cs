@@ -418,6 +418,27 @@ namespace CrmDemo.Tests
             Ui.Call(crm, "linkAddExistingContact_LinkClicked", null, null);
             Assert.Equal(1, Grid("dgvCampaignContacts").Rows.Count);
             Assert.Equal(2L, Long("select count(*) from CampaignMember where CampaignId = @p", campaign));
+
+            // Edit on a lead member without a phone, and a contact member without a fax, opens with the member's status.
+            var statuses = new System.Collections.Generic.List<string>();
+            Dialogs.On<frmUpdateCampaignMemberStatus>(f => { statuses.Add(Ui.Get<string>(f, "memberStatus")); f.Close(); });
+            Cell("dgvCampaignLeads", "dgvCampaignLeads_CellContentClick", 0, 0);
+            Cell("dgvCampaignContacts", "dgvCampaignContacts_CellContentClick", 0, 0);
+            Assert.Equal(new[] { Col(Grid("dgvCampaignLeads"), 0, 10), Col(Grid("dgvCampaignContacts"), 0, 9) }, statuses);
+            Assert.DoesNotContain("", statuses);
+        }
+
+        [Fact]
+        public void H_AccountOpportunitiesShowEachValueInItsColumn()
+        {
+            string name = Uniq("OppT");
+            long account = NewAccount(name);
+            for (int i = 0; i < 2; i++)
+                client.Scalar("insert into Opportunity (OpportunityName, AccountId, Amount, StageId, ProbabilityPercentage, OpportunityTypeId) values (@p, " + account + ", 10, 1, 20, 2)", new SqlParameter("@p", name + i));
+            Open("btnAccounts_Click", name);
+            DataGridView g = Grid("dgvOpportunities");
+            Assert.Equal(2, g.Rows.Count);
+            Assert.Equal("Qualification|20|New Business", Col(g, 1, 5) + "|" + Col(g, 1, 6) + "|" + Col(g, 1, 8));
         }
 
 

@@ -132,6 +132,38 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
+        public void PaymentsReceivedShowsEveryPaymentWithItsInvoicesRefunds()
+        {
+            int u = Constants.USERID;
+            long account = EditTableUtils.createAccountQuick(u, tag + " Pay", "555-0103", "pay.test");
+            foreach (string n in new[] { "1", "2" })
+            {
+                long invoice = Insert("INSERT INTO Invoice (InvoiceOwnerId, Subject, InvoiceDate, DueDate, AccountId, StatusId, SubTotal, GrandTotal, BalanceDue, ExciseDuty, Created, Modified) VALUES (@p0, @p1, GETDATE(), GETDATE(), @p2, 1, 100, 100, 0, 0, GETDATE(), GETDATE())", u, tag + "I" + n, account);
+                Insert("INSERT INTO Payments (InvoiceNumber, AmountReceived, BankCharges, TaxDeducted, PaymentDate, PaymentMethodId, ReferenceNumber, SendThankYou, PaymentOwnerId, Created, Modified) VALUES (@p0, 100, 0, 0, GETDATE(), 1, @p1, 0, @p2, GETDATE(), GETDATE())", invoice, tag + "P" + n, u);
+                if (n == "1")
+                    foreach (double refund in new[] { 5.0, 3.0 })
+                        EditTableUtils.addRefundHistory(invoice, refund, null, "Cash");
+            }
+            var rows = new List<string>();
+            Modal<ReportForms.Accounts.frmPaymentsReceived>(() => Ui.Click(client.Crm, "paymentsReceivedToolStripMenuItem1_Click"), f =>
+                rows.AddRange(Tagged(f.runReport().Tables["dtPaymentsReceived"]).Select(r => r["ReferenceNumber"] + "=" + (r["RefundAmount"] == DBNull.Value ? 0 : Convert.ToInt32(r["RefundAmount"])))));
+            Assert.Equal(new[] { tag + "P1=8", tag + "P2=0" }, rows.OrderBy(r => r));
+        }
+
+        [Fact]
+        public void DashboardComponentWithTheFormsDefaultsIsSaved()
+        {
+            OpenDashboards(d => Modal<frmComponent>(() => Ui.Click(d, "btnAddComponent_Click"), c =>
+            {
+                Ui.Text(c, "txtComponentName", tag);
+                Ui.Get<ComboBox>(c, "cboSourceReport").SelectedItem = "Leads By Source";
+                Ui.Click(c, "btnSave_Click");
+            }));
+            Assert.Equal("Bar Chart", client.Scalar("select ct.ComponentType from Dashboard d join ComponentType ct on d.ComponentTypeId = ct.Id where d.ComponentName = @n", new SqlParameter("@n", tag)));
+            Assert.Empty(Dialogs.Take());
+        }
+
+        [Fact]
         public void DashboardChartAndTableCountLeadsBySource()
         {
             Dictionary<string, double>[] before = null, after = null;

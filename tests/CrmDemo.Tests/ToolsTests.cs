@@ -386,6 +386,25 @@ o.close()";
             Assert.True(crm.Enabled);
         }
 
+        [Fact]
+        public void LoginCancelAnsweredNoKeepsTheLoginOpen()
+        {
+            bool open = false;
+            Dialogs.On<frmLogin>(l =>
+            {
+                Dialogs.Answer = DialogResult.No;
+                Ui.Click(l, "btnCancel_Click");
+                Dialogs.Answer = DialogResult.Yes;
+                open = l.Visible;
+                Ui.Text(l, "txtUsername", client.Username); Ui.Text(l, "txtPassword", ClientFixture.Password); Ui.Click(l, "btnLogin_Click");
+            });
+            Ui.Click(crm, "logoffToolStripMenuItem_Click");
+            Assert.True(open);
+            Assert.Contains(Dialogs.Take(), m => m.StartsWith("This will close down the whole application"));
+            Assert.Equal(client.Username, Constants.USERNAME);
+            Assert.True(crm.Visible);
+        }
+
         const string SubscriptionOf = " where AccountNumber = (select AccountNumber from Account where Username = @u)";
 
         [Fact]

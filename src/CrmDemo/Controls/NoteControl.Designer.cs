@@ -15,6 +15,7 @@ namespace CrmDemo.Controls
 
         private void InitializeComponent()
         {
+            this.lblNoteTitle = new System.Windows.Forms.Label();
             this.lblNoteContent = new System.Windows.Forms.Label();
             this.flpFooter = new System.Windows.Forms.FlowLayoutPanel();
             this.lblBy = new System.Windows.Forms.Label();
@@ -26,6 +27,14 @@ namespace CrmDemo.Controls
             this.linkDel = new System.Windows.Forms.LinkLabel();
             this.flpFooter.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // lblNoteTitle
+            // 
+            this.lblNoteTitle.Font = new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Bold);
+            this.lblNoteTitle.Location = new System.Drawing.Point(6, 6);
+            this.lblNoteTitle.Name = "lblNoteTitle";
+            this.lblNoteTitle.Size = new System.Drawing.Size(580, 15);
+            this.lblNoteTitle.TabIndex = 2;
             // 
             // lblNoteContent
             // 
@@ -119,6 +128,7 @@ namespace CrmDemo.Controls
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Controls.Add(this.lblNoteTitle);
             this.Controls.Add(this.lblNoteContent);
             this.Controls.Add(this.flpFooter);
             this.Name = "NoteControl";
@@ -128,6 +138,7 @@ namespace CrmDemo.Controls
             this.ResumeLayout(false);
         }
 
+        private System.Windows.Forms.Label lblNoteTitle;
         private System.Windows.Forms.Label lblNoteContent;
         private System.Windows.Forms.FlowLayoutPanel flpFooter;
         private System.Windows.Forms.Label lblBy;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace CrmDemo.Controls
 {
     /// <summary>
-    /// One note in the Notes panel: its content (long notes cut short until More is clicked),
+    /// One note in the Notes panel: its title (when it has one), its content (long notes cut short until More is clicked),
     /// "by &lt;writer&gt; on &lt;date&gt;", and Edit and Delete links. Every event passes the
     /// index given to the constructor.
     /// </summary>
@@ -14,6 +14,7 @@ namespace CrmDemo.Controls
         private const int SHORT_LENGTH = 200;
         private int index;
         private int noteId;
+        private string noteTitle = "";
         private string noteContent = "";
         private bool expanded = false;
 
@@ -62,12 +63,15 @@ namespace CrmDemo.Controls
             return noteContent;
         }
 
-        /// <summary>
-        /// The loaders never pass a title, so this is "".
-        /// </summary>
+        public void setNoteTitleLabel(string title)
+        {
+            noteTitle = title == null ? "" : title;
+            showContent();
+        }
+
         public string getNoteTitleLabel()
         {
-            return "";
+            return noteTitle;
         }
 
         public void setWrittenByLink(string writtenBy)
@@ -81,10 +85,14 @@ namespace CrmDemo.Controls
         }
 
         /// <summary>
-        /// Sizes the content label to its (wrapped) text and puts the footer row under it.
+        /// Puts the content under the title (if any), sizes it to its (wrapped) text and puts the
+        /// footer row under it.
         /// </summary>
         private void showContent()
         {
+            lblNoteTitle.Text = noteTitle;
+            lblNoteTitle.Visible = noteTitle.Length > 0;
+            lblNoteContent.Top = noteTitle.Length > 0 ? lblNoteTitle.Bottom + 2 : lblNoteTitle.Top;
             bool isLong = noteContent.Length > SHORT_LENGTH;
             lblNoteContent.Text = isLong && !expanded ? noteContent.Substring(0, SHORT_LENGTH) + "..." : noteContent;
             linkMore.Visible = isLong;
