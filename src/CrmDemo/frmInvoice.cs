@@ -188,7 +188,7 @@ namespace CrmDemo
              .Add("SONumber", RecordEditHelper.Id(RecordEditHelper.SelectedId(cboSalesOrder)))
              .Add("PurchaseOrder", txtPurchaseOrder.Text)
              .Add("InvoiceDate", RecordEditHelper.DateValue(dtpInvoiceDate))
-             .Add("DueDate", RecordEditHelper.DateValue(dtpDueDate))
+             .Add("DueDate", dtpDueDate.Checked ? (object)dtpDueDate.Value.Date : DBNull.Value)
              .Add("ExciseDuty", RecordEditHelper.NumValue(txtExciseDuty))
              .Lookup("StatusId", "InvoiceStatus", "Status", cboStatus)
              .Add("SalesCommission", RecordEditHelper.NumValue(txtSalesCommission))

@@ -156,7 +156,7 @@ namespace CrmDemo
              .Add("OpportunityId", RecordEditHelper.Id(RecordEditHelper.SelectedId(cboOpportunity)))
              .Add("QuoteNumber", RecordEditHelper.Id(RecordEditHelper.SelectedId(cboQuote)))
              .Add("PurchaseOrder", txtPurchaseOrder.Text).Add("CustomerNum", txtCustomerNum.Text)
-             .Add("DueDate", RecordEditHelper.DateValue(dtpDueDate)).Add("Pending", txtPending.Text)
+             .Add("DueDate", dtpDueDate.Checked ? (object)dtpDueDate.Value.Date : DBNull.Value).Add("Pending", txtPending.Text)
              .Add("ContactId", RecordEditHelper.Id(RecordEditHelper.SelectedId(cboContact)))
              .Add("AccountId", RecordEditHelper.Id(RecordEditHelper.SelectedId(cboAccount)))
              .Add("ExciseDuty", RecordEditHelper.NumValue(txtExciseDuty))

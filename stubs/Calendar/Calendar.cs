@@ -285,7 +285,9 @@ namespace System.Windows.Forms.Calendar
 
         public event EventHandler SelectionChanged;
 
-        public MonthView() { MaxSelectionCount = 42; }
+        // Mono's MonthCalendar makes each weekday and day row Font.Height high and drops a line that does not
+        // fit it; at the inherited 8.25pt (DejaVu Sans: 13 px rows, 14 px lines) no day shows. At 8pt it fits.
+        public MonthView() { MaxSelectionCount = 42; Font = new Font(Font.FontFamily, 8F); }
 
         protected override void OnDateChanged(DateRangeEventArgs drevent)
         {
