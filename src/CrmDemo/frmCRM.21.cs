@@ -982,8 +982,8 @@ namespace CrmDemo
                 Int32 i = 0;
                 while (reader.Read())
                 {
-                    // Columns are read by ordinal: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4 NoteContent and 6
-                    // Modified. Reordering the select list changes what each setter receives.
+                    // Columns are read by ordinal: 0 NoteId, 2 WrittenBy, 3 NoteTitle, 4 NoteContent
+                    // and 6 Modified. Reordering the select list changes what each setter receives.
                     NoteControl noteControl = new NoteControl(i++);
                     noteControl.setNoteId(reader.GetInt32OrNull(0));
                     noteControl.setNoteContentLabel(reader.GetStringOrNull(4));

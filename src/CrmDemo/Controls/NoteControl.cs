@@ -5,9 +5,9 @@ using System.Windows.Forms;
 namespace CrmDemo.Controls
 {
     /// <summary>
-    /// One note in the Notes panel: its title (when it has one), its content (long notes cut short until More is clicked),
-    /// "by &lt;writer&gt; on &lt;date&gt;", and Edit and Delete links. Every event passes the
-    /// index given to the constructor.
+    /// One note in the Notes panel: its title (when it has one), its content (long notes cut
+    /// short until More is clicked), "by &lt;writer&gt; on &lt;date&gt;", and Edit and Delete
+    /// links. Every event passes the index given to the constructor.
     /// </summary>
     public partial class NoteControl : UserControl
     {
