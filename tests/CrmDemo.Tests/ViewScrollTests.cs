@@ -6,7 +6,7 @@ using Xunit;
 
 namespace CrmDemo.Tests
 {
-    /// <summary>The record view scrolls down to its last section, also after an Account view reordered the sections (#22).</summary>
+    /// <summary>The record view scrolls down to its last section, also after an Account view reordered the sections.</summary>
     [Collection("client")]
     public class ViewScrollTests
     {
