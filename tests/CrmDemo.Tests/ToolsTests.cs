@@ -145,7 +145,10 @@ o.close()";
             Dialogs.On<frmSyncEmail>(f =>
             {
                 Ui.Get<RadioButton>(f, "rdoCustom").Checked = true;
+                Ui.Text(f, "txtPassword", ""); Ui.Text(f, "txtSMTPAddress", "");
+                Ui.Click(f, "btnSync_Click");   // refused: the empty fields are marked
                 Ui.Text(f, "txtPassword", "pw"); Ui.Text(f, "txtSMTPAddress", "127.0.0.1"); Ui.Text(f, "txtPort", "2525");
+                f.ValidateChildren();           // as leaving each filled field does
                 Ui.Click(f, "btnSync_Click"); status = Ui.Get<Control>(f, "lblSyncStatus").Text;
                 Ui.Click(f, "btnOK_Click"); if (f.Visible) f.Close();
             });
@@ -153,6 +156,14 @@ o.close()";
             Assert.Equal("Email has been successfully synced", status);
             Assert.Equal("127.0.0.1:2525", (string)Q("select CONCAT(SmtpAddress, ':', Port) from UserAccount where Username = @p0", client.Username));
             Assert.NotNull(Mail("To: " + client.Username, "Subject: Email Synced"));
+        }
+
+        [Fact]
+        public void SyncEmailCancelLeavesTheMainWindowWorking()
+        {
+            Dialogs.On<frmSyncEmail>(f => Ui.Click(f, "btnCancel_Click"));
+            Ui.Click(crm, "syncEmailToolStripMenuItem_Click");
+            Assert.True(crm.Enabled);
         }
 
         [Fact]
