@@ -428,6 +428,34 @@ namespace CrmDemo.Tests
             Assert.DoesNotContain("", statuses);
         }
 
+        /// <summary>The record view scrolls down to its last section, also after an Account view reordered the sections.</summary>
+        [Fact]
+        public void D_LastSectionScrollsIntoSightAfterAnAccountView()
+        {
+            string name = Uniq("Scroll");
+            NewAccount(name);
+            NewContact(name);
+            NewCampaign(name);
+            Open("btnAccounts_Click", name);
+            Dialogs.On<frmOpportunity>(f => FillOpportunity(f, name));
+            Ui.Call(crm, "linkNewOpportunity_LinkClicked", null, null);
+
+            FlowLayoutPanel view = Ui.Get<FlowLayoutPanel>(crm, "flpViewMain");
+            foreach (string[] m in new[] { new[] { "btnContacts_Click", "flpCampaigns" }, new[] { "btnOpportunity_Click", "flpContactRoles" }, new[] { "btnCampaigns_Click", "flpCampaignContacts" } })
+            {
+                Open("btnAccounts_Click", name);
+                Ui.Pump();
+                Open(m[0], name);
+                Ui.Pump();
+                view.AutoScrollPosition = new System.Drawing.Point(0, view.DisplayRectangle.Height);
+                Ui.Pump();
+                Control last = view.Controls.Cast<Control>().Where(c => c.Visible && c.Name != "flpPlaceHolder").OrderBy(c => c.Bottom).Last();
+                Assert.Equal(m[1], last.Name);
+                int bottom = view.ClientSize.Height - (view.HorizontalScroll.Visible ? SystemInformation.HorizontalScrollBarHeight : 0);
+                Assert.InRange(last.Bottom, last.Height, bottom);
+            }
+        }
+
         [Fact]
         public void H_AccountOpportunitiesShowEachValueInItsColumn()
         {
