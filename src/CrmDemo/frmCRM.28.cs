@@ -313,6 +313,7 @@ frmLogin = new frmLogin();
 frmLogin.LoginClicked += new frmLogin.LoginClickHandler(HandleLogin_Clicked);
 frmLogin.CancelClicked += new frmLogin.CancelClickHandler(HandleCancel_Clicked);
 frmLogin.ShowDialog();
+frmLogin.Dispose();
 }
 else
 {
@@ -327,6 +328,7 @@ frmLogin = new frmLogin();
 frmLogin.LoginClicked += new frmLogin.LoginClickHandler(HandleLogin_Clicked);
 frmLogin.CancelClicked += new frmLogin.CancelClickHandler(HandleCancel_Clicked);
 frmLogin.ShowDialog();
+frmLogin.Dispose();
 }
 private void convertToSalesOrderToolStripMenuItem_Click(object sender, EventArgs e)
 {
@@ -370,9 +372,9 @@ if (MessageBox.Show("This will close down the whole application. Confirm?",
 DialogResult.Yes)
 {
 // Mono's Application.Exit ends only the innermost (modal) message loop, so a confirmed exit ends the
-// process here.
+// process once Application.Exit has closed the forms and let go of its lock on them.
 if (e.CloseReason == CloseReason.ApplicationExitCall)
-Environment.Exit(0);
+Application.Idle += delegate { Environment.Exit(0); };
 }
 else
 {
@@ -570,6 +572,7 @@ showGridViewButton();
 /// </summary>
 private void showCalendar()
 {
+flpViewMain.AutoScrollPosition = Point.Empty;
 flpViewMain.Visible = false;
 showCalendarPanel();
 _items.Clear();

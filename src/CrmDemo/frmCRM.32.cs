@@ -1036,12 +1036,14 @@ namespace CrmDemo
             timerMessage.Stop();
             timerAds.Stop();
             timerAlert.Stop();
+            flpViewMain.AutoScrollPosition = Point.Empty;
             flpViewMain.Visible = false;
             dataGridMain.DataSource = null;
             frmLogin = new frmLogin();
             frmLogin.LoginClicked += new frmLogin.LoginClickHandler(HandleLogin_Clicked);
             frmLogin.CancelClicked += new frmLogin.CancelClickHandler(HandleCancel_Clicked);
             frmLogin.ShowDialog();
+            frmLogin.Dispose();
         }
 
         private void frmCRM_FormClosed(object sender, FormClosedEventArgs e)

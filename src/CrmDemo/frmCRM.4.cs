@@ -30,8 +30,10 @@ namespace CrmDemo
         {            
             // panelMain and flpViewMain are always set opposite to each other, here and in
             // showViewPanel, so only one of grid view or view panel is visible at a time. Export
-            // is enabled only on this grid path.
+            // is enabled only on this grid path. The view goes back to its top before it is
+            // hidden: Mono keeps a hidden panel's sections at their scrolled offset.
             panelMain.Visible = true;
+            flpViewMain.AutoScrollPosition = System.Drawing.Point.Empty;
             flpViewMain.Visible = false;
             btnExport.Enabled = true;
             Constants.IS_GRID_VIEW = true;

@@ -606,13 +606,9 @@ namespace CrmDemo
                 errorProvider1.SetError(this.cboSourceReport, "This is a required field");
         }
 
-        /// <summary>
-        /// Checks the source report against "" while setRequiredFieldValidationMessage checks
-        /// "-None-", so a "-None-" report can pass here if its Validating event never ran.
-        /// </summary>
         private bool requiredFieldsSet()
         {
-            bool bCanSave = (!this.txtComponentName.Text.Equals("")) && (!this.cboSourceReport.Text.Equals(""));
+            bool bCanSave = (!this.txtComponentName.Text.Equals("")) && (!this.cboSourceReport.Text.Equals("")) && (!this.cboSourceReport.Text.Equals("-None-"));
 
             return bCanSave;
         }

@@ -288,6 +288,8 @@ namespace CrmDemo.Tests
             Assert.Equal(client.Username, Get<ToolStripItem>("tsslUsername").Text);
             Assert.True(Get<ToolStripItem>("tsslConnected").Available);
             Assert.Equal("Activity", Get<string>("WORKPLACE_STATE"));
+            // A login dialog left undisposed crashes Mono's shutdown when its message boxes are finalized.
+            Assert.True(Get<frmLogin>("frmLogin").IsDisposed);
             Dialogs.On<frmLogin>(l => login(l, ClientFixture.Password));
         }
 

@@ -428,7 +428,7 @@ namespace CrmDemo.Tests
             Assert.DoesNotContain("", statuses);
         }
 
-        /// <summary>The record view scrolls down to its last section, also after an Account view reordered the sections.</summary>
+        /// <summary>The record view scrolls down to its last section after an Account view was left part-way scrolled.</summary>
         [Fact]
         public void D_LastSectionScrollsIntoSightAfterAnAccountView()
         {
@@ -445,6 +445,9 @@ namespace CrmDemo.Tests
             {
                 Open("btnAccounts_Click", name);
                 Ui.Pump();
+                view.AutoScrollPosition = new System.Drawing.Point(0, view.VerticalScroll.LargeChange);
+                Ui.Pump();
+                Assert.NotEqual(0, view.VerticalScroll.Value);
                 Open(m[0], name);
                 Ui.Pump();
                 view.AutoScrollPosition = new System.Drawing.Point(0, view.DisplayRectangle.Height);

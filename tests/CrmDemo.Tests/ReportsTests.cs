@@ -156,10 +156,16 @@ namespace CrmDemo.Tests
             OpenDashboards(d => Modal<frmComponent>(() => Ui.Click(d, "btnAddComponent_Click"), c =>
             {
                 Ui.Text(c, "txtComponentName", tag);
+                Ui.Click(c, "btnSave_Click");
+                Assert.True(c.Visible);
+                Assert.Equal("This is a required field", Ui.Get<ErrorProvider>(c, "errorProvider1").GetError(Ui.Get<ComboBox>(c, "cboSourceReport")));
+                Assert.Null(client.Scalar("select ComponentName from Dashboard where ComponentName = @n", new SqlParameter("@n", tag)));
                 Ui.Get<ComboBox>(c, "cboSourceReport").SelectedItem = "Leads By Source";
+                Ui.Call(c, "cboSourceReport_Validating", null, new System.ComponentModel.CancelEventArgs());
                 Ui.Click(c, "btnSave_Click");
             }));
             Assert.Equal("Bar Chart", client.Scalar("select ct.ComponentType from Dashboard d join ComponentType ct on d.ComponentTypeId = ct.Id where d.ComponentName = @n", new SqlParameter("@n", tag)));
+            OpenDashboards(d => Assert.NotNull(Panel<DashboardComponentChartControl>(d, tag)));
             Assert.Empty(Dialogs.Take());
         }
 
