@@ -674,6 +674,8 @@ namespace CrmDemo
                                 frmPaypalPayment.PayNowClicked += new frmPaypalPayment.PayNowClickHandler(HandlePayNowClicked);
 
                                 frmPaypalPayment.ShowDialog();
+
+                                frmPaypalPayment.Dispose();
                             }
                             else
                             {
@@ -693,6 +695,8 @@ namespace CrmDemo
                                 frmPaypalPayment.PayNowClicked += new frmPaypalPayment.PayNowClickHandler(HandlePayNowClicked);
 
                                 frmPaypalPayment.ShowDialog();
+
+                                frmPaypalPayment.Dispose();
                             }
                             else
                             {

@@ -431,10 +431,10 @@ o.close()";
                     return cmd.ExecuteScalar();
                 }
             };
-            bool offered = false;
+            frmPaypalPayment offered = null;
             Dialogs.On<frmPaypalPayment>(p =>
             {
-                offered = true;
+                offered = p;
                 foreach (var v in new[] { new[] { "txtFirstName", "Ann" }, new[] { "txtLastName", "Admin" }, new[] { "txtCardNumber", "4111111111111111" }, new[] { "txtCvv", "123" } })
                     Ui.Text(p, v[0], v[1]);
                 Dialogs.Answer = DialogResult.No;   // keeps the program open when the declined payment asks to close it
@@ -450,7 +450,7 @@ o.close()";
             try { Ui.Click(crm, "logoffToolStripMenuItem_Click"); }
             finally { upd("GETDATE() + 30"); Dialogs.Answer = DialogResult.Yes; }
             List<string> messages = Dialogs.Take();
-            Assert.True(offered);
+            Assert.True(offered != null && offered.IsDisposed);   // left undisposed, it is finalized at exit and crashes the program
             Assert.Contains(messages, m => m.StartsWith("Your Free-Trial has been expired"));
             Assert.Contains("The payment was declined.", messages);
             Assert.Contains(messages, m => m.StartsWith("This will close down the whole application"));
