@@ -947,7 +947,7 @@ namespace CrmDemo
 
                 if (dr.HasRows)
                 {
-                    lblNoRecordCampaignLeads.Visible = false;
+                    lblNoRecordCampaigns.Visible = false;
                     while (dr.Read())
                     {
                         // MemberId comes first in the SELECT list. The grid stores it ahead of
@@ -971,7 +971,7 @@ namespace CrmDemo
                 }
                 else
                 {
-                    lblNoRecordCampaignLeads.Visible = true;
+                    lblNoRecordCampaigns.Visible = true;
                     Console.WriteLine("No rows found for LeadId = " + leadId);
                 }
             }

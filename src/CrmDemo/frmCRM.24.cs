@@ -16,7 +16,7 @@ namespace CrmDemo {
 	{
         /// <summary>
         /// Fills dgvCampaigns with the campaigns this contact is a member of and toggles
-        /// lblNoRecordCampaignContacts.
+        /// lblNoRecordCampaigns.
         /// </summary>
         private void populateContactCampaignsData(long contactId)
         {
@@ -62,7 +62,7 @@ namespace CrmDemo {
                 // the grid cleared and the label shown.
                 if (rdr.HasRows)
                 {
-                    lblNoRecordCampaignContacts.Visible = false;
+                    lblNoRecordCampaigns.Visible = false;
 
                     while (rdr.Read())
                     {
@@ -91,7 +91,7 @@ namespace CrmDemo {
                 }
                 else
                 {
-                    lblNoRecordCampaignContacts.Visible = true;
+                    lblNoRecordCampaigns.Visible = true;
                     Console.WriteLine("No rows found for ContactId = " + contactId);
                 }
             }
@@ -432,8 +432,6 @@ namespace CrmDemo {
 
                 if (rdr.HasRows)
                 {
-                    // lblNoRecordCampaignContacts is also set by populateContactCampaignsData, so
-                    // whichever of the two runs last decides its visibility.
                     lblNoRecordCampaignContacts.Visible = false; // Hide the label
 
                     while (rdr.Read())

@@ -1036,8 +1036,8 @@ namespace CrmDemo
             timerMessage.Stop();
             timerAds.Stop();
             timerAlert.Stop();
-            flpViewMain.AutoScrollPosition = Point.Empty;
-            flpViewMain.Visible = false;
+            showGridViewPanel();
+            hideCalendarPanel();
             dataGridMain.DataSource = null;
             frmLogin = new frmLogin();
             frmLogin.LoginClicked += new frmLogin.LoginClickHandler(HandleLogin_Clicked);

@@ -163,6 +163,7 @@ namespace CrmDemo {
             email_value.setModule(ModuleLink.Email.ToString());
             // Email links pass 0 as the module id instead of a value read from the row.
             email_value.setModuleId(0);
+            email_value.setEmail(value);
             fieldValueControls[email_Key.getKey()] = email_value;
 
             value = DataReaderUtils.GetStringOrNull(reader, 13);
@@ -251,6 +252,7 @@ namespace CrmDemo {
             emailHeader_value.setFieldValueLink(value);
             emailHeader_value.setModule(ModuleLink.Email.ToString());
             emailHeader_value.setModuleId(0);
+            emailHeader_value.setEmail(value);
             fieldValueControls[emailHeader_key.getKey()] = emailHeader_value; 
 
             value = DataReaderUtils.GetStringOrNull(reader, 10);

@@ -281,9 +281,13 @@ namespace CrmDemo.Tests
                 Ui.Click(l, "btnLogin_Click");
             };
             Dialogs.On<frmLogin>(l => { login(l, "wrong"); login(l, ClientFixture.Password); });
-            Ui.Click(crm, "btnLeads_Click");
+            string token = Unique("Off");
+            AddLeads(token, 1);
+            SearchLeads(token);
+            Ui.Click(crm, "btnView_Click");
             Ui.Click(crm, "logoffToolStripMenuItem_Click");
             Assert.Equal(2, tries);
+            Assert.True(Grid.Visible && Get<Control>("btnDel").Visible && Get<Control>("btnEdit").Visible && Get<Control>("btnView").Visible && Get<Control>("btnExport").Enabled);
             Assert.Contains(Dialogs.Take(), m => m.StartsWith("Login Failed"));
             Assert.Equal(client.Username, Get<ToolStripItem>("tsslUsername").Text);
             Assert.True(Get<ToolStripItem>("tsslConnected").Available);

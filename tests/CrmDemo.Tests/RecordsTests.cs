@@ -301,6 +301,7 @@ namespace CrmDemo.Tests
             Ui.Click(picker, "btnSearch_Click");
             Pick(picker, "dgvCampaigns", campaign, "btnAddToLead_Click");
             Assert.Equal(1, Grid("dgvCampaigns").Rows.Count);
+            Assert.False(Ui.Get<Control>(crm, "lblNoRecordCampaigns").Visible);
             Assert.Equal(lead, Long("select LeadId from CampaignMember where CampaignId = @p", campaign));
 
             Dialogs.On<frmUpdateCampaignMemberStatus>(f => { Ui.Get<ComboBox>(f, "cboMemberStatus").SelectedItem = "Responded"; Ui.Click(f, "btnSave_Click"); });
@@ -310,6 +311,7 @@ namespace CrmDemo.Tests
             Cell("dgvCampaigns", "dgvCampaigns_CellContentClick", 0, 1);
             Assert.Equal(0L, Long("select count(*) from CampaignMember where CampaignId = @p", campaign));
             Assert.Equal(0, Grid("dgvCampaigns").Rows.Count);
+            Assert.True(Ui.Get<Control>(crm, "lblNoRecordCampaigns").Visible);
         }
 
 
@@ -418,6 +420,7 @@ namespace CrmDemo.Tests
             Ui.Call(crm, "linkAddExistingContact_LinkClicked", null, null);
             Assert.Equal(1, Grid("dgvCampaignContacts").Rows.Count);
             Assert.Equal(2L, Long("select count(*) from CampaignMember where CampaignId = @p", campaign));
+            Assert.False(Ui.Get<Control>(crm, "lblNoRecordCampaignContacts").Visible);
 
             // Edit on a lead member without a phone, and a contact member without a fax, opens with the member's status.
             var statuses = new System.Collections.Generic.List<string>();
@@ -426,6 +429,10 @@ namespace CrmDemo.Tests
             Cell("dgvCampaignContacts", "dgvCampaignContacts_CellContentClick", 0, 0);
             Assert.Equal(new[] { Col(Grid("dgvCampaignLeads"), 0, 10), Col(Grid("dgvCampaignContacts"), 0, 9) }, statuses);
             Assert.DoesNotContain("", statuses);
+
+            Open("btnContacts_Click", name);
+            Assert.Equal(1, Grid("dgvCampaigns").Rows.Count);
+            Assert.False(Ui.Get<Control>(crm, "lblNoRecordCampaigns").Visible);
         }
 
         /// <summary>The record view scrolls down to its last section after an Account view was left part-way scrolled.</summary>
@@ -533,6 +540,16 @@ namespace CrmDemo.Tests
             Assert.Equal(name + "@x.test", to);
             Link(Field<Controls.FieldValueEditableControl3>("Website"), "linkFieldValue_LinkClicked");
             Assert.Equal("Lead", Ui.Get<string>(crm, "WORKPLACE_STATE"));
+
+            NewContact(name);
+            Open("btnContacts_Click", name);
+            foreach (string key in new[] { "Email", "Phone" }) // the header's e-mail link is keyed under Phone
+            {
+                to = null;
+                Dialogs.On<frmEmail>(f => { to = Ui.Get<Control>(f, "txtTo").Text; f.Close(); });
+                Link(Field<Controls.FieldValueLinkControl>(key), "linkFieldValue_LinkClicked");
+                Assert.Equal(name + "@x.test", to);
+            }
 
             NewOpportunity(name + "O");
             Link(Field<Controls.FieldValueLinkControl>("AccountId"), "linkFieldValue_LinkClicked");
