@@ -5,17 +5,14 @@ namespace CrmDemo
     static class CalendarUtils
     {
         /// <summary>
-        /// Uses the current thread culture's first day of the week and today's date. For example,
+        /// Uses the given start day of the week and the given date. For example,
         /// with a Monday start on a Wednesday, diff is (7 + (3 - 1)) % 7 = 2, giving Monday. Adding
         /// 7 keeps the difference non-negative before the modulo.
         /// </summary>
         public static DateTime StartOfWeek(this DateTime dt, DayOfWeek startOfWeek)
         {
-            System.Globalization.CultureInfo cul = System.Threading.Thread.CurrentThread.CurrentCulture;
-            DayOfWeek startDay = cul.DateTimeFormat.FirstDayOfWeek;
-            DateTime today = DateTime.Today;
-            int diff = (7 + (DateTime.Today.DayOfWeek - startDay)) % 7;
-            return today.AddDays(-diff);
+            int diff = (7 + (dt.DayOfWeek - startOfWeek)) % 7;
+            return dt.Date.AddDays(-diff);
         }
 
         public static DateTime GetLastDayOfMonth(int year, int month)
