@@ -295,7 +295,7 @@ q.Description,q.Created, q.Modified, c.Email, c.Fax,
   from Quote q  
  inner join UserAccount ua on q.QuoteOwnerId = ua.UserId
 left outer join Opportunity o on q.OpportunityId = o.OpportunityId 
-left outer join Contact c on q.AccountId = c.AccountId
+left outer join Contact c on q.ContactId = c.ContactId
 left outer join Account a on q.AccountId = a.AccountId
 left outer join QuoteStage qs on q.QuoteStageId = qs.Id
 left outer join Carrier cr on q.CarrierId = cr.Id 
@@ -324,7 +324,7 @@ inv.Modified, c.Email, c.Fax,
 from Invoice inv  
  inner join UserAccount ua on inv.InvoiceOwnerId = ua.UserId 
  left outer join SalesOrder so on inv.SONumber = so.SONumber  
- left outer join Contact c on inv.AccountId = c.AccountId    
+ left outer join Contact c on inv.ContactId = c.ContactId    
 left outer join Account a on inv.AccountId = a.AccountId   
 left outer join InvoiceStatus ins on inv.StatusId = ins.Id   
  left outer join UserAccount ua2 on inv.ModifiedBy = ua2.UserId 
@@ -388,7 +388,7 @@ so.Created, so.Modified, c.Email, c.Fax,
  inner join UserAccount ua on so.SalesOrderOwnerId = ua.UserId
 left outer join Opportunity o on so.OpportunityId = o.OpportunityId  
  left outer join Quote q on so.QuoteNumber = q.QuoteNumber
-left outer join Contact c on so.AccountId = c.AccountId  
+left outer join Contact c on so.ContactId = c.ContactId  
  left outer join Account a on so.AccountId = a.AccountId 
 left outer join Carrier cr on so.CarrierId = cr.Id   
  left outer join SalesOrderStatus ss on so.StatusId = ss.Id
