@@ -712,13 +712,13 @@ namespace CrmDemo
                 // loads.
                 doc.XmlResolver = null;
                 doc.LoadXml(xmlData);
-                // The path is absolute, so it matches only a root element named RefundedLineItems.
-                // Any other root name gives an empty list. Parse errors and missing LineItemId
-                // children throw here, outside the try, so they reach the caller.
-                XmlNodeList nodes = doc.DocumentElement.SelectNodes("/RefundedLineItems");
+                // The path is absolute, so it matches only LineItemId children of a root element
+                // named RefundedLineItems. Any other root name gives an empty list. Parse errors
+                // and non-numeric LineItemId values throw here, outside the try, so they reach the caller.
+                XmlNodeList nodes = doc.DocumentElement.SelectNodes("/RefundedLineItems/LineItemId");
                 foreach (XmlNode node in nodes)
                 {
-                    long lineItemId = Convert.ToInt64(node.SelectSingleNode("LineItemId").InnerText);
+                    long lineItemId = Convert.ToInt64(node.InnerText);
                     RefundLineItemForPrint LineItemForPrint =
                         getRefundLineItemForPrintByLineItemId(lineItemId);
                     returnList.Add(LineItemForPrint);
@@ -741,9 +741,10 @@ namespace CrmDemo
                 "inner join UserAccount ua on rh.CreatedBy = ua.UserId " +
                 "where rh.RefundNumber = " + refundNumber;
             IssueRefund returnObj = new IssueRefund();
+            SqlConnection refundConn = null;
             try
             {
-                conn = CrmDatabase.GetConnection();
+                refundConn = conn = CrmDatabase.GetConnection();
                 conn.Open();
                 SqlCommand cmd = new SqlCommand(issuedRefundQuery, conn);
                 cmd.CommandType = CommandType.Text;
@@ -758,8 +759,8 @@ namespace CrmDemo
                     returnObj.setRefundDate(DataReaderUtils.GetDateTimeOrNull(dr, 3));
                     returnObj.setRefundPaymentMethod(DataReaderUtils.GetStringOrNull(dr, 5));
                     returnObj.setRefundIssuedBy(DataReaderUtils.GetStringOrNull(dr, 6));
-                    // The nested call reassigns and closes the shared static connection while this
-                    // method's reader is still open on it.
+                    // The nested call reassigns the shared static connection field, so this
+                    // method keeps its own reference to the connection it opened.
                     returnObj.setRefundLineItems(EditTableUtils.getRefundLineItemsByRefundNumber(refundNumber));
                 }
             }
@@ -773,8 +774,8 @@ namespace CrmDemo
             }
             finally
             {
-                if (conn != null)
-                    conn.Close();
+                if (refundConn != null)
+                    refundConn.Close();
             }
             return returnObj;
         }
