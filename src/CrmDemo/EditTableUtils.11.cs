@@ -749,6 +749,7 @@ namespace CrmDemo
                 // reader is closed. A DBNull output converts to an empty string, and
                 // Convert.ToInt64 then throws FormatException, which the catch shows as a message
                 // box.
+                reader.Close();
                 subAccountNumber = Convert.ToInt64(outputIdParam.Value.ToString());
 
             }
