@@ -128,6 +128,7 @@ namespace CrmDemo
                 // Reading Value while the reader is open may see DBNull, which converts to an
                 // empty string, and Convert.ToInt64 then throws.
                 rd = cmd.ExecuteReader();
+                rd.Close();
                 accountId = Convert.ToInt64(outputIdParam.Value.ToString());
 
                 return accountId;
@@ -1408,10 +1409,12 @@ namespace CrmDemo
             }
             catch (InvalidOperationException ex)
             {
+                isAllowed = false;
                 MessageBox.Show(ex.Message);
             }
             catch (Exception ex)
             {
+                isAllowed = false;
                 MessageBox.Show(ex.Message);
             }
             finally
@@ -1422,8 +1425,8 @@ namespace CrmDemo
                 }
             }
          
-            // If the query fails, isAllowed keeps its starting value of true, so a database error
-            // reports the refund as allowed.
+            // If the query fails, isAllowed is set to false, so a database error reports the
+            // refund as not allowed.
             return isAllowed;
 
         }
