@@ -46,6 +46,7 @@ namespace CrmDemo
 
                 conn.Open();
                 result = cmd.ExecuteReader();
+                result.Close();
 
                 // The procedure returns the new payment id through the output parameter. A value
                 // of zero or below means no payment was recorded.
@@ -127,6 +128,7 @@ namespace CrmDemo
                 conn.Open();
                 result = cmd.ExecuteReader();
 
+                result.Close();
                 // Success is judged by the rows affected, not by the output refund number.
                 if (result.RecordsAffected > 0)
                 {
@@ -189,6 +191,7 @@ namespace CrmDemo
                 conn.Open();
                 result = cmd.ExecuteReader();
 
+                result.Close();
                 if (result.RecordsAffected > 0)
                 {
                     long credit = Convert.ToInt64(creditNumber.Value.ToString());
@@ -245,6 +248,7 @@ namespace CrmDemo
                 conn.Open();
                 result = cmd.ExecuteReader();
 
+                result.Close();
                 if (result.RecordsAffected > 0)
                 {
                     long refund = Convert.ToInt64(historyId.Value.ToString());
