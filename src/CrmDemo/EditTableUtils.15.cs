@@ -366,7 +366,7 @@ namespace CrmDemo
                     fileData = (byte[])dr.GetValue(0);
                     fileName = DataReaderUtils.GetStringOrNull(dr, 1);
                     dr.Close();
-                    fs = new FileStream(filePath, FileMode.OpenOrCreate, FileAccess.Write);
+                    fs = new FileStream(filePath, FileMode.Create, FileAccess.Write);
                     bw = new BinaryWriter(fs);
                     bw.Write(fileData);
                     bw.Flush();
@@ -412,8 +412,13 @@ namespace CrmDemo
             MemoryStream mStream = new MemoryStream();
             byte[] pData = blob;
             mStream.Write(pData, 0, Convert.ToInt32(pData.Length));
+            mStream.Position = 0;
 
-            Bitmap bm = new Bitmap(mStream, false);
+            Bitmap bm;
+            using (Bitmap src = new Bitmap(mStream, false))
+            {
+                bm = new Bitmap(src);
+            }
             mStream.Dispose();
             return bm;
         }
@@ -444,7 +449,7 @@ namespace CrmDemo
                     fileData = (byte[])dr.GetValue(0);
                     fileName = DataReaderUtils.GetStringOrNull(dr, 1);
                     dr.Close();
-                    fs = new FileStream(filePath, FileMode.OpenOrCreate, FileAccess.Write);
+                    fs = new FileStream(filePath, FileMode.Create, FileAccess.Write);
                     bw = new BinaryWriter(fs);
                     bw.Write(fileData);
                     bw.Flush();
