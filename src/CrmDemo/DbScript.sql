@@ -2091,7 +2091,7 @@ BEGIN
   SET p_NoteId = LAST_INSERT_ID();
 END
 GO
-CREATE PROCEDURE P_UPDATECAMPAIGNNOTE(IN p_NoteId INT, IN p_CampaigntId BIGINT, IN p_WrittenBy INT, IN p_NoteTitle VARCHAR(250), IN p_NoteContent LONGTEXT)
+CREATE PROCEDURE P_UPDATECAMPAIGNNOTE(IN p_NoteId INT, IN p_CampaignId BIGINT, IN p_WrittenBy INT, IN p_NoteTitle VARCHAR(250), IN p_NoteContent LONGTEXT)
 BEGIN
   UPDATE `CampaignNote` SET NoteTitle = p_NoteTitle, NoteContent = p_NoteContent, Modified = NOW() WHERE NoteId = p_NoteId;
 END

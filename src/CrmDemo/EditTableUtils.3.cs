@@ -83,9 +83,10 @@ namespace CrmDemo
             }
             catch (Exception ex)
             {
-                // Errors are shown and swallowed. The method returns void, so the caller cannot
-                // tell whether the password actually changed.
+                // Errors are shown and then rethrown, so the caller can tell whether the password
+                // actually changed.
                 System.Windows.MessageBox.Show(ex.Message);
+                throw;
             }
             finally
             {
@@ -123,6 +124,7 @@ namespace CrmDemo
             catch (Exception ex)
             {
                 System.Windows.MessageBox.Show(ex.Message);
+                throw;
             }
             finally
             {
@@ -779,7 +781,7 @@ namespace CrmDemo
                 SqlCommand cmd = new SqlCommand("dbo.P_UPDATECAMPAIGNNOTE", conn);
                 cmd.CommandType = System.Data.CommandType.StoredProcedure;
                 cmd.Parameters.Add(new SqlParameter("@NoteId", noteId));
-                cmd.Parameters.Add(new SqlParameter("@CampaigntId", campaignId));
+                cmd.Parameters.Add(new SqlParameter("@CampaignId", campaignId));
                 cmd.Parameters.Add(new SqlParameter("@WrittenBy", Constants.USERID));
                 cmd.Parameters.Add(new SqlParameter("@NoteTitle", StringUtils.dbNullIfNull(noteTitle)));
                 cmd.Parameters.Add(new SqlParameter("@NoteContent", StringUtils.dbNullIfNull(noteContent)));

@@ -104,8 +104,16 @@ namespace CrmDemo
                 return;
             }
             string password = EncryptionDecryption.Encrypt(txtNewPassword.Text);
-            EditTableUtils.updatePassword_CrmDB(getUsername(), password);
-            EditTableUtils.updatePassword_UserProfileDB(getUsername(), password, Constants.PRIMARY_USER_ACCOUNT_NUM, Constants.IS_PRIMARY_USER);
+            try
+            {
+                EditTableUtils.updatePassword_CrmDB(getUsername(), password);
+                EditTableUtils.updatePassword_UserProfileDB(getUsername(), password, Constants.PRIMARY_USER_ACCOUNT_NUM, Constants.IS_PRIMARY_USER);
+            }
+            catch (Exception)
+            {
+                // The error has been shown; the form stays open and no success is reported.
+                return;
+            }
             MessageBox.Show("The password has been changed");
             this.Close();
         }
