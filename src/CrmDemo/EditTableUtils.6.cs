@@ -168,6 +168,7 @@ namespace CrmDemo
                 // building the command leaves it unopened.
                 conn.Open();
                 sdr = cmd.ExecuteReader();
+                sdr.Close();
 
                 long emailId = Convert.ToInt64(sp.Value.ToString());
                 return emailId;
@@ -214,6 +215,7 @@ namespace CrmDemo
                 cmd.Parameters.Add(sp);
                 conn.Open();
                 sdr = cmd.ExecuteReader();
+                sdr.Close();
 
                 long invoiceActivityId = Convert.ToInt64(sp.Value.ToString());
             }
@@ -252,6 +254,7 @@ namespace CrmDemo
                 cmd.Parameters.Add(sp);
                 conn.Open();
                 sdr = cmd.ExecuteReader();
+                sdr.Close();
 
                 int invoiceId = Convert.ToInt32(sp.Value.ToString());
                 return invoiceId;
@@ -302,6 +305,7 @@ namespace CrmDemo
                 cmd.Parameters.Add(sp);
                 conn.Open();
                 sdr = cmd.ExecuteReader();
+                sdr.Close();
 
                 long emailId = Convert.ToInt64(sp.Value.ToString());
                 return emailId;
@@ -351,6 +355,7 @@ namespace CrmDemo
                 cmd.Parameters.Add(sp);
                 conn.Open();
                 sdr = cmd.ExecuteReader();
+                sdr.Close();
 
                 long emailId = Convert.ToInt64(sp.Value.ToString());
                 return emailId;
@@ -401,6 +406,7 @@ namespace CrmDemo
                 cmd.Parameters.Add(sp);
                 conn.Open();
                 sdr = cmd.ExecuteReader();
+                sdr.Close();
 
                 long emailId = Convert.ToInt64(sp.Value.ToString());
                 return emailId;
@@ -447,6 +453,7 @@ namespace CrmDemo
                 cmd.Parameters.Add(sp);
                 conn.Open();
                 sdr = cmd.ExecuteReader();
+                sdr.Close();
 
                 long emailId = Convert.ToInt64(sp.Value.ToString());
                 return emailId;
@@ -497,6 +504,7 @@ namespace CrmDemo
                 cmd.Parameters.Add(sp);
                 conn.Open();
                 sdr = cmd.ExecuteReader();
+                sdr.Close();
 
                 long emailId = Convert.ToInt64(sp.Value.ToString());
                 return emailId;
