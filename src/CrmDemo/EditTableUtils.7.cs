@@ -877,6 +877,7 @@ namespace CrmDemo
             catch (Exception e)
             {
                 Console.WriteLine(e.Message + "\t- " + e.StackTrace);
+                fullFileName = "";
             }
             finally
             {
