@@ -83,6 +83,7 @@ namespace CrmDemo
 
                 conn.Open();
                 rdr = cmd.ExecuteReader();
+                rdr.Close();
 
                 long templateId = 0;
                 templateId = (Convert.ToInt64(templateIdparam.Value.ToString()));
@@ -126,6 +127,7 @@ namespace CrmDemo
 
                 conn.Open();
                 rdr = cmd.ExecuteReader();
+                rdr.Close();
                 result = 0;
                 result = (Convert.ToInt64(idparam.Value.ToString()));
             }
@@ -200,7 +202,7 @@ namespace CrmDemo
                 conn = CrmDatabase.GetConnection();
                 conn.Open();
                 SqlCommand sqlCmd = new SqlCommand(sqlStr, conn);
-                sqlCmd.Parameters.Add("@TemplateName", SqlDbType.VarChar, 50).Value = StringUtils.dbNullIfNull(templateName);
+                sqlCmd.Parameters.Add("@TemplateName", SqlDbType.VarChar, 150).Value = StringUtils.dbNullIfNull(templateName);
                 sqlCmd.Parameters.Add("@Html", SqlDbType.Text).Value = StringUtils.dbNullIfNull(html);
                 sqlCmd.Parameters.Add("@TemplateId", SqlDbType.Int).Value = templateId;
 
@@ -302,7 +304,7 @@ namespace CrmDemo
                     fileName = DataReaderUtils.GetStringOrNull(rdr, 1);
                     rdr.Close();
 
-                    fStream = new FileStream(targetFilePath, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+                    fStream = new FileStream(targetFilePath, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                     bw = new BinaryWriter(fStream);
                     bw.Write(blob);
                     bw.Flush();
@@ -340,7 +342,12 @@ namespace CrmDemo
             MemoryStream mStream = new MemoryStream();
             byte[] pData = blob;
             mStream.Write(pData, 0, Convert.ToInt32(pData.Length));
-            Bitmap bm = new Bitmap(mStream, false);
+            mStream.Position = 0;
+            Bitmap bm;
+            using (Bitmap src = new Bitmap(mStream, false))
+            {
+                bm = new Bitmap(src);
+            }
             mStream.Dispose();
             return bm;
         }
@@ -573,7 +580,7 @@ namespace CrmDemo
 
                 targetFilePath = tagetFolderPath + fullFileName;
 
-                fStream = new FileStream(targetFilePath, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+                fStream = new FileStream(targetFilePath, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                 bw = new BinaryWriter(fStream);
                 bw.Write(blob);
                 bw.Flush();
