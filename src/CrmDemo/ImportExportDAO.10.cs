@@ -83,8 +83,12 @@ namespace CrmDemo
                 }
             }
 
-            // This relies on the new workbook already holding at least three sheets, as Excel's
-            // default setting gives. With fewer sheets, this index lookup fails.
+            // Sheets 2 and 3 hold the first two lookup lists. Blank sheets are appended first when
+            // the new workbook holds fewer than three.
+            while (oWB.Sheets.Count < 3)
+            {
+                oWB.Worksheets.Add(Type.Missing, oWB.Sheets[oWB.Sheets.Count], Type.Missing, Type.Missing);
+            }
             leadSourceSheet = oWB.Sheets[2];
             leadSourceSheet.Name = "LeadSource";
             leadSourceSheet.Tab.Color = System.Drawing.Color.Green;
