@@ -49,7 +49,7 @@ namespace CrmDemo
             worksheet.Cells[10, 2] = "Alphanumeric";
             worksheet.Cells[11, 1] = "AccountTypeId";
             worksheet.Cells[11, 2] = "Number";
-            worksheet.Cells[11, 3] = "Get the Id from the LeadSource sheet";
+            worksheet.Cells[11, 3] = "Get the Id from the AccountType sheet";
             // The row index here comes from IMPORT_OPPORTUNITY_COLUMNS_COUNT, not a literal, so
             // this entry goes wherever that constant points. Changing the constant moves the
             // entry, and it can overwrite a neighbouring field or leave a gap in the list.
