@@ -64,11 +64,15 @@ namespace CrmDemo
             }
             finally
             {
-                // Only the reader is closed here. The connection is reassigned and opened again
+                // The reader and the connection are closed here. A new connection is opened
                 // for the lead source query and is closed after that query.
                 if (dr != null)
                 {
                     dr.Close();
+                }
+                if (conn != null)
+                {
+                    conn.Close();
                 }
             }
 
