@@ -62,6 +62,9 @@ namespace CrmDemo
             {
                 if (rdr != null)
                     rdr.Close();
+
+                if (conn != null)
+                    conn.Close();
             }
 
             // Add Ratings DropDown validation sheet
@@ -72,8 +75,7 @@ namespace CrmDemo
             SqlDataReader rdrRating = null;
             try
             {
-                // Each block reassigns conn without closing the previous one; only the Industry
-                // block's finally closes a connection.
+                // Each block reassigns conn and closes it again in its own finally.
                 conn = CrmDatabase.GetConnection();
                 conn.Open();
 
@@ -91,6 +93,9 @@ namespace CrmDemo
             {
                 if (rdrRating != null)
                     rdrRating.Close();
+
+                if (conn != null)
+                    conn.Close();
             }
 
             // Add AccountType DropDown validation sheet
@@ -118,6 +123,9 @@ namespace CrmDemo
             {
                 if (rdrAccountType != null)
                     rdrAccountType.Close();
+
+                if (conn != null)
+                    conn.Close();
             }
 
             // Add Ownership DropDown validation sheet
@@ -145,6 +153,9 @@ namespace CrmDemo
             {
                 if (rdrOwnership != null)
                     rdrOwnership.Close();
+
+                if (conn != null)
+                    conn.Close();
             }
 
             // Add Industry DropDown validation sheet
@@ -173,8 +184,7 @@ namespace CrmDemo
                 if (rdrIndustry != null)
                     rdrIndustry.Close();
 
-                // This is the only place a connection is closed, and it closes only the last one
-                // opened.
+                // Like the blocks above, this closes the connection opened in this block.
                 if (conn != null)
                     conn.Close();
             }
