@@ -59,6 +59,8 @@ namespace CrmDemo
                     rdr.Close();
             }
             //GL Account
+            if (workbook.Sheets.Count < 2)
+                workbook.Worksheets.Add(Type.Missing, worksheet, Type.Missing, Type.Missing);
             worksheet1 = workbook.Sheets[2];
             worksheet1.Name = "GLAccount";
             worksheet1.Tab.Color = System.Drawing.Color.Blue;
