@@ -59,8 +59,9 @@ namespace CrmDemo
                 if (reader != null)
                     reader.Close();
             }
-            // Sheets[2] requires the new workbook to have at least two sheets. Otherwise this
-            // index fails outside any catch, and Excel is never quit.
+            // A second sheet is added after the last one when the new workbook has only one.
+            if (exlWBook.Sheets.Count < 2)
+                exlWBook.Sheets.Add(Missing.Value, exlWBook.Sheets[exlWBook.Sheets.Count], Missing.Value, Missing.Value);
             exlWsheet2 = exlWBook.Sheets[2];
             exlWsheet2.Name = "LeadSource";
             exlWsheet2.Tab.Color = ColorTranslator.ToOle(Color.Green);
