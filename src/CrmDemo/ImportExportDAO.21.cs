@@ -98,6 +98,7 @@ namespace CrmDemo
             finally
             {
                 if (dr != null) { dr.Close(); }
+                if (conn != null) { conn.Close(); }
             }
 
             //Add DataTypes sheet
