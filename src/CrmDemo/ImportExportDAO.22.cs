@@ -71,9 +71,11 @@ namespace CrmDemo
                     reader.Close();
             }
 
-            // Sheets is 1-based. This relies on the new workbook already holding a second sheet.
-            // Only the "Data Types" sheet is added explicitly.
-            expenseCategoryWorkSheet = currentWorkBook.Sheets[2] as Microsoft.Office.Interop.Excel.Worksheet;
+            // Sheets is 1-based. The second sheet is used when the new workbook holds one;
+            // otherwise it is added after the Expenses sheet.
+            expenseCategoryWorkSheet = currentWorkBook.Sheets.Count >= 2
+                ? currentWorkBook.Sheets[2] as Microsoft.Office.Interop.Excel.Worksheet
+                : currentWorkBook.Worksheets.Add(Missing.Value, currentWorkSheet, Missing.Value, Missing.Value) as Microsoft.Office.Interop.Excel.Worksheet;
             expenseCategoryWorkSheet.Name = "ExpenseCategory";
             //Set the tab page color to Green
             expenseCategoryWorkSheet.Tab.Color = Color.Green;
