@@ -64,9 +64,9 @@ namespace CrmDemo
             }
 
 
-            // This relies on the new workbook having at least two default sheets; Sheets[3] below
-            // needs a third.
-            excelratingsworksheet = (Excel.Worksheet)excelworkbook.Sheets[2];
+            // Default sheets are reused where the new workbook has them; a missing one is added
+            // after the previous sheet. Sheets[3] below is handled the same way.
+            excelratingsworksheet = excelworkbook.Sheets.Count >= 2 ? (Excel.Worksheet)excelworkbook.Sheets[2] : (Excel.Worksheet)excelworkbook.Worksheets.Add(Type.Missing, excelaccountsworksheet, Type.Missing, Type.Missing);
             excelratingsworksheet.Name = "Rating";
             excelratingsworksheet.Tab.Color = System.Drawing.Color.Brown;
 
@@ -91,7 +91,7 @@ namespace CrmDemo
 
             }
 
-            exceltypesworksheet = (Excel.Worksheet)excelworkbook.Sheets[3];
+            exceltypesworksheet = excelworkbook.Sheets.Count >= 3 ? (Excel.Worksheet)excelworkbook.Sheets[3] : (Excel.Worksheet)excelworkbook.Worksheets.Add(Type.Missing, excelratingsworksheet, Type.Missing, Type.Missing);
             exceltypesworksheet.Name = "AccountType";
             exceltypesworksheet.Tab.Color = System.Drawing.Color.Purple;
 
