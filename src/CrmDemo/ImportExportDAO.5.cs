@@ -31,7 +31,7 @@ namespace CrmDemo {
 
             SqlDataReader rdr = null;
             try {
-                // Each query opens a fresh connection, and only the reader is closed in finally.
+                // Each query opens a fresh connection, and the reader and connection are closed in finally.
                 conn = CrmDatabase.GetConnection();
                 conn.Open();
                 SqlCommand cmd = new SqlCommand("Select ProductName,ProductCode,ProductActive,VendorId,ManufacturerId,ProductCategoryId," +
@@ -60,6 +60,7 @@ namespace CrmDemo {
                 System.Windows.MessageBox.Show(e.Message);
             } finally {
                 if (rdr != null) rdr.Close();
+                if (conn != null) conn.Close();
             }
 
             // Indexes 2 and 3 assume the new workbook starts with at least three sheets; with
@@ -80,6 +81,7 @@ namespace CrmDemo {
                 System.Windows.MessageBox.Show(e.Message);
             } finally {
                 if (rdr1 != null) rdr1.Close();
+                if (conn != null) conn.Close();
             }
 
             ws2 = wb.Sheets[3];
@@ -99,6 +101,7 @@ namespace CrmDemo {
                 System.Windows.MessageBox.Show(e.Message);
             } finally {
                 if (rdr2 != null) rdr2.Close();
+                if (conn != null) conn.Close();
             }
 
             // Added after ws2 instead of taken by index, so UsageUnit sits right after
@@ -121,6 +124,7 @@ namespace CrmDemo {
                 System.Windows.MessageBox.Show(e.Message);
             } finally {
                 if (rdr3 != null) rdr3.Close();
+                if (conn != null) conn.Close();
             }
 
             // Makes Products the active sheet, so the saved file opens on it.
