@@ -47,6 +47,7 @@ namespace CrmDemo
             finally
             {
                 if (dr != null) dr.Close();
+                if (conn != null) conn.Close();
 
             }
             // Sheet indexes are 1-based. This line relies on the new workbook already having a
@@ -73,6 +74,7 @@ namespace CrmDemo
             finally
             {
                 if (dr2 != null) dr2.Close();
+                if (conn != null) conn.Close();
 
             }
             // Selecting the vendor sheet before saving makes the file open on it rather than on
