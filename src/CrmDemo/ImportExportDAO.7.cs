@@ -34,7 +34,7 @@ namespace CrmDemo
 
             try
             {
-                // conn is shared by all sections and is reassigned here each time. Only the last
+                // conn is shared by all sections and is reassigned here each time. Each
                 // section's finally closes it.
                 conn = CrmDatabase.GetConnection();
                 conn.Open();
@@ -66,6 +66,7 @@ namespace CrmDemo
             finally
             {
                 if (myReader != null) myReader.Close();
+                if (conn != null) conn.Close();
             }
 
             #endregion
@@ -96,6 +97,7 @@ namespace CrmDemo
             finally
             {
                 if (myReader1 != null) myReader1.Close();
+                if (conn != null) conn.Close();
             }
             #endregion
 
@@ -124,6 +126,7 @@ namespace CrmDemo
             finally
             {
                 if (myReader2 != null) myReader2.Close();
+                if (conn != null) conn.Close();
             }
             #endregion
 
@@ -153,6 +156,7 @@ namespace CrmDemo
             finally
             {
                 if (myReader3 != null) myReader3.Close();
+                if (conn != null) conn.Close();
             }
             #endregion
 
@@ -179,6 +183,7 @@ namespace CrmDemo
             finally
             {
                 if (myReader4 != null) myReader4.Close();
+                if (conn != null) conn.Close();
             }
             #endregion
 
