@@ -58,17 +58,18 @@ namespace CrmDemo
             {
                 if (myReader != null)
                     myReader.Close();
+                if (conn != null)
+                    conn.Close();
             }
-             // Relies on the new workbook having a second sheet; Sheets[2] fails if Excel is set
-             // to create only one.
-             worksheet2 = workbook.Sheets[2];
+             // Uses the second sheet of the new workbook, adding one if Excel is set to create
+             // only one.
+             worksheet2 = workbook.Sheets.Count > 1 ? workbook.Sheets[2] : workbook.Sheets.Add(After: workbook.Sheets[1]);
             worksheet2.Name = "ExpenseCategory";
             worksheet2.Tab.Color = System.Drawing.Color.Green;
             SqlDataReader myReader2 = null;
             try
             {
-                // The first connection is reassigned here without being closed; only this second
-                // one is closed in the finally below.
+                // A second connection is opened here and closed in the finally below.
                 conn = CrmDatabase.GetConnection();
                 conn.Open();
 
