@@ -61,8 +61,7 @@ namespace CrmDemo
             try
             {
                 // Each block gets and opens a connection from CrmDatabase and assigns it to the
-                // shared static field. Only the last connection is closed, in the Rating block's
-                // finally.
+                // shared static field. Each block closes its connection in its own finally.
                 conn = CrmDatabase.GetConnection();
                 conn.Open();
                 SqlCommand cmd = new SqlCommand("select Company, FirstName, LastName, Title, Email, Phone, Fax, Cell, Website, LeadSourceId, LeadStatusId, IndustryId, NoOfEmployees, AnnualRevenue, RatingId,EmailOptOut,SkypeId, SecondaryEmail,   Street, City, State, Zip, Country, Description from Lead", conn);
@@ -101,15 +100,19 @@ namespace CrmDemo
                 {
                     leadReader.Close();
                 }
+                if (conn != null)
+                {
+                    conn.Close();
+                }
             }
 
 
             //Query lead source data and populate,
 
             SqlDataReader leadSourceReader = null;
-            // Takes the second sheet from the new workbook; this index must exist or the call
-            // throws outside the try block.
-            sheet2 = wb.Sheets[2];
+            // Takes the second sheet from the new workbook, adding one after sheet1 when the
+            // workbook was created with fewer sheets.
+            sheet2 = wb.Sheets.Count >= 2 ? wb.Sheets[2] : wb.Worksheets.Add(Type.Missing, sheet1, Type.Missing, Type.Missing);
             sheet2.Name = "LeadSource";
             sheet2.Tab.Color = Color.Green;
             try
@@ -133,11 +136,15 @@ namespace CrmDemo
                 {
                     leadSourceReader.Close();
                 }
+                if (conn != null)
+                {
+                    conn.Close();
+                }
             }
 
             //Query lead status data and populate,
             SqlDataReader leadStatusReader = null;
-            sheet3 = wb.Sheets[3];
+            sheet3 = wb.Sheets.Count >= 3 ? wb.Sheets[3] : wb.Worksheets.Add(Type.Missing, sheet2, Type.Missing, Type.Missing);
             sheet3.Name = "LeadStatus";
             sheet3.Tab.Color = Color.Blue;
             try
@@ -160,6 +167,10 @@ namespace CrmDemo
                 if (leadStatusReader != null)
                 {
                     leadStatusReader.Close();
+                }
+                if (conn != null)
+                {
+                    conn.Close();
                 }
             }
 
@@ -190,6 +201,10 @@ namespace CrmDemo
                 if (industryReader != null)
                 {
                     industryReader.Close();
+                }
+                if (conn != null)
+                {
+                    conn.Close();
                 }
             }
 
