@@ -2041,13 +2041,13 @@ namespace CrmDemo
             cell = row.Cells[2];
             cell.Column.Width = 325;
             cell.Format.Font.Color = Colors.White;
-            cell.AddParagraph("List Price");
+            cell.AddParagraph("Product Name");
 
             cell = row.Cells[3];
             cell.Column.Width = 65;
             cell.Format.Font.Color = Colors.White;
             cell.Format.Alignment = ParagraphAlignment.Center;
-            cell.AddParagraph("Tax");
+            cell.AddParagraph("List Price");
 
             cell = row.Cells[4];
             cell.Column.Width = 80;
