@@ -53,7 +53,7 @@ namespace CrmDemo
                     ", ua.UserId, ua2.UserId   from Quote q   " +
                     "inner join UserAccount ua on q.QuoteOwnerId = ua.UserId " +
                     "left outer join Opportunity o on q.OpportunityId = o.OpportunityId " +
-                    "left outer join Contact c on q.AccountId = c.AccountId" +
+                    "left outer join Contact c on q.ContactId = c.ContactId" +
                     " left outer join Account a on q.AccountId = a.AccountId " +
                     "left outer join QuoteStage qs on q.QuoteStageId = qs.Id" +
                     " left outer join Carrier cr on q.CarrierId = cr.Id " +
@@ -62,7 +62,11 @@ namespace CrmDemo
 
             conn = CrmDatabase.GetConnection();
             SqlDataReader r = sqlDataReader(sql, id);
-            r.Read();
+            if (!r.Read())
+            {
+                r.Close();
+                return;
+            }
             // Running index given to each field name label in creation order.
             int i = 0;
 
@@ -404,10 +408,10 @@ namespace CrmDemo
             // This field is editable
             // **************************************************
             pdfFieldValue = DataReaderUtils.GetStringOrNull(r, 5);
-            DataModel.FieldValueKey fvkCarrier = new DataModel.FieldValueKey(pdfId++, id, pdfFieldName, Quote.QuoteStage.ToString(), pdfFieldValue, DataTypes.WholeNumber.ToString());
+            DataModel.FieldValueKey fvkCarrier = new DataModel.FieldValueKey(pdfId++, id, pdfFieldName, Quote.Carrier.ToString(), pdfFieldValue, DataTypes.WholeNumber.ToString());
             Controls.FieldValueEditableControl2 fvcCarrier = new Controls.FieldValueEditableControl2(fvkCarrier);
             fvcCarrier.populateCombo(EditTableUtils.getCarrierItems());
-            fvcCarrier.setFieldName(Quote.QuoteStage.ToString());
+            fvcCarrier.setFieldName(Quote.Carrier.ToString());
             fvcCarrier.setFieldValueLabel(pdfFieldValue);
             fieldValueControls[fvkCarrier.getKey()] = fvcCarrier;
 
@@ -768,6 +772,8 @@ namespace CrmDemo
 
 
 
+            rPostSales.Close();
+
             // Handed over only after the loop, so the PDF gets the complete list.
             pdf.setLineItems(li);
 
@@ -780,6 +786,7 @@ namespace CrmDemo
             qTax = StringUtils.roundOff2Decimal(DataReaderUtils.GetDecimalOrNull(r, 25));
             qAdjustment = StringUtils.roundOff2Decimal(DataReaderUtils.GetDecimalOrNull(r, 27));
             qGrandTotal = StringUtils.roundOff2Decimal(DataReaderUtils.GetDecimalOrNull(r, 28));
+            r.Close();
 
             // The same rounded strings go to both the text boxes and the PDF, so screen and print
             // show identical figures.
