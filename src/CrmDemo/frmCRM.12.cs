@@ -38,7 +38,7 @@ namespace CrmDemo
                 " from Invoice inv " +
                 " inner join UserAccount ua on inv.InvoiceOwnerId = ua.UserId " +
                 " left outer join SalesOrder so on inv.SONumber = so.SONumber  " +
-                " left outer join Contact c on inv.AccountId = c.AccountId    " +
+                " left outer join Contact c on inv.ContactId = c.ContactId    " +
                 " left outer join Account a on inv.AccountId = a.AccountId    " +
                 "left outer join InvoiceStatus ins on inv.StatusId = ins.Id   " +
                 " left outer join UserAccount ua2 on inv.ModifiedBy = ua2.UserId " +
@@ -68,7 +68,7 @@ namespace CrmDemo
                 " from Invoice inv " +
                 " inner join UserAccount ua on inv.InvoiceOwnerId = ua.UserId " +
                 " left outer join SalesOrder so on inv.SONumber = so.SONumber  " +
-                " left outer join Contact c on inv.AccountId = c.AccountId    " +
+                " left outer join Contact c on inv.ContactId = c.ContactId    " +
                 " left outer join Account a on inv.AccountId = a.AccountId    " +
                 "left outer join InvoiceStatus ins on inv.StatusId = ins.Id   " +
                 " left outer join UserAccount ua2 on inv.ModifiedBy = ua2.UserId " +
@@ -78,9 +78,8 @@ namespace CrmDemo
             );
             // The reads below assume exactly this one row is current. A row only comes back if the
             // invoice number exists and its InvoiceOwnerId matches a UserAccount, because that
-            // join is inner. Contacts are joined on AccountId, so an account with several contacts
-            // yields one row per contact. Only the first row is read, and contact name, id, email
-            // and fax all come from it.
+            // join is inner. The contact is joined on the invoice's ContactId, so contact name, id,
+            // email and fax all come from the invoice's own contact.
             reader.Read();
             
             // key numbers the 35 label controls from 0 to 34 in creation order.
@@ -433,8 +432,7 @@ namespace CrmDemo
 
             //Contact Name
             value = DataReaderUtils.GetStringOrNull(reader, 11);
-            // Contact name and id come from whichever contact row was read first for the invoice's
-            // account.
+            // Contact name and id come from the invoice's own contact.
             FieldValueKey Invoice_fvc_ContactName_Key = new FieldValueKey(key2++, id, moduleIdString, "" + Invoice.ContactId, value, "" + DataTypes.WholeNumber);
             FieldValueLinkControl Invoice_fvc_ContactName = new FieldValueLinkControl(Invoice_fvc_ContactName_Key);
             Invoice_fvc_ContactName.setFieldName("" + Invoice.ContactId);
@@ -643,6 +641,7 @@ namespace CrmDemo
             // Items reach the printout in query order. An invoice with no lines passes an empty
             // list.
             pdf.setLineItems(listOfLineItems);
+            r.Close();
             #endregion
 
             #region REFUND LINE ITEM FIELDS
@@ -687,6 +686,7 @@ namespace CrmDemo
                 listOfrefundLineItems.Add(new RefundLineItemForPrint(productId, productName, unitPrice, listPrice, null, tax, lineTotal));
             }
             pdf.setRefundLineItems(listOfrefundLineItems);
+            r2.Close();
             #endregion
 
             #region FOOTER
@@ -733,6 +733,7 @@ namespace CrmDemo
 
             balanceDue = Convert.ToDouble(DataReaderUtils.GetDecimalOrNull(reader, 37));
             credits = Convert.ToDouble(DataReaderUtils.GetDecimalOrNull(reader, 39));
+            reader.Close();
             #endregion
 
             #region placements
