@@ -87,7 +87,12 @@ namespace CrmDemo
         " where o.OpportunityId = "; 
             conn = CrmDatabase.GetConnection(); 
             SqlDataReader da = sqlDataReader(switchSQL, id); 
-            da.Read(); 
+            if (!da.Read()) 
+            { 
+                da.Close(); 
+                conn.Close(); 
+                return; 
+            } 
 
             // i numbers the label controls in creation order, header labels first, then detail
             // labels, then the description label (0 to 20).
@@ -304,6 +309,8 @@ namespace CrmDemo
             fieldValueControls[key23.getKey()] = modifiedControl; 
 
             valStr = DataReaderUtils.GetStringOrNull(da, 15); 
+            da.Close(); 
+            conn.Close(); 
             FieldValueKey key25 = new FieldValueKey(j++, id, fieldValType, Contact.Description.ToString(), valStr, DataTypes.Alphanumeric.ToString()); 
             var descControl = new FieldValueEditableControl(key25); 
             // The description is the only multiline value.
