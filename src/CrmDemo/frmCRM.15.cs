@@ -422,8 +422,7 @@ namespace CrmDemo
 			tlpDescriptionInfo.Controls.Clear();
 			tlpDescriptionInfo.Controls.Add(fieldName19b);
 			tlpDescriptionInfo.Controls.Add(valueDescription19b);
-			tlpDescriptionInfo.Controls.Add(fieldName27);
-			tlpDescriptionInfo.Controls.Add(valueInternalComments27);
+			tlpCommentInfo.Controls.Clear();
 			tlpCommentInfo.Controls.Add(fieldName27);
 			tlpCommentInfo.Controls.Add(valueInternalComments27);
 
