@@ -24,13 +24,19 @@ namespace CrmDemo
 
             // The connection is kept in a form field rather than a local, so it outlives this
             // method.
+            if (conn != null)
+                conn.Close();
             conn = CrmDatabase.GetConnection();
             // Only the owner uses an inner join, so a solution whose owner has no UserAccount row
             // returns no row at all. Product, status and modifier are outer joins, and their
             // columns can be null.
             SqlDataReader dr = sqlDataReader(sqlSelect, id);
 
-            dr.Read();
+            if (!dr.Read())
+            {
+                dr.Close();
+                return;
+            }
 
             // Labels and values each number their rows from zero, so each label must be created in
             // the same order as its value below. Product Name and its link both get row 0, and
@@ -235,6 +241,7 @@ namespace CrmDemo
                 fieldValueControls[fvkQuestion.getKey()] = fvehQuestionLabel;
 
                 fieldValue = DataReaderUtils.GetStringOrNull(dr, 7);
+                dr.Close();
                 FieldValueKey fvkAnswer = new FieldValueKey(rowCount++, id, table, Solution.Answer.ToString(), fieldValue, DataTypes.Alphanumeric.ToString());
                 FieldValueEditableControl fvehAnswerLabel = new FieldValueEditableControl(fvkAnswer);
                 fvehAnswerLabel.setRequired(true);
