@@ -487,6 +487,9 @@ namespace CrmDemo
                 fv_Email = new CrmDemo.Controls.FieldValueLinkControl(fieldValueKeyPriority);
                 fv_Email.setFieldName("Email");
                 fv_Email.setFieldValueLink(theFieldValue);
+                fv_Email.setModule(ModuleLink.Email.ToString());
+                fv_Email.setModuleId(0);
+                fv_Email.setEmail(theFieldValue);
                 fieldValueControls[fieldValueKeyPriority.getKey()] = fv_Email;
 
                 // Every case reads column 7 as the related-record id and casts it to long, so
@@ -813,6 +816,7 @@ namespace CrmDemo
             registerHeaderEditableEvents(fv_TaskDueDate);
             registerHeaderLinkEvents(fv_TaskLeadContactAccountOpportunity);
             registerHeaderLinkEvents(fv_TaskRelatedTo);
+            registerHeaderLinkEvents(fv_Email);
             registerHeaderEditableEvents2(fv_TaskStatus);
             registerHeaderEditableEvents2(fv_TaskPriority);
             registerHeaderEditableCheckboxEvents(fv_TaskSendNotificationEmail);
