@@ -26,7 +26,12 @@ namespace CrmDemo
 			// are outer, so those columns can be null.
 			SqlDataReader rdr = sqlDataReader("select v.VendorId, ua.FirstName + ' ' + ua.LastName As FullName, v.VendorName, v.Phone,v.Email, v.Website, gla.Account, v.Category, v.Street, v.City, v.State, v.Zip, v.Country,v.Description,v.Created, v.Modified,  ua2.FirstName + ' ' + ua2.LastName As ModifiedBy, ua.UserId, ua2.UserId from Vendor v inner join UserAccount ua on v.VendorOwnerId = ua.UserId left outer join GLAccount gla on v.GLAccountId = gla.Id left outer join UserAccount ua2 on v.ModifiedBy = ua2.UserId where v.VendorId = " , id);
 
-			rdr.Read();
+			if (!rdr.Read())
+			{
+				rdr.Close();
+				conn.Close();
+				return;
+			}
 			// Labels are numbered in creation order, from Email at 0 to Description at 19.
 			int i = 0;
 			FieldNameLabelControl flblEmail = new FieldNameLabelControl(i++);
@@ -354,6 +359,9 @@ namespace CrmDemo
 			registerHeaderEditableEvents(fveVendorCountry);
 			registerHeaderEditableEvents(fveVendorDescription);
 
+			rdr.Close();
+			conn.Close();
+
 			// Runs only after all four panels are filled.
 			showVendorFields();
 
@@ -418,6 +426,9 @@ namespace CrmDemo
 				btnRun.Enabled = false;
 			}
 
+			rdr.Close();
+			conn.Close();
+
 		}
 
 		/// <summary>
@@ -440,7 +451,7 @@ namespace CrmDemo
         {
             // templateType and templateId hold whatever the last campaign load read. The type
             // string chooses which editor opens.
-            if (templateType.Equals("Blank"))
+            if ("Blank".Equals(templateType))
             {
                 frmBlank frmBlank = new frmBlank();
                 // Opens the stored template by id rather than creating a new one.
@@ -451,7 +462,7 @@ namespace CrmDemo
                 frmBlank.SaveClicked += new frmBlank.SaveClickHandler(TemplateSaveClickHandler);
                 frmBlank.ShowDialog();
             }
-            else if (templateType.Equals("OneColumnOneImage"))
+            else if ("OneColumnOneImage".Equals(templateType))
             {
                 frmOneColumnOneImage frmOneColumnOneImage = new frmOneColumnOneImage();
                 frmOneColumnOneImage.setIsNew(false);
@@ -459,7 +470,7 @@ namespace CrmDemo
                 frmOneColumnOneImage.SaveClicked += new frmOneColumnOneImage.SaveClickHandler(TemplateSaveClickHandler);
                 frmOneColumnOneImage.ShowDialog();
             }
-            else if (templateType.Equals("OneColumnTwoImages"))
+            else if ("OneColumnTwoImages".Equals(templateType))
             {
 
             }
