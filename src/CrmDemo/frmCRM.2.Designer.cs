@@ -311,7 +311,7 @@ namespace CrmDemo
             fieldValueControls[fieldValueKeyShippingCity.getKey()] = fieldValueShippingCity;
 
             fieldValueLabel = DataReaderUtils.GetStringOrNull(reader, 18);
-            pdf.setShipToState(fieldValueLabel);
+            pdf.setBillToState(fieldValueLabel);
             FieldValueKey fieldValueKeyBillingState = new FieldValueKey(j++, id, moduleName, PurchaseOrder.BillingState.ToString(), fieldValueLabel, DataTypes.Alphanumeric.ToString());
             FieldValueEditableControl fieldValueBillingState = new FieldValueEditableControl(fieldValueKeyBillingState);
             fieldValueBillingState.setFieldName(PurchaseOrder.BillingState.ToString());
