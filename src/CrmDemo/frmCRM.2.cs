@@ -315,6 +315,8 @@ namespace CrmDemo
 
             SqlDataReader reader = null;
 
+            try
+            {
             // userProfile_conn is one field shared by all four update methods. Each one replaces
             // it and closes it, so they must not overlap.
             userProfile_conn = UserProfileDatabase.GetConnection();
@@ -329,9 +331,16 @@ namespace CrmDemo
             mcCommand.Parameters.AddWithValue("@Username", username ?? "");
 
             reader = mcCommand.ExecuteReader();
-
-            if (reader != null) reader.Close();
-            if (userProfile_conn != null) userProfile_conn.Close();
+            }
+            catch (Exception e1)
+            {
+                MessageBox.Show(e1.Message);
+            }
+            finally
+            {
+                if (reader != null) reader.Close();
+                if (userProfile_conn != null) userProfile_conn.Close();
+            }
         }
         #endregion updateMacAddressForSubAccount_UserProfileDB
 
