@@ -506,17 +506,15 @@ namespace CrmDemo
             {
                 doc.LoadXml(refundedLineItemsXml);
 
-                System.Xml.XmlNodeList nodeList = doc.DocumentElement.SelectNodes("/RefundedLineItems");
+                System.Xml.XmlNodeList nodeList = doc.DocumentElement.SelectNodes("/RefundedLineItems//LineItemId");
 
                 foreach (System.Xml.XmlNode node in nodeList)
                 {
-                    // SelectNodes("/RefundedLineItems") is an absolute path, so it matches only
-                    // the document root, and only when the root is named RefundedLineItems. That
-                    // gives at most one node, and SelectSingleNode then returns only its first
-                    // LineItemId child. If that child is missing, InnerText throws a
-                    // NullReferenceException. If its text is not an integer, Convert.ToInt64
-                    // throws a FormatException. Both exceptions reach the caller's catch block.
-                    long LineItemId = Convert.ToInt64(node.SelectSingleNode("LineItemId").InnerText);
+                    // SelectNodes("/RefundedLineItems//LineItemId") matches every LineItemId
+                    // element under a root named RefundedLineItems, so each refunded line item
+                    // gives one node. If its text is not an integer, Convert.ToInt64 throws a
+                    // FormatException, which reaches the caller's catch block.
+                    long LineItemId = Convert.ToInt64(node.InnerText);
                     // Every id is written with a leading comma. For example, ids 7 then 9 build
                     // ",7,9", and the trim below turns that into "7,9".
                     lineItemIds = lineItemIds + "," + LineItemId;
