@@ -210,9 +210,10 @@ namespace CrmDemo
                 frmAddCampaigns.showAddToLead();
                 frmAddCampaigns.setModuleLabel("Lead");
                 frmAddCampaigns.setNameLabel(moduleId + "");
-                frmAddCampaigns.AddToLeadClicked += new frmAddCampaigns.AddToLeadClickHandler(HandleAddToLead_Clicked);
+                var leadId = moduleId;
+                frmAddCampaigns.AddToLeadClicked += new frmAddCampaigns.AddToLeadClickHandler(cl => HandleAddToLead_Clicked(cl, leadId));
                 // Show, not ShowDialog, so this window stays usable while the lookup is open. The
-                // handler acts on whatever record moduleId names when Add is pressed.
+                // handler acts on the record whose id was captured when the lookup was opened.
                 frmAddCampaigns.Show();
             }
             else if (WORKPLACE_STATE.Equals("Contact"))
@@ -222,36 +223,39 @@ namespace CrmDemo
                 frmAddCampaigns.showAddToContact();
                 frmAddCampaigns.setModuleLabel("Contact");
                 frmAddCampaigns.setNameLabel(moduleId + "");
-                frmAddCampaigns.AddToContactClicked += new frmAddCampaigns.AddToContactClickHandler(HandleAddToContact_Clicked);
+                var contactId = moduleId;
+                frmAddCampaigns.AddToContactClicked += new frmAddCampaigns.AddToContactClickHandler(cl => HandleAddToContact_Clicked(cl, contactId));
                 frmAddCampaigns.Show();
             }
         }
         /// <summary>
-        /// This runs when the non-modal lookup raises its event, so moduleId is read at that
-        /// moment, not when the lookup was opened.
+        /// This runs when the non-modal lookup raises its event; leadId is the lead the lookup was
+        /// opened for, and its list reloads only while that lead is still in view.
         /// </summary>
-        private void HandleAddToLead_Clicked(CampaignLookup cl)
+        private void HandleAddToLead_Clicked(CampaignLookup cl, long leadId)
         {
             List<long> campaignIds = cl.getCampaignIds();
             string memberStatus = cl.getMemberStatus();
             foreach (var campaignId in campaignIds)
             {
-                // moduleId is the lead in view and campaignId is each picked campaign. The list
-                // reloads after every insert, so picking three campaigns loads it three times.
-                EditTableUtils.addCampaignToLead(moduleId, campaignId, memberStatus);
-                populateLeadCampaignsData(moduleId);
+                // campaignId is each picked campaign. The list reloads after every insert, so
+                // picking three campaigns loads it three times.
+                EditTableUtils.addCampaignToLead(leadId, campaignId, memberStatus);
+                if (WORKPLACE_STATE.Equals("Lead") && moduleId == leadId)
+                    populateLeadCampaignsData(leadId);
             }
         }
-        private void HandleAddToContact_Clicked(CampaignLookup cl)
+        private void HandleAddToContact_Clicked(CampaignLookup cl, long contactId)
         {
             List<long> campaignIds = cl.getCampaignIds();
             string memberStatus = cl.getMemberStatus();
             foreach (var campaignId in campaignIds)
             {
-                // moduleId is the contact in view. The list reloads after every insert, once per
-                // picked campaign.
-                EditTableUtils.addCampaignToContact(moduleId, campaignId, memberStatus);
-                populateContactCampaignsData(moduleId);
+                // The list reloads after every insert, once per picked campaign, while the contact
+                // is still in view.
+                EditTableUtils.addCampaignToContact(contactId, campaignId, memberStatus);
+                if (WORKPLACE_STATE.Equals("Contact") && moduleId == contactId)
+                    populateContactCampaignsData(contactId);
             }
         }
 
