@@ -41,7 +41,7 @@ namespace CrmDemo
             oXL.Visible = true;
 
             //Get the active Sheet
-            oSheet = oWB.Sheets["Sheet1"];
+            oSheet = oWB.Sheets[1];
             // Whatever sheet is active in the new workbook is the one written to, so the header
             // and data go to the sheet the user sees first.
             oSheet = oWB.ActiveSheet;
