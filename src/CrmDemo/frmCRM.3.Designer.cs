@@ -46,7 +46,7 @@ namespace CrmDemo
 			fieldNameCallPurpose2.setFieldNameLabel ( "Call Purpose");
 			FieldNameLabelControl fieldNameCallFrom = null;
 			FieldNameLabelControl fieldNameRelTo = null;
-			if ( callFrom.Equals ( "Lead"))
+			if ( callFrom == "Lead")
 			{
 				fieldNameCallFrom = new FieldNameLabelControl (i++);
 				fieldNameCallFrom.setFieldNameLabel ( "Lead");
@@ -54,7 +54,7 @@ namespace CrmDemo
 				fieldNameRelTo.setFieldNameLabel ( "Rel To");
 
 			}
-			else if ( callFrom.Equals ( "Contact"))
+			else if ( callFrom == "Contact")
 			{
 				switch ( relTo) {
 					case "Account":
@@ -169,7 +169,7 @@ namespace CrmDemo
 			callPurpose.setFieldValueLabel(fieldValueLabel);
 			fieldValueControls[key.getKey ()] = callPurpose;
 
-			fieldValueLabel = DataReaderUtils.GetInt32OrNull(reader, 11) +":"+ DataReaderUtils.GetInt32OrNull(reader, 10);
+			fieldValueLabel = DataReaderUtils.GetInt32OrNull(reader, 10) +":"+ DataReaderUtils.GetInt32OrNull(reader, 11);
 			key = new FieldValueKey(j++, id, module, Call.CallDurationMinutes.ToString(), fieldValueLabel, DataTypes.Alphanumeric.ToString());
 			FieldValueLabelControl callDuration = new FieldValueLabelControl(key);
 			callDuration.setFieldValueLabel(fieldValueLabel);
@@ -236,7 +236,7 @@ namespace CrmDemo
 			FieldValueEditableControl phone = null;
 			FieldValueEditableControl email = null;
 			long relToId;
-			if ( callFrom.Equals ( "Lead"))
+			if ( callFrom == "Lead")
 			{
 				relToId = DataReaderUtils.GetInt64OrNull(reader, 6);
 				fieldValueLabel = EditTableUtils.getLeadNameByLeadId(relToId);
@@ -272,7 +272,7 @@ namespace CrmDemo
 				relTo2.setModuleId(DataReaderUtils.GetInt64OrNull(reader, 8));
 				fieldValueControls[key.getKey ()] = relTo2;
 
-			} else if ( callFrom.Equals ( "Contact"))
+			} else if ( callFrom == "Contact")
 			{
 				relToId = DataReaderUtils.GetInt64OrNull(reader, 6);
 				fieldValueLabel = EditTableUtils.getContactNameByContactId(relToId);
@@ -430,7 +430,7 @@ namespace CrmDemo
 			callStartDateTime.setFieldValueLabel(fieldValueLabel);
 			fieldValueControls [key.getKey ()] = callStartDateTime;
 
-			fieldValueLabel = DataReaderUtils.GetInt32OrNull(reader, 11) +":"+ DataReaderUtils.GetInt32OrNull(reader, 10);
+			fieldValueLabel = DataReaderUtils.GetInt32OrNull(reader, 10) +":"+ DataReaderUtils.GetInt32OrNull(reader, 11);
 			key = new FieldValueKey(j++, id, module, Call.CallDurationMinutes.ToString(), fieldValueLabel, DataTypes.Alphanumeric.ToString());
 			FieldValueEditableControl callDurn = new FieldValueEditableControl(key);
 			callDurn.setFieldName(Call.CallDurationMinutes.ToString());
@@ -448,7 +448,7 @@ namespace CrmDemo
 			fieldValueLabel = reader.GetBoolean(13).ToString();
 			key = new FieldValueKey(j++, id, module, Call.Billable.ToString(), fieldValueLabel, DataTypes.Boolean.ToString());
 
-			FieldValueEditableCheckboxControl billable2 = new FieldValueEditableCheckboxControl();
+			FieldValueEditableCheckboxControl billable2 = new FieldValueEditableCheckboxControl(key);
 			billable2.setFieldName(Call.Billable.ToString());
 			billable2.setFieldValueLabel(fieldValueLabel);
 			billable2.setFieldValueCheckbox(reader.GetBoolean(13));
@@ -484,6 +484,8 @@ namespace CrmDemo
 			modified.setModule(ModuleLink.UserAccount.ToString());
 			modified.setModuleId(DataReaderUtils.GetInt32OrNull(reader, 19));
 			fieldValueControls [key.getKey ()] = modified;
+			reader.Close();
+			conn.Close();
 
 			tlpHeader.Controls.Clear();
 			tlpHeader.Controls.Add(fieldNameCallType);
