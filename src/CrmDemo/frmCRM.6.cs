@@ -556,6 +556,17 @@ namespace CrmDemo
             fieldValueEditable.setFieldValueLabel(prevValue);
             fieldValueEditable.hideControls();
             fieldValueEditable.setFieldValueCombo("");
+            // For Stage, both copies of stage, probability and revenue go back to the Edit-time
+            // values.
+            if (fieldValueEditable.getFieldName().Equals("Stage"))
+            {
+                fvh_Stage.setFieldValueLabel(prevValue);
+                fv_Stage.setFieldValueLabel(prevValue);
+                fvh_ProbabilityPercentage.setFieldValueLabel(prevProbabilityPercentage);
+                fv_ProbabilityPercentage.setFieldValueLabel(prevProbabilityPercentage);
+                fvh_ExpectedRevenue.setFieldValueLabel(prevExpectedRevenue);
+                fv_ExpectedRevenue.setFieldValueLabel(prevExpectedRevenue);
+            }
         }
        
         private void HandleFieldValueEditable3_Edit_Clicked(FieldValueKey key)
