@@ -370,6 +370,10 @@ namespace CrmDemo
             fvDescription_1.setFieldValueLabel(fieldValue);
             fieldValueControls[fvDescription.getKey()] = fvDescription_1;
 
+            // All columns have been read, so the row source can be released.
+            reader.Close();
+            conn.Close();
+
             // Each panel is cleared before it is filled, so loading another lead replaces the
             // previous controls instead of appending to them. Controls are added in label, value
             // pairs, and the panel puts each one in the next free cell in add order. Reordering
