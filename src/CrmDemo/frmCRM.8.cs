@@ -23,7 +23,11 @@ namespace CrmDemo
             sdr = sqlDataReader("select e.ExpenseNumber, ua.FirstName + ' ' + ua.LastName As ExpenseOwner, e.ExpenseDate, ec.Category As CategoryName,e.Amount, e.ReferenceNumber, e.Notes, e.Created, e.Modified, ua2.FirstName + ' ' + ua2.LastName As ModifiedBy, e.ReceiptAttachmentId, ua.UserId, ua2.UserId   from Expense e left outer join UserAccount ua on ua.UserId = e.ExpenseOwnerId left outer join ExpenseCategory ec on ec.Id = e.CategoryNameId left outer join UserAccount ua2 on ua2.UserId = e.ModifiedBy where e.ExpenseNumber = ", id);
             // Only the first row is read. The match on ExpenseNumber is expected to give one
             // expense.
-            sdr.Read();
+            if (!sdr.Read())
+            {
+                sdr.Close();
+                return;
+            }
 
             // Each label takes the next row index of its own panel. Header labels run from 0 to 4
             // and info-panel labels from 0 to 7, so header and panel rows are counted separately.
