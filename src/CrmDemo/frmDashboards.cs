@@ -127,6 +127,8 @@ namespace CrmDemo
                         SqlDataReader reader = cmd.ExecuteReader();
                         // The reader is handed over while its connection is still open.
                         obj.setChart(reader, dashboardName, componentType, sourceReport);
+                        reader.Close();
+                        conn.Close();
                         obj.setDashboardId(dashboardId);
                         obj.EditLink_Clicked += new DashboardComponentChartControl.EditLink_ClickedHandler(HandleComponentChartEditClicked);
                         obj.DelLink_Clicked += new DashboardComponentChartControl.DelLink_ClickedHandler(HandleComponentChartDelClicked);
