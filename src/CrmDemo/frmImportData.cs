@@ -18,6 +18,7 @@ namespace CrmDemo
 			Excel.Workbook xlWorkBook = null;
 			Excel.Application xlApp = null;
 			Excel.Worksheet xlWorkSheet = null;
+			Excel.Range range = null;
 			bool boolOk = false;
 			bool boolOk2 = false;
 			try {
@@ -27,7 +28,7 @@ namespace CrmDemo
 				xlWorkBook = xlApp.Workbooks.Open(fileLocation, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
 				// Only the first sheet is checked; Sheets is 1-based in Excel interop.
 				xlWorkSheet = (Excel.Worksheet) xlWorkBook.Sheets[1];
-				Excel.Range range = xlWorkSheet.UsedRange;
+				range = xlWorkSheet.UsedRange;
 				// UsedRange counts from the first used column, not column A, so blank leading
 				// columns or stray formatting to the right change this count.
 				int numberOfColumns = range.Columns.Count;
@@ -146,6 +147,16 @@ namespace CrmDemo
 				}
 			} finally {
 				//release com objects to fully kill excel process from running in the background
+				if (range != null) {
+					NAR(range);
+				}
+				if (xlWorkSheet != null) {
+					NAR(xlWorkSheet);
+				}
+				if (xlWorkBook != null) {
+					xlWorkBook.Close(false, Type.Missing, Type.Missing);
+					NAR(xlWorkBook);
+				}
 				if (xlApp != null) {
 					// Quit runs before the reference is released so the hidden Excel instance
 					// shuts down even when the open or a cell read threw.
