@@ -339,13 +339,10 @@ namespace CrmDemo
                 Properties.Settings.Default["CrmServer"] = crmServer;
                 Properties.Settings.Default["CrmDatabase"] = crmDatabase;
                 Properties.Settings.Default["ServerGroup"] = cboServerGroup.Text;
-                Properties.Settings.Default["IsClientConfigured"] = true;
                 Properties.Settings.Default.Save();
 
 
                 MessageBox.Show("The database " + crmDatabase + " has been successfully created.");
-                //Set the IsNewClientCreatedFlag                
-                Constants.IS_NEW_CLIENT_CREATED = true;                
 
                 //Create Company Profile in UserProfile Db
                 createNewCompanyProfile_ToUserProfileDB();
@@ -355,6 +352,12 @@ namespace CrmDemo
 
                 //Create Primary User Account in the Crm Db
                 createNewPrimaryUser_ToCrmDB();
+
+                Properties.Settings.Default["IsClientConfigured"] = true;
+                Properties.Settings.Default.Save();
+
+                //Set the IsNewClientCreatedFlag
+                Constants.IS_NEW_CLIENT_CREATED = true;
                 
             }
             catch (InvalidOperationException ioex)
@@ -386,6 +389,7 @@ namespace CrmDemo
             //Connection 
             userProfile_Conn = UserProfileDatabase.GetConnection();
             SqlDataReader reader = null;
+            bool accountInserted = false;
 
             String password = EncryptionDecryption.Encrypt(txtPassword.Text);
                             
@@ -430,6 +434,7 @@ namespace CrmDemo
                     reader.Close();
 
                     long acctno = Convert.ToInt64(parm.Value.ToString());
+                    accountInserted = true;
                     //Send the account creation email                    
                     EditTableUtils.sendAccountCreationEmail_ToRT(acctno, txtUsername.Text.ToLower(), txtCompanyName.Text, txtStreet.Text, txtCity.Text, txtState.Text, txtPhone.Text, DateTime.Today, "", "Free-Trial");
                     //Send the welcome email to the client
@@ -444,6 +449,7 @@ namespace CrmDemo
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                if (!accountInserted) throw;
 
             }
             finally
@@ -505,6 +511,7 @@ namespace CrmDemo
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                throw;
 
             }
             finally
@@ -559,6 +566,7 @@ namespace CrmDemo
             }catch(Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                throw;
             }
             finally
             {
