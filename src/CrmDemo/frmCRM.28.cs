@@ -504,7 +504,7 @@ MessageBox.Show("Template was not attached successfully");
 private void linkTemplateName_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 {
 // Template types are matched by exact, case-sensitive strings.
-if (templateType.Equals("Blank"))
+if ("Blank".Equals(templateType))
 {
 frmBlank frmBlank = new frmBlank();
 frmBlank.setIsNew(false);
@@ -512,7 +512,7 @@ frmBlank.setTemplateId(templateId);
 frmBlank.SaveClicked += new frmBlank.SaveClickHandler(TemplateSaveClickHandler);
 frmBlank.ShowDialog();
 }
-else if (templateType.Equals("OneColumnOneImage"))
+else if ("OneColumnOneImage".Equals(templateType))
 {
 frmOneColumnOneImage frmOneColumnOneImage = new frmOneColumnOneImage();
 frmOneColumnOneImage.setIsNew(false);
@@ -520,7 +520,7 @@ frmOneColumnOneImage.setTemplateId(templateId);
 frmOneColumnOneImage.SaveClicked += new frmOneColumnOneImage.SaveClickHandler(TemplateSaveClickHandler);
 frmOneColumnOneImage.ShowDialog();
 }
-else if (templateType.Equals("OneColumnTwoImages"))
+else if ("OneColumnTwoImages".Equals(templateType))
 {
 }
 }
