@@ -81,6 +81,10 @@ namespace CrmDemo
                 {
                     rdr.Close();
                 }
+                if (conn != null)
+                {
+                    conn.Close();
+                }
             }
 
             // Sheets 2 and 3 hold the first two lookup lists. Blank sheets are appended first when
@@ -116,6 +120,10 @@ namespace CrmDemo
                 {
                     rdr2.Close();
                 }
+                if (conn != null)
+                {
+                    conn.Close();
+                }
             }
 
 
@@ -146,6 +154,10 @@ namespace CrmDemo
                 if (rdr3 != null)
                 {
                     rdr3.Close();
+                }
+                if (conn != null)
+                {
+                    conn.Close();
                 }
             }
 
@@ -180,6 +192,10 @@ namespace CrmDemo
                 {
                     rdr4.Close();
                 }
+                if (conn != null)
+                {
+                    conn.Close();
+                }
             }
 
 
@@ -212,8 +228,8 @@ namespace CrmDemo
                     rdr5.Close();
                 }
 
-                // The connection is closed only here, once the last lookup query has run. Each
-                // earlier block reopens it through GetConnection.
+                // The connection is closed here, once the last lookup query has run. Each
+                // earlier block reopens it through GetConnection and closes it in its own finally.
                 if (conn != null)
                 {
                     conn.Close();

@@ -78,9 +78,9 @@ namespace CrmDemo
 
 
 
-            // This assumes a new workbook has at least two sheets. Excel's default sheet count
-            // decides that, and the index throws if there are fewer.
-            oSheetLeadSource = (Excel._Worksheet)oWB.Sheets[2];
+            // The second sheet is reused when the new workbook has one. A missing sheet is added
+            // after the previous one.
+            oSheetLeadSource = oWB.Sheets.Count >= 2 ? (Excel._Worksheet)oWB.Sheets[2] : (Excel._Worksheet)oWB.Worksheets.Add(Type.Missing, oSheet, Type.Missing, Type.Missing);
             oSheetLeadSource.Name = "LeadSource";
             oSheetLeadSource.Tab.Color = Color.Green;
 

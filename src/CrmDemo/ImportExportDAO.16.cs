@@ -68,7 +68,7 @@ namespace CrmDemo
             }
 
             // Add Ratings DropDown validation sheet
-            xlWsRating = xlWb.Sheets[2];
+            xlWsRating = xlWb.Sheets.Count >= 2 ? xlWb.Sheets[2] : xlWb.Worksheets.Add(Type.Missing, xlWsAccount, Type.Missing, Type.Missing);
             xlWsRating.Name = "Rating";
             xlWsRating.Tab.Color = Color.Brown;
 
@@ -99,7 +99,7 @@ namespace CrmDemo
             }
 
             // Add AccountType DropDown validation sheet
-            xlWsAccountType = xlWb.Sheets[3];
+            xlWsAccountType = xlWb.Sheets.Count >= 3 ? xlWb.Sheets[3] : xlWb.Worksheets.Add(Type.Missing, xlWsRating, Type.Missing, Type.Missing);
             xlWsAccountType.Name = "AccountType";
             xlWsAccountType.Tab.Color = Color.Purple;
 

@@ -57,10 +57,11 @@ namespace CrmDemo {
                 System.Windows.MessageBox.Show(ex.Message);
             }finally{
                 if (reader != null) reader.Close();
+                if (conn != null) conn.Close();
             }
 
             //Second Spreadsheet
-            worksheet1 = (Microsoft.Office.Interop.Excel._Worksheet)workbook.Sheets[2];
+            worksheet1 = workbook.Sheets.Count >= 2 ? (Microsoft.Office.Interop.Excel._Worksheet)workbook.Sheets[2] : (Microsoft.Office.Interop.Excel._Worksheet)workbook.Worksheets.Add(Type.Missing, worksheet, Type.Missing, Type.Missing);
             worksheet1.Name = "Type";
 
             SqlDataReader reader1 = null;
@@ -78,10 +79,11 @@ namespace CrmDemo {
                 System.Windows.MessageBox.Show(ex.Message);
             }finally {
                 if (reader1 != null) reader1.Close();
+                if (conn != null) conn.Close();
             }
 
             //Third Spreadsheet
-            worksheet2 = (Microsoft.Office.Interop.Excel._Worksheet)workbook.Sheets[3];
+            worksheet2 = workbook.Sheets.Count >= 3 ? (Microsoft.Office.Interop.Excel._Worksheet)workbook.Sheets[3] : (Microsoft.Office.Interop.Excel._Worksheet)workbook.Worksheets.Add(Type.Missing, worksheet1, Type.Missing, Type.Missing);
             worksheet2.Name = "LeadSource";
 
             SqlDataReader reader2 = null;
@@ -99,6 +101,7 @@ namespace CrmDemo {
                 System.Windows.MessageBox.Show(ex.Message);
             }finally {
                 if (reader2 != null) reader2.Close();
+                if (conn != null) conn.Close();
             }
 
             //Fourth Spreadsheet
@@ -121,8 +124,8 @@ namespace CrmDemo {
                 System.Windows.MessageBox.Show(ex.Message);
             }finally {
                 if (reader3 != null) reader3.Close();
-                // Only this finally closes the connection. The earlier blocks reassign conn from
-                // GetConnection without closing the one opened before it.
+                // Like the earlier blocks, this finally closes the connection. Each block reassigns
+                // conn from GetConnection and closes it again in its own finally.
                 if (conn != null) conn.Close();
             }
 

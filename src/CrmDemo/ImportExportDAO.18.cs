@@ -64,11 +64,12 @@ namespace CrmDemo
             finally
             {
                 if (dr != null) dr.Close();
+                if (conn != null) conn.Close();
             }
 
-            // Sheets 2 and 3 are taken from the new workbook's default sheets, so this relies on
-            // Excel creating at least three sheets per new workbook.
-            manufacturerSheet = wb.Sheets[2];
+            // Sheets 2 and 3 are taken from the new workbook's default sheets. A missing sheet is
+            // added after the previous one.
+            manufacturerSheet = wb.Sheets.Count >= 2 ? wb.Sheets[2] : wb.Worksheets.Add(misValue, productsSheet, misValue, misValue);
             manufacturerSheet.Name = "Manufacturer";
             manufacturerSheet.Tab.Color = System.Drawing.Color.Blue;
             SqlDataReader manufacturerReader = null;
@@ -88,9 +89,10 @@ namespace CrmDemo
             }
             finally {
                 if (manufacturerReader != null) manufacturerReader.Close();
+                if (conn != null) conn.Close();
             }
 
-            productCategorySheet = wb.Sheets[3];
+            productCategorySheet = wb.Sheets.Count >= 3 ? wb.Sheets[3] : wb.Worksheets.Add(misValue, manufacturerSheet, misValue, misValue);
             productCategorySheet.Name = "ProductCategory";
             productCategorySheet.Tab.Color = System.Drawing.Color.Orange;
             SqlDataReader productCategoryReader = null;
@@ -108,6 +110,7 @@ namespace CrmDemo
             }
             finally {
                 if (productCategoryReader != null) productCategoryReader.Close();
+                if (conn != null) conn.Close();
             }
 
             // Passing the category sheet as the After argument places UsageUnit directly after it,
@@ -130,6 +133,7 @@ namespace CrmDemo
             }
             finally {
                 if (usageUnitReader != null) usageUnitReader.Close();
+                if (conn != null) conn.Close();
             }
 
 

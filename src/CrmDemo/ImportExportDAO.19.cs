@@ -57,6 +57,8 @@ namespace CrmDemo
             {
                 if (rdr != null)
                     rdr.Close();
+                if (conn != null)
+                    conn.Close();
             }
             //GL Account
             if (workbook.Sheets.Count < 2)
@@ -82,6 +84,8 @@ namespace CrmDemo
             {
                 if (rdr != null)
                     rdr.Close();
+                if (conn != null)
+                    conn.Close();
             }   
             //data type
             datatypesSheet = workbook.Worksheets.Add(Type.Missing, worksheet1, Type.Missing, Type.Missing);

@@ -58,6 +58,8 @@ namespace CrmDemo
             {
                 if (reader != null)
                     reader.Close();
+                if (conn != null)
+                    conn.Close();
             }
             // A second sheet is added after the last one when the new workbook has only one.
             if (exlWBook.Sheets.Count < 2)
@@ -68,8 +70,8 @@ namespace CrmDemo
             reader = null;
             try
             {
-                // The connection from the contacts query is not closed before this reassignment.
-                // Only the last connection is closed below.
+                // The connection from the contacts query was closed in its finally before this
+                // reassignment. This connection is closed below.
                 conn = CrmDatabase.GetConnection();
                 conn.Open();
                 SqlCommand command = new SqlCommand("select * from LeadSource order by Id", conn);

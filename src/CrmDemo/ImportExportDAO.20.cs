@@ -24,8 +24,8 @@ namespace CrmDemo
             //creating new Spreadsheet
             Excel._Application xlApp = new Excel.Application();
             // A new workbook holds a default set of sheets, which the code below reuses as
-            // Sheets[1] to Sheets[3] before any sheet is added; it relies on at least three being
-            // there.
+            // Sheets[1] to Sheets[3] before any sheet is added; a missing one is added after the
+            // previous one.
             Excel._Workbook xlWorkBook = xlApp.Workbooks.Add(Type.Missing);
 
             Excel._Worksheet cases = null;
@@ -47,9 +47,8 @@ namespace CrmDemo
             try
             {
 
-                // Each block reassigns the shared conn field and opens it, but only the reason
-                // block closes conn; earlier connections are only released when the readers are
-                // closed.
+                // Each block reassigns the shared conn field and opens it, then closes conn again in
+                // its own finally after the reader is closed.
                 conn = CrmDatabase.GetConnection();
                 conn.Open();
                 //cases header start
@@ -81,6 +80,8 @@ namespace CrmDemo
             {
                 if (reader != null)
                     reader.Close();
+                if (conn != null)
+                    conn.Close();
 
             }
 
@@ -89,7 +90,7 @@ namespace CrmDemo
             //************************************case type start**************************
 
             //creating another sheet for lists
-            type = ((Excel._Worksheet)xlWorkBook.Sheets[2]);
+            type = (xlWorkBook.Sheets.Count >= 2 ? (Excel._Worksheet)xlWorkBook.Sheets[2] : (Excel._Worksheet)xlWorkBook.Worksheets.Add(Type.Missing, cases, Type.Missing, Type.Missing));
             type.Name = "CaseType";
             type.Tab.Color = System.Drawing.Color.Green;
 
@@ -114,11 +115,13 @@ namespace CrmDemo
             {
                 if (reader1 != null)
                     reader1.Close();
+                if (conn != null)
+                    conn.Close();
 
             }
             //****************************case type end************************************
             //************************************case status start**************************
-            status = (Excel._Worksheet)xlWorkBook.Sheets[3];
+            status = xlWorkBook.Sheets.Count >= 3 ? (Excel._Worksheet)xlWorkBook.Sheets[3] : (Excel._Worksheet)xlWorkBook.Worksheets.Add(Type.Missing, type, Type.Missing, Type.Missing);
             status.Name = "CaseStatus";
             status.Tab.Color = System.Drawing.Color.Blue;
 
@@ -142,6 +145,8 @@ namespace CrmDemo
             {
                 if (reader2 != null)
                     reader2.Close();
+                if (conn != null)
+                    conn.Close();
 
             }
             //****************************status end************************************
@@ -171,6 +176,8 @@ namespace CrmDemo
             {
                 if (reader3 != null)
                     reader3.Close();
+                if (conn != null)
+                    conn.Close();
 
             }
             //****************************origin end************************************
@@ -201,6 +208,8 @@ namespace CrmDemo
             {
                 if (reader4 != null)
                     reader4.Close();
+                if (conn != null)
+                    conn.Close();
 
             }
             //***************************priority end********************************
@@ -229,7 +238,7 @@ namespace CrmDemo
             {
                 if (reader5 != null)
                     reader5.Close();
-                // This is the only place conn is closed; it also runs if the reason query failed.
+                // As in every block, conn is closed here; it also runs if the reason query failed.
                 if (conn != null)
                     conn.Close();//closing connection is done on every datareader which was using conn object
 

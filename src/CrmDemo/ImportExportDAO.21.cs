@@ -73,7 +73,7 @@ namespace CrmDemo
             }
 
             //Status Sheet
-            sheet2 = oWB.Sheets[2];
+            sheet2 = oWB.Sheets.Count >= 2 ? oWB.Sheets[2] : oWB.Worksheets.Add(Missing.Value, sheet1, Missing.Value, Missing.Value);
             sheet2.Name = "Status";
             sheet2.Tab.Color = Color.Green;
 

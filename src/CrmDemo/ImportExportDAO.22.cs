@@ -69,6 +69,8 @@ namespace CrmDemo
             {
                 if (reader != null)
                     reader.Close();
+                if (conn != null)
+                    conn.Close();
             }
 
             // Sheets is 1-based. The second sheet is used when the new workbook holds one;

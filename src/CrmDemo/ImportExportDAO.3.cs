@@ -61,6 +61,7 @@ namespace CrmDemo
                 // The reader is closed even when filling the sheet throws, which frees the
                 // connection for the next query.
                 if (sqlDataReader != null) sqlDataReader.Close();
+                if (conn != null) conn.Close();
             }
 
 
@@ -88,6 +89,7 @@ namespace CrmDemo
             finally
             {
                 if (sqlRatingsDataReader != null) sqlRatingsDataReader.Close();
+                if (conn != null) conn.Close();
 
             }
 
@@ -113,6 +115,7 @@ namespace CrmDemo
             finally
             {
                 if (sqlTypesDataReader != null) sqlTypesDataReader.Close();
+                if (conn != null) conn.Close();
             }
 
             // Ownership and Industry are added after the last default sheet, so the tabs appear in
@@ -139,6 +142,7 @@ namespace CrmDemo
             finally
             {
                 if (sqlOwnershipDataReader != null) sqlOwnershipDataReader.Close();
+                if (conn != null) conn.Close();
             }
 
             excelindustryworksheet = (Excel.Worksheet)excelworkbook.Worksheets.Add(Type.Missing, excelownershipworksheet, Type.Missing, Type.Missing);

@@ -77,11 +77,12 @@ namespace CrmDemo
             finally
             {
                 if (reader != null) reader.Close();
+                if (conn != null) conn.Close();
             }
 
-            // This assumes a new workbook starts with at least three sheets. Reusing them avoids
-            // adding the Type and LeadSource sheets.
-            excelWorksheet1 = excelWorkbook.Sheets[2];
+            // Default sheets are reused where the new workbook has them; a missing one is added
+            // after the previous sheet.
+            excelWorksheet1 = excelWorkbook.Sheets.Count >= 2 ? excelWorkbook.Sheets[2] : excelWorkbook.Worksheets.Add(System.Reflection.Missing.Value, excelWorksheet, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             excelWorksheet1.Name = "Type";
             excelWorksheet1.Tab.Color = Color.Gray;
 
@@ -111,9 +112,10 @@ namespace CrmDemo
             finally
             {
                 if (reader2 != null) reader2.Close();
+                if (conn != null) conn.Close();
             }
 
-            excelWorksheet2 = excelWorkbook.Sheets[3];
+            excelWorksheet2 = excelWorkbook.Sheets.Count >= 3 ? excelWorkbook.Sheets[3] : excelWorkbook.Worksheets.Add(System.Reflection.Missing.Value, excelWorksheet1, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             excelWorksheet2.Name = "LeadSource";
             excelWorksheet2.Tab.Color = Color.Green;
 
@@ -141,6 +143,7 @@ namespace CrmDemo
             finally
             {
                 if (reader3 != null) reader3.Close();
+                if (conn != null) conn.Close();
             }
 
             // No default fourth sheet is assumed, so Stage is added, and placing it after
@@ -177,7 +180,7 @@ namespace CrmDemo
             finally
             {
                 if (reader4 != null) reader4.Close();
-                // The connection is closed only after the last query.
+                // The connection is closed after each query, this last one included.
                 if (conn != null) conn.Close();
             }
 

@@ -63,9 +63,9 @@ namespace CrmDemo {
                 if (conn != null) conn.Close();
             }
 
-            // Indexes 2 and 3 assume the new workbook starts with at least three sheets; with
-            // fewer, this throws outside any catch and nothing is saved.
-            ws1 = wb.Sheets[2];
+            // Indexes 2 and 3 are used when the new workbook has those sheets; a missing sheet is
+            // added after the previous one.
+            ws1 = wb.Sheets.Count >= 2 ? wb.Sheets[2] : wb.Worksheets.Add(System.Type.Missing, ws, System.Type.Missing, System.Type.Missing);
             ws1.Name = "Manufacturer";
             ws1.Tab.Color = (System.Drawing.Color)System.Drawing.Color.Blue;
 
@@ -84,7 +84,7 @@ namespace CrmDemo {
                 if (conn != null) conn.Close();
             }
 
-            ws2 = wb.Sheets[3];
+            ws2 = wb.Sheets.Count >= 3 ? wb.Sheets[3] : wb.Worksheets.Add(System.Type.Missing, ws1, System.Type.Missing, System.Type.Missing);
             ws2.Name = "ProductCategory";
             ws2.Tab.Color = (System.Drawing.Color)System.Drawing.Color.Orange;
 

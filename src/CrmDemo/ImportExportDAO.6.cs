@@ -50,9 +50,9 @@ namespace CrmDemo
                 if (conn != null) conn.Close();
 
             }
-            // Sheet indexes are 1-based. This line relies on the new workbook already having a
-            // second sheet.
-            wsheet2 = (Worksheet)wbook.Sheets[2];
+            // Sheet indexes are 1-based. A missing second sheet is added after the previous
+            // one.
+            wsheet2 = wbook.Sheets.Count >= 2 ? (Worksheet)wbook.Sheets[2] : (Worksheet)wbook.Worksheets.Add(Missing.Value, wsheet, Missing.Value, Missing.Value);
             wsheet2.Name = "GLAccount";
             wsheet2.Tab.Color = System.Drawing.Color.Blue;
             SqlDataReader dr2 = null;

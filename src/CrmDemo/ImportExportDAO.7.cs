@@ -73,9 +73,9 @@ namespace CrmDemo
 
             #region export Case Type
 
-            // This relies on the new workbook having at least two default sheets. Sheets are
+            // A missing second sheet is added after the previous one. Sheets are
             // indexed from 1.
-            caseType = MyWorkbook.Sheets[2];
+            caseType = MyWorkbook.Sheets.Count >= 2 ? MyWorkbook.Sheets[2] : MyWorkbook.Worksheets.Add(Type.Missing, cases, Type.Missing, Type.Missing);
             caseType.Name = "CaseType";
             caseType.Tab.Color = Color.Green;
             SqlDataReader myReader1 = null;
@@ -102,9 +102,9 @@ namespace CrmDemo
             #endregion
 
             #region export CaseStatus
-            // This relies on at least three default sheets. Later sheets are added with
+            // A missing third sheet is added after the previous one. Later sheets are added with
             // Worksheets.Add instead of by index.
-            caseStatus = MyWorkbook.Sheets[3];
+            caseStatus = MyWorkbook.Sheets.Count >= 3 ? MyWorkbook.Sheets[3] : MyWorkbook.Worksheets.Add(Type.Missing, caseType, Type.Missing, Type.Missing);
             caseStatus.Name = "CaseStatus";
             caseStatus.Tab.Color = Color.Blue;
             SqlDataReader myReader2 = null;

@@ -58,9 +58,9 @@ namespace CrmDemo
                     conn.Close();
                 }
             }
-            // The second sheet is reached by index, so this relies on the new workbook having at
-            // least two sheets; the status export runs even if the solutions query failed.
-            xlWorkSheet2 = xlWorkBook.Sheets[2];
+            // The second sheet is reached by index when there is one, else added after the previous
+            // one; the status export runs even if the solutions query failed.
+            xlWorkSheet2 = xlWorkBook.Sheets.Count >= 2 ? xlWorkBook.Sheets[2] : xlWorkBook.Worksheets.Add(Missing.Value, xlWorkSheet, Missing.Value, Missing.Value);
             xlWorkSheet2.Name = "Status";
             xlWorkSheet2.Tab.Color = System.Drawing.Color.Green;
             SqlDataReader reader2 = null;
