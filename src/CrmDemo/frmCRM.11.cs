@@ -35,14 +35,13 @@ so.TermsAndConditions, so.Description,  so.Created, so.Modified, c.Email, c.Fax,
  inner join UserAccount ua on so.SalesOrderOwnerId = ua.UserId
  left outer join Opportunity o on so.OpportunityId = o.OpportunityId  
  left outer join Quote q on so.QuoteNumber = q.QuoteNumber
-left outer join Contact c on so.AccountId = c.AccountId 
+left outer join Contact c on so.ContactId = c.ContactId 
   left outer join Account a on so.AccountId = a.AccountId 
 left outer join Carrier cr on so.CarrierId = cr.Id   
 left outer join SalesOrderStatus ss on so.StatusId = ss.Id
 left outer join UserAccount ua2 on so.ModifiedBy = ua2.UserId
 where so.SONumber = ", id);
-            // Only this first row is used. Contacts are joined on the account, so an account with
-            // several contacts gives several rows and only one contact is shown. With no matching
+            // Only this first row is used; the contact is the order's own. With no matching
             // SONumber there is no current row, and the ordinal reads below throw.
             dr.Read();
             int recordCount = 0;
