@@ -118,10 +118,17 @@ namespace CrmDemo.Tests
             Save<frmCall>(() => Ui.Click(crm, "btnNewCall_Click"), f =>
             {
                 Ui.Text(f, "txtSubject", call);
+                Ui.Text(f, "txtMinutes", "5");
+                Ui.Text(f, "txtSeconds", "30");
                 Ui.Call(typeof(RecordEditHelper), "SetModule", Ui.Get<ComboBox>(f, "cboModule1"), Ui.Get<ComboBox>(f, "cboRecord1"), "Lead", lead);
             });
             Open("btnActivity_Click", call);
             Assert.Equal(call, Ui.Get<Control>(crm, "lblName").Text);
+            // Minutes then seconds, in the header and in the details.
+            var durations = Ui.Get<System.Collections.Hashtable>(crm, "fieldValueControls").Values.Cast<object>()
+                .Where(c => c is Controls.FieldValueLabelControl || c is Controls.FieldValueEditableControl).Select(c => Ui.Call(c, "getKey"))
+                .Where(k => (string)Ui.Call(k, "getFieldName") == "CallDurationMinutes").Select(k => (string)Ui.Call(k, "getFieldValue"));
+            Assert.Equal(new[] { "5:30", "5:30" }, durations);
             Assert.Empty(Dialogs.Take());
         }
 

@@ -152,6 +152,16 @@ namespace CrmDemo.Tests
             Assert.Equal(3L, Long("select Quantity from QuoteLineItem where QuoteNumber = @p", quote));
             DataGridView quotes = Ui.Get<DataGridView>(crm, "dgvQuotes");
             Assert.Contains(quotes.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => name.Equals(c.Value)));
+
+            // The carrier edits inline in the quote's view, leaving the stage as it was.
+            string stage = Str("select concat(ifnull(QuoteStageId, ''), '|') from Quote where QuoteNumber = @p", quote);
+            Open("btnQuotes_Click", name);
+            Controls.FieldValueEditableControl2 carrier = Ui.Get<System.Collections.Hashtable>(crm, "fieldValueControls").Values.OfType<Controls.FieldValueEditableControl2>()
+                .First(c => (string)Ui.Call(Ui.Call(c, "getKey"), "getFieldName") == "Carrier");
+            Ui.Call(carrier, "linkEdit_LinkClicked", null, null);
+            carrier.setFieldValueCombo("UPS");
+            Ui.Call(carrier, "linkSave_LinkClicked", null, null);
+            Assert.Equal(stage + "UPS", Str("select concat(ifnull(q.QuoteStageId, ''), '|', c.Carrier) from Quote q join Carrier c on c.Id = q.CarrierId where QuoteNumber = @p", quote));
         }
 
         [Fact]
@@ -388,7 +398,10 @@ namespace CrmDemo.Tests
         public void J8_EmailingAnInvoiceAttachesItsPdfAndMarksItSent()
         {
             string name = Uniq("Mail");
-            long invoice = Invoice(name, Account(name));
+            long account = Insert("insert into Account (AccountName) values (@p)", name);
+            client.Scalar("insert into Contact (LastName, Email, AccountId) values (@p, concat('first', @p, '@x.test'), " + account + ")", P(name));
+            client.Scalar("insert into Contact (LastName, Email, AccountId) values (@p, concat(@p, '@x.test'), " + account + ")", P(name));
+            long invoice = Invoice(name, account);   // its contact is the account's second one
             Open("btnInvoices_Click", name);
             Dialogs.On<frmEmail>(f => Ui.Click(f, "btnSend_Click"));
             Ui.Click(crm, "menuSendEmail_Click");
@@ -399,6 +412,7 @@ namespace CrmDemo.Tests
             string mail = MailTo(name + "@x.test");
             Assert.NotNull(mail);
             Assert.Contains("Invoice_" + invoice + ".pdf", mail);
+            Assert.Null(MailTo("first" + name + "@x.test"));
         }
 
         [Fact]

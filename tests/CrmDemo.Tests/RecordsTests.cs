@@ -297,9 +297,14 @@ namespace CrmDemo.Tests
             Open("btnLeads_Click", name);
             Ui.Call(crm, "linkAddCampaigns_LinkClicked", null, null);
             frmAddCampaigns picker = Application.OpenForms.OfType<frmAddCampaigns>().Single();
+            string other = Uniq("Other");   // the picker stays open while another lead is viewed
+            NewLead(other);
+            Open("btnLeads_Click", other);
             Ui.Text(picker, "txtSearch", name);
             Ui.Click(picker, "btnSearch_Click");
             Pick(picker, "dgvCampaigns", campaign, "btnAddToLead_Click");
+            Assert.Equal(0, Grid("dgvCampaigns").Rows.Count);
+            Open("btnLeads_Click", name);
             Assert.Equal(1, Grid("dgvCampaigns").Rows.Count);
             Assert.False(Ui.Get<Control>(crm, "lblNoRecordCampaigns").Visible);
             Assert.Equal(lead, Long("select LeadId from CampaignMember where CampaignId = @p", campaign));
@@ -550,6 +555,14 @@ namespace CrmDemo.Tests
                 Link(Field<Controls.FieldValueLinkControl>(key), "linkFieldValue_LinkClicked");
                 Assert.Equal(name + "@x.test", to);
             }
+            // A task of the contact links the contact's e-mail address too.
+            Dialogs.On<frmTask>(f => { Ui.Text(f, "txtSubject", name); Ui.Click(f, "btnSave_Click"); if (f.Visible) f.Close(); });
+            Ui.Call(crm, "linkNewTask_LinkClicked", null, null);
+            Open("btnActivity_Click", name);
+            to = null;
+            Dialogs.On<frmEmail>(f => { to = Ui.Get<Control>(f, "txtTo").Text; f.Close(); });
+            Link(Field<Controls.FieldValueLinkControl>("Email"), "linkFieldValue_LinkClicked");
+            Assert.Equal(name + "@x.test", to);
 
             NewOpportunity(name + "O");
             Link(Field<Controls.FieldValueLinkControl>("AccountId"), "linkFieldValue_LinkClicked");
@@ -657,6 +670,13 @@ namespace CrmDemo.Tests
             Assert.Equal(90L, Long("select ProbabilityPercentage from Opportunity where OpportunityId = @p", opp));
             Assert.Equal(900m, Convert.ToDecimal(client.Scalar("select ExpectedRevenue from Opportunity where OpportunityId = @p", new SqlParameter("@p", opp))));
             Assert.Equal(6L, Long("select StageId from StageHistory where OpportunityId = @p", opp));
+
+            // Cancel puts back the stage, probability and revenue that the new choice previewed.
+            Link(stage, "linkEdit_LinkClicked");
+            stage.setFieldValueCombo("Closed Lost");
+            Link(stage, "linkCancel_LinkClicked");
+            foreach (string field in new[] { "fvh_Stage", "fv_Stage", "fvh_ProbabilityPercentage", "fv_ProbabilityPercentage", "fvh_ExpectedRevenue", "fv_ExpectedRevenue" })
+                Assert.Equal(field.EndsWith("Stage") ? "Negotiation/Review" : field.EndsWith("Percentage") ? "90" : "900", Ui.Call(Ui.Get<object>(crm, field), "getFieldValueLabel"));
         }
 
         [Fact]
