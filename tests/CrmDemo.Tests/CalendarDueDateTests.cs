@@ -6,7 +6,7 @@ using Xunit;
 
 namespace CrmDemo.Tests
 {
-    /// <summary>Issue 26: an invoice and a sales order due on a day show in the calendar on that day, whatever the time they were saved at.</summary>
+    /// <summary>An invoice and a sales order due on a day show in the calendar on that day, whatever the time they were saved at.</summary>
     [Collection("client")]
     public class CalendarDueDateTests
     {

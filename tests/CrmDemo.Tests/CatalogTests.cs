@@ -7,7 +7,7 @@ using Xunit;
 
 namespace CrmDemo.Tests
 {
-    /// <summary>Products, price books, vendors, cases, solutions (K), activities and calendar (L), expenses (M), alerts.</summary>
+    /// <summary>Products, price books, vendors, cases, solutions, activities and calendar, expenses, alerts.</summary>
     [Collection("client")]
     public class CatalogTests
     {
@@ -56,7 +56,7 @@ namespace CrmDemo.Tests
         CalendarItem[] Items() { return Ui.Get<Calendar>(crm, "calendar1").Items.ToArray(); }
 
         [Fact]
-        public void L1_L2_TaskFromActivitiesIsDueThatDayAndShowsOnItInTheCalendar()
+        public void TaskFromActivitiesIsDueThatDayAndShowsOnItInTheCalendar()
         {
             string subject = Uniq("Task");
             Ui.Click(crm, "btnActivity_Click");
@@ -71,7 +71,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void L_TaskNoteFromTheActivitiesListIsSavedAndKeepsItsTitleWhenEdited()
+        public void TaskNoteFromTheActivitiesListIsSavedAndKeepsItsTitleWhenEdited()
         {
             string subject = Uniq("Note");
             Ui.Click(crm, "btnActivity_Click");
@@ -93,7 +93,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void L1_RecurringEventAndCallAreSavedAndOpenInTheView()
+        public void RecurringEventAndCallAreSavedAndOpenInTheView()
         {
             string subject = Uniq("Event");
             Save<frmEvent>(() => Ui.Click(crm, "btnNewEvent_Click"), f =>
@@ -133,7 +133,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void L3_CalendarMovesByDayWeekAndMonth()
+        public void CalendarMovesByDayWeekAndMonth()
         {
             Ui.Click(crm, "btnCalendar_Click");
             Calendar cal = Ui.Get<Calendar>(crm, "calendar1");
@@ -159,7 +159,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void L4_DoubleClickOpensTheTaskAndItsEditIsSaved()
+        public void DoubleClickOpensTheTaskAndItsEditIsSaved()
         {
             string subject = Uniq("Open");
             Save<frmTask>(() => Ui.Click(crm, "btnNewTask_Click"), f => Ui.Text(f, "txtSubject", subject));
@@ -174,7 +174,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void L5_UserIsInvitedToAnEventWithNoContact()
+        public void UserIsInvitedToAnEventWithNoContact()
         {
             string subject = Uniq("Invite");
             Save<frmEvent>(() => Ui.Click(crm, "btnNewEvent_Click"), f => Ui.Text(f, "txtSubject", subject));
@@ -191,7 +191,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void L6_DueAlertIsShownByTheTimerAndDismissed()
+        public void DueAlertIsShownByTheTimerAndDismissed()
         {
             Assert.True(Ui.Get<Timer>(crm, "timerAlert").Enabled);
             string subject = Uniq("Alert");
@@ -216,7 +216,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void L6_AlertManagerFromToolsMenuListsANewAlert()
+        public void AlertManagerFromToolsMenuListsANewAlert()
         {
             string name = Uniq("Alrt");
             string listed = null;
@@ -231,7 +231,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void K1_ProductCustomFieldValueIsSaved()
+        public void ProductCustomFieldValueIsSaved()
         {
             string field = Uniq("Cf");
             Save<frmCustomField>(() => Ui.Click(crm, "toolStripMenuItem2_Click"), f => { Ui.Text(f, "txtFieldName", field); Ui.Text(f, "txtFieldLabel", field); });
@@ -247,7 +247,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void K2_LeadAndAccountAreCreatedFromTheProductViewAndDeleted()
+        public void LeadAndAccountAreCreatedFromTheProductViewAndDeleted()
         {
             string name = Uniq("Prod");
             long id = NewProduct(name);
@@ -267,7 +267,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void K3_K6_SolutionAndCaseAreCreatedFromTheProductView()
+        public void SolutionAndCaseAreCreatedFromTheProductView()
         {
             string name = Uniq("Prod"), account = Uniq("Acct");
             New<frmAccount>("btnAccounts_Click", f => Ui.Text(f, "txtAccountName", account));
@@ -288,7 +288,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void K4_ProductIsCreatedFromTheVendorView()
+        public void ProductIsCreatedFromTheVendorView()
         {
             string vendor = Uniq("Vend"), product = Uniq("Prod");
             New<frmVendor>("btnVendors_Click", f => Ui.Text(f, "txtVendorName", vendor));
@@ -299,7 +299,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void K_PriceBookIsCreatedAndListed()
+        public void PriceBookIsCreatedAndListed()
         {
             string name = Uniq("Book");
             New<frmPriceBook>("btnPriceBook_Click", f => Ui.Text(f, "txtPriceBookName", name));
@@ -309,7 +309,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void M_ExpenseIsSavedWithItsHistoryAndACategoryIsAdded()
+        public void ExpenseIsSavedWithItsHistoryAndACategoryIsAdded()
         {
             string category = Uniq("Cat");
             Dialogs.On<Form>(f =>
@@ -333,7 +333,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void M1_ReceiptImageIsAttachedToTheExpenseAndShown()
+        public void ReceiptImageIsAttachedToTheExpenseAndShown()
         {
             string reference = Uniq("Rcpt");
             New<frmExpense>("btnExpense_Click", f => { ComboBox c = Ui.Get<ComboBox>(f, "cboCategory"); c.SelectedIndex = c.Items.Count - 1; Ui.Text(f, "txtAmount", "9.99"); Ui.Text(f, "txtReferenceNumber", reference); });

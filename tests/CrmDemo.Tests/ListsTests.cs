@@ -314,7 +314,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void A2_LinkingThisPcToAnExistingClientConfiguresItAndLogsIn()
+        public void LinkingThisPcToAnExistingClientConfiguresItAndLogsIn()
         {
             var settings = Properties.Settings.Default;
             string[] keys = { "CrmServer", "CrmDatabase", "ServerGroup" };
@@ -348,7 +348,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void A6_ExitAsksAndNoKeepsTheApplicationOpen()
+        public void ExitAsksAndNoKeepsTheApplicationOpen()
         {
             Dialogs.Answer = DialogResult.No;
             try { Ui.Click(crm, "exitToolStripMenuItem_Click"); } finally { Dialogs.Answer = DialogResult.OK; }
@@ -357,7 +357,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void A7_AdsFromTheUserProfileDatabaseShowAndRotate()
+        public void AdsFromTheUserProfileDatabaseShowAndRotate()
         {
             Func<string, object[], int> up = (sql, values) =>
             {

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace CrmDemo.Tests
 {
-    /// <summary>Quotes, sales orders, invoices, purchase orders, payments, credits and refunds (J) and their PDFs (issue 13).</summary>
+    /// <summary>Quotes, sales orders, invoices, purchase orders, payments, credits and refunds and their PDFs.</summary>
     [Collection("client")]
     public class OrdersTests
     {
@@ -140,7 +140,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void J1_J14_QuoteFromAccountWithLinesAndTotalDiscount()
+        public void QuoteFromAccountWithLinesAndTotalDiscount()
         {
             string account = Uniq("QAcc"), product = Product(), name = Uniq("Quote");
             long accountId = Account(account);
@@ -165,7 +165,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void J5_J6_QuoteConvertsToSalesOrderThenInvoiceWithItsLines()
+        public void QuoteConvertsToSalesOrderThenInvoiceWithItsLines()
         {
             string account = Uniq("CAcc"), product = Product(), name = Uniq("Conv");
             Account(account);
@@ -189,7 +189,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void J4_PurchaseOrderFromVendorWithLines()
+        public void PurchaseOrderFromVendorWithLines()
         {
             string vendor = Uniq("Vend"), product = Product(), name = Uniq("PO");
             long vendorId = Own("Vendor", "VendorOwnerId", "VendorId", Insert("insert into Vendor (VendorName) values (@p)", vendor));
@@ -204,9 +204,9 @@ namespace CrmDemo.Tests
             Assert.Contains(Ui.Get<DataGridView>(crm, "dgvPurchaseOrders").Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => name.Equals(c.Value)));
         }
 
-        /// <summary>Issue 13: each document's PDF from More Actions ▸ Export to PDF holds its number, lines, totals and the company logo.</summary>
+        /// <summary>Each document's PDF from More Actions ▸ Export to PDF holds its number, lines, totals and the company logo.</summary>
         [Fact]
-        public void J7_ExportToPdfWritesQuoteSalesOrderInvoiceAndPurchaseOrderWithLogo()
+        public void ExportToPdfWritesQuoteSalesOrderInvoiceAndPurchaseOrderWithLogo()
         {
             string logo = Path.Combine(Path.GetTempPath(), Uniq("logo") + ".png");
             using (Bitmap b = new Bitmap(40, 20)) b.Save(logo, ImageFormat.Png);
@@ -260,7 +260,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void J9_RecordPaymentsChangeBalanceAndStatusLogActivityAndMailThanks()
+        public void RecordPaymentsChangeBalanceAndStatusLogActivityAndMailThanks()
         {
             string name = Uniq("Pay");
             long invoice = Invoice(name, Account(name));
@@ -281,7 +281,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void J9_WrongOrEmptyAmountIsRefusedAndOverpaymentNeedsYes()
+        public void WrongOrEmptyAmountIsRefusedAndOverpaymentNeedsYes()
         {
             string name = Uniq("Bad");
             long invoice = Invoice(name, Account(name));
@@ -304,7 +304,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void J10_J11_PaymentsGridEditsPrintsReceiptAndCancels()
+        public void PaymentsGridEditsPrintsReceiptAndCancels()
         {
             string name = Uniq("Grid");
             long invoice = Invoice(name, Account(name));
@@ -332,7 +332,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void J12_AddCommentsLogsAnInvoiceActivity()
+        public void AddCommentsLogsAnInvoiceActivity()
         {
             string name = Uniq("Com");
             long invoice = Invoice(name, Account(name));
@@ -343,7 +343,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void J13_RefundOfAPaidInvoiceLineIsIssuedListedAndPrinted()
+        public void RefundOfAPaidInvoiceLineIsIssuedListedAndPrinted()
         {
             string name = Uniq("Ref"), product = Product();
             long invoice = Invoice(name, Account(name));
@@ -395,7 +395,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void J8_EmailingAnInvoiceAttachesItsPdfAndMarksItSent()
+        public void EmailingAnInvoiceAttachesItsPdfAndMarksItSent()
         {
             string name = Uniq("Mail");
             long account = Insert("insert into Account (AccountName) values (@p)", name);

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace CrmDemo.Tests
 {
-    /// <summary>Issue 7: each record dialog creates a record shown in its list and view, edits it, and refuses an empty required field.</summary>
+    /// <summary>Each record dialog creates a record shown in its list and view, edits it, and refuses an empty required field.</summary>
     [Collection("client")]
     public class RecordDialogsTests
     {

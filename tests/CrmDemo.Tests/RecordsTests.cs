@@ -7,7 +7,7 @@ using Xunit;
 
 namespace CrmDemo.Tests
 {
-    /// <summary>The record view (D), linked activities (E), leads/contacts (F), accounts (G), opportunities (H), campaigns (I).</summary>
+    /// <summary>The record view, linked activities, leads/contacts, accounts, opportunities, campaigns.</summary>
     [Collection("client")]
     public class RecordsTests
     {
@@ -95,7 +95,7 @@ namespace CrmDemo.Tests
         static string Col(DataGridView g, int row, int col) { return Convert.ToString(g.Rows[row].Cells[col].Value); }
 
         [Fact]
-        public void D1_D2_NewLeadOpensInViewAndTextFieldEditsInline()
+        public void NewLeadOpensInViewAndTextFieldEditsInline()
         {
             string name = Uniq("Lead");
             long id = NewLead(name);
@@ -120,7 +120,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void D7_D8_NoteIsAddedEditedAndDeleted()
+        public void NoteIsAddedEditedAndDeleted()
         {
             string name = Uniq("Note");
             long id = NewLead(name);
@@ -147,7 +147,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void D12_DeleteRecordInViewAsksAndRemovesIt()
+        public void DeleteRecordInViewAsksAndRemovesIt()
         {
             string name = Uniq("Del");
             long id = NewAccount(name);
@@ -161,7 +161,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void F1_ConvertLeadMakesAccountContactAndOpportunity()
+        public void ConvertLeadMakesAccountContactAndOpportunity()
         {
             string name = Uniq("Conv");
             long id = NewLead(name);
@@ -195,7 +195,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void D3_DropDownFieldEditsInline()
+        public void DropDownFieldEditsInline()
         {
             string name = Uniq("Combo");
             long id = NewLead(name);
@@ -210,7 +210,7 @@ namespace CrmDemo.Tests
 
 
         [Fact]
-        public void D4_DateFieldEditsInline()
+        public void DateFieldEditsInline()
         {
             long opp = NewOpportunity(Uniq("Date"));
             bool full = Ui.Get<Control>(crm, "flowLayoutPanel2").Visible;
@@ -229,7 +229,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void D9_D11_AttachmentIsStoredListedAndDeleted()
+        public void AttachmentIsStoredListedAndDeleted()
         {
             string name = Uniq("Att");
             long id = NewLead(name);
@@ -247,7 +247,7 @@ namespace CrmDemo.Tests
 
 
         [Fact]
-        public void D10_AttachmentIsDownloadedAndViewed()
+        public void AttachmentIsDownloadedAndViewed()
         {
             string name = Uniq("Dl");
             long id = NewLead(name);
@@ -273,7 +273,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void F2_ProductOfInterestIsAddedAndRemoved()
+        public void ProductOfInterestIsAddedAndRemoved()
         {
             string name = Uniq("Prod");
             long lead = NewLead(name);
@@ -289,7 +289,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void F3_I3_LeadJoinsCampaignStatusChangesAndMembershipIsRemoved()
+        public void LeadJoinsCampaignStatusChangesAndMembershipIsRemoved()
         {
             string name = Uniq("Camp");
             long campaign = NewCampaign(name);
@@ -321,7 +321,7 @@ namespace CrmDemo.Tests
 
 
         [Fact]
-        public void F4_D16_MailToTheLeadIsSentLoggedViewedAndDeleted()
+        public void MailToTheLeadIsSentLoggedViewedAndDeleted()
         {
             string name = Uniq("Mail");
             long id = NewLead(name);
@@ -342,7 +342,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void G1_G2_H1_AccountGetsMemberAccountContactAndOpportunity()
+        public void AccountGetsMemberAccountContactAndOpportunity()
         {
             string name = Uniq("Acc");
             long account = NewAccount(name);
@@ -373,7 +373,7 @@ namespace CrmDemo.Tests
 
 
         [Fact]
-        public void G3_G4_RefundIsIssuedAndCreditsApplyThroughClickHere()
+        public void RefundIsIssuedAndCreditsApplyThroughClickHere()
         {
             string name = Uniq("Cred");
             long account = NewAccount(name);
@@ -395,7 +395,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void H3_CompetitorIsAddedEditedAndDeleted()
+        public void CompetitorIsAddedEditedAndDeleted()
         {
             string name = Uniq("Opp");
             long opp = NewOpportunity(name);
@@ -411,7 +411,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void I1_I2_CampaignGetsNewAndExistingMembers()
+        public void CampaignGetsNewAndExistingMembers()
         {
             string name = Uniq("Mem");
             long campaign = NewCampaign(name);
@@ -442,7 +442,7 @@ namespace CrmDemo.Tests
 
         /// <summary>The record view scrolls down to its last section after an Account view was left part-way scrolled.</summary>
         [Fact]
-        public void D_LastSectionScrollsIntoSightAfterAnAccountView()
+        public void LastSectionScrollsIntoSightAfterAnAccountView()
         {
             string name = Uniq("Scroll");
             NewAccount(name);
@@ -472,7 +472,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void H_AccountOpportunitiesShowEachValueInItsColumn()
+        public void AccountOpportunitiesShowEachValueInItsColumn()
         {
             string name = Uniq("OppT");
             long account = NewAccount(name);
@@ -486,7 +486,7 @@ namespace CrmDemo.Tests
 
 
         [Fact]
-        public void I4_TemplateIsMadeAttachedToTheCampaignAndEdited()
+        public void TemplateIsMadeAttachedToTheCampaignAndEdited()
         {
             string name = Uniq("Tpl");
             long campaign = NewCampaign(name);
@@ -512,7 +512,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void D5_D13_YesNoFieldEditsInlineAndEditButtonOpensTheRecord()
+        public void YesNoFieldEditsInlineAndEditButtonOpensTheRecord()
         {
             string name = Uniq("Opt");
             long id = NewContact(name);
@@ -531,7 +531,7 @@ namespace CrmDemo.Tests
 
 
         [Fact]
-        public void D6_FieldLinksOpenOwnerEmailWebsiteAndRelatedRecord()
+        public void FieldLinksOpenOwnerEmailWebsiteAndRelatedRecord()
         {
             string name = Uniq("Link");
             NewLead(name);
@@ -571,7 +571,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void D14_OrganizeViewHidesARelatedSection()
+        public void OrganizeViewHidesARelatedSection()
         {
             var views = (System.Configuration.ApplicationSettingsBase)typeof(frmCRM).Assembly.GetType("CrmDemo.ModuleViewSettings").GetProperty("Default").GetValue(null);
             var saved = new[] { "LeadSelected", "LeadUnselected" }.Select(k => new System.Collections.Specialized.StringCollection()).ToArray();
@@ -593,7 +593,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void E1_E2_TaskLinkedToRecordIsListedAndClosed()
+        public void TaskLinkedToRecordIsListedAndClosed()
         {
             string name = Uniq("Task");
             long id = NewContact(name);
@@ -613,7 +613,7 @@ namespace CrmDemo.Tests
 
 
         [Fact]
-        public void E2_ActivityGridsEditOpenAndDelete()
+        public void ActivityGridsEditOpenAndDelete()
         {
             string name = Uniq("Act");
             NewContact(name);
@@ -646,7 +646,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void E2_ActivitySubjectOpensTheActivity()
+        public void ActivitySubjectOpensTheActivity()
         {
             string name = Uniq("Subj");
             NewContact(name);
@@ -658,7 +658,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void H2_StageChangeRecomputesProbabilityAndRevenue()
+        public void StageChangeRecomputesProbabilityAndRevenue()
         {
             string name = Uniq("Stage");
             long opp = NewOpportunity(name);
@@ -680,7 +680,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void H4_ContactRoleIsMappedAndRemoved()
+        public void ContactRoleIsMappedAndRemoved()
         {
             string name = Uniq("Role");
             long account = NewAccount(name);
@@ -709,7 +709,7 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
-        public void J2_J3_AccountGetsSalesOrderWhichGetsInvoiceAndBothAreDeleted()
+        public void AccountGetsSalesOrderWhichGetsInvoiceAndBothAreDeleted()
         {
             string name = Uniq("SO");
             long account = NewAccount(name);

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace CrmDemo.Tests
 {
-    /// <summary>E-mail (N), import/export (Q), tools and administration (R), help (S), session and PIN jobs of issue 8.</summary>
+    /// <summary>E-mail, import/export, tools and administration, help, session and PIN jobs.</summary>
     [Collection("client")]
     public class ToolsTests
     {
