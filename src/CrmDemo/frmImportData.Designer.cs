@@ -1,241 +1,155 @@
-using System.Data.OleDb;
 using System;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace CrmDemo
 {
-    partial class frmImportData
+    /// <summary>
+    /// Designer part of the import dialog (its fields are in frmImportDataOld.cs) and the Import
+    /// click: pick a spreadsheet, check its header row, then import the chosen module's rows.
+    /// </summary>
+    public partial class frmImportData : Form
     {
-        private bool isValidProductExcelSheet(string fileLocation)
+        protected override void Dispose(bool disposing)
         {
-            Excel.Workbook excelWorkBook = null;
-            Excel.Application excelApplication = null;
-            Excel.Worksheet excelSheet = null;
-            bool isValidColumnCount = false;
-            bool isValidColumnDetails = false;
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.label1 = new System.Windows.Forms.Label();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.rdoLeads = new System.Windows.Forms.RadioButton();
+            this.rdoContacts = new System.Windows.Forms.RadioButton();
+            this.rdoAccounts = new System.Windows.Forms.RadioButton();
+            this.rdoOpportunities = new System.Windows.Forms.RadioButton();
+            this.rdoProducts = new System.Windows.Forms.RadioButton();
+            this.rdoVendors = new System.Windows.Forms.RadioButton();
+            this.rdoCases = new System.Windows.Forms.RadioButton();
+            this.rdoSolutions = new System.Windows.Forms.RadioButton();
+            this.rdoExpenses = new System.Windows.Forms.RadioButton();
+            this.btnImport = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
+            this.panel1.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panel1, label1
+            // 
+            this.panel1.BackColor = System.Drawing.Color.White;
+            this.panel1.Controls.Add(this.label1);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(384, 44);
+            this.label1.Location = new System.Drawing.Point(12, 8);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(360, 30);
+            this.label1.Text = "Choose the data to import, click Import and select its spreadsheet (made from the import template).";
+            // 
+            // groupBox1 with the module radio buttons, three to a row
+            // 
+            System.Windows.Forms.RadioButton[] modules = { this.rdoLeads, this.rdoContacts, this.rdoAccounts, this.rdoOpportunities,
+                this.rdoProducts, this.rdoVendors, this.rdoCases, this.rdoSolutions, this.rdoExpenses };
+            string[] names = { "Leads", "Contacts", "Accounts", "Opportunities", "Products", "Vendors", "Cases", "Solutions", "Expenses" };
+            for (int i = 0; i < modules.Length; i++)
+            {
+                modules[i].AutoSize = true;
+                modules[i].Location = new System.Drawing.Point(16 + (i % 3) * 115, 24 + (i / 3) * 28);
+                modules[i].Name = "rdo" + names[i];
+                modules[i].TabIndex = i;
+                modules[i].Text = names[i];
+                modules[i].UseVisualStyleBackColor = true;
+                this.groupBox1.Controls.Add(modules[i]);
+            }
+            this.rdoLeads.Checked = true;
+            this.groupBox1.Location = new System.Drawing.Point(12, 54);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(360, 110);
+            this.groupBox1.TabIndex = 0;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Data";
+            // 
+            // btnImport
+            // 
+            this.btnImport.Location = new System.Drawing.Point(216, 176);
+            this.btnImport.Name = "btnImport";
+            this.btnImport.Size = new System.Drawing.Size(75, 23);
+            this.btnImport.TabIndex = 1;
+            this.btnImport.Text = "Import";
+            this.btnImport.UseVisualStyleBackColor = true;
+            this.btnImport.Click += new System.EventHandler(this.btnImport_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(297, 176);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(75, 23);
+            this.btnClose.TabIndex = 2;
+            this.btnClose.Text = "Close";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // frmImportData
+            // 
+            this.AcceptButton = this.btnImport;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.btnClose;
+            this.ClientSize = new System.Drawing.Size(384, 212);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.btnImport);
+            this.Controls.Add(this.btnClose);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmImportData";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Import Data";
+            this.panel1.ResumeLayout(false);
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Asks for the spreadsheet; a cancelled dialog imports nothing. The module's sheet check
+        /// (column count and header order) shows its own message and stops a bad sheet; Contacts
+        /// have no check, so their rows go straight to the import, which reports each bad row.
+        /// </summary>
+        private void btnImport_Click(object sender, EventArgs e)
+        {
+            importFileLocation = null;
+            browseExcelFile();
+            if (importFileLocation == null)
+            {
+                return;
+            }
+            string file = importFileLocation;
+            Cursor = Cursors.WaitCursor;
             try
             {
-                excelApplication = new Excel.Application();
-                excelApplication.Visible = false;
-                excelWorkBook = excelApplication.Workbooks.Open(fileLocation);
-                excelSheet = (Excel.Worksheet)excelWorkBook.Sheets[1];
-                Excel.Range excelRange = excelSheet.UsedRange;
-                int noOfColumns = excelRange.Columns.Count;
-                if (noOfColumns == 22)
-                {
-                    isValidColumnCount = true;
-                }
-                else
-                {
-                    isValidColumnCount = false;
-                    MessageBox.Show("The number of columns should be " + 22 + " for the Product spreadsheet. Please refer to the Product Import Template. Import Failed");
-                }
-                string productName = excelSheet.Cells[1, 1].Text.ToString().ToUpper();
-                if (productName == "PRODUCTNAME")
-                {
-                    string productCode = excelSheet.Cells[1, 2].Text.ToString().ToUpper();
-                    if (productCode == "PRODUCTCODE")
-                    {
-                        string productAvaialble = excelSheet.Cells[1, 3].Text.ToString().ToUpper();
-                        if (productAvaialble == "PRODUCTACTIVE")
-                        {
-                            string vendorId = excelSheet.Cells[1, 4].Text.ToString().ToUpper();
-                            if (vendorId == "VENDORID")
-                            {
-                                string manufacturerId = excelSheet.Cells[1, 5].Text.ToString().ToUpper();
-                                if (manufacturerId == "MANUFACTURERID")
-                                {
-                                    string productCategoryId = excelSheet.Cells[1, 6].Text.ToString().ToUpper();
-                                    if (productCategoryId == "PRODUCTCATEGORYID")
-                                    {
-                                        string salesStartDate = excelSheet.Cells[1, 7].Text.ToString().ToUpper();
-                                        if (salesStartDate == "SALESSTARTDATE")
-                                        {
-                                            string salesEndDate = excelSheet.Cells[1, 8].Text.ToString().ToUpper();
-                                            if (salesEndDate == "SALESENDDATE")
-                                            {
-                                                string supportStartDate = excelSheet.Cells[1, 9].Text.ToString().ToUpper();
-                                                if (supportStartDate == "SUPPORTSTARTDATE")
-                                                {
-                                                    string supportExpiryDate = excelSheet.Cells[1, 10].Text.ToString().ToUpper();
-                                                    if (supportExpiryDate == "SUPPORTEXPIRYDATE")
-                                                    {
-                                                        string unitPrice = excelSheet.Cells[1, 11].Text.ToString().ToUpper();
-                                                        if (unitPrice == "UNITPRICE")
-                                                        {
-                                                            string commissionRate = excelSheet.Cells[1, 12].Text.ToString().ToUpper();
-                                                            if (commissionRate == "COMMISSIONRATE")
-                                                            {
-                                                                string tax = excelSheet.Cells[1, 13].Text.ToString().ToUpper();
-                                                                if (tax == "TAX")
-                                                                {
-                                                                    string taxable = excelSheet.Cells[1, 14].Text.ToString().ToUpper();
-                                                                    if (taxable == "TAXABLE")
-                                                                    {
-                                                                        string usageUnitId = excelSheet.Cells[1, 15].Text.ToString().ToUpper();
-                                                                        if (usageUnitId == "USAGEUNITID")
-                                                                        {
-                                                                            string quantityOrdered = excelSheet.Cells[1, 16].Text.ToString().ToUpper();
-                                                                            if (quantityOrdered == "QUANTITYORDERED")
-                                                                            {
-                                                                                string quantityInStock = excelSheet.Cells[1, 17].Text.ToString().ToUpper();
-                                                                                if (quantityInStock == "QUANTITYINSTOCK")
-                                                                                {
-                                                                                    string reorderLevel = excelSheet.Cells[1, 18].Text.ToString().ToUpper();
-                                                                                    if (reorderLevel == "REORDERLEVEL")
-                                                                                    {
-                                                                                        string handler = excelSheet.Cells[1, 19].Text.ToString().ToUpper();
-                                                                                        if (handler == "HANDLER")
-                                                                                        {
-                                                                                            string quantityInDemand = excelSheet.Cells[1, 20].Text.ToString().ToUpper();
-                                                                                            if (quantityInDemand == "QUANTITYINDEMAND")
-                                                                                            {
-                                                                                                string description = excelSheet.Cells[1, 21].Text.ToString().ToUpper();
-                                                                                                if (description == "DESCRIPTION")
-                                                                                                {
-                                                                                                    string barcode = excelSheet.Cells[1, 22].Text.ToString().ToUpper();
-                                                                                                    if (barcode == "BARCODE")
-                                                                                                    {
-                                                                                                        isValidColumnDetails = true;
-                                                                                                    }
-                                                                                                    else
-                                                                                                    {
-                                                                                                        isValidColumnDetails = false;
-                                                                                                    }
-                                                                                                }
-                                                                                                else
-                                                                                                {
-                                                                                                    isValidColumnDetails = false;
-                                                                                                }
-                                                                                            }
-                                                                                            else
-                                                                                            {
-                                                                                                isValidColumnDetails = false;
-                                                                                            }
-                                                                                        }
-                                                                                        else
-                                                                                        {
-                                                                                            isValidColumnDetails = false;
-                                                                                        }
-                                                                                    }
-                                                                                    else
-                                                                                    {
-                                                                                        isValidColumnDetails = false;
-                                                                                    }
-                                                                                }
-                                                                                else
-                                                                                {
-                                                                                    isValidColumnDetails = false;
-                                                                                }
-                                                                            }
-                                                                            else
-                                                                            {
-                                                                                isValidColumnDetails = false;
-                                                                            }
-                                                                        }
-                                                                        else
-                                                                        {
-                                                                            isValidColumnDetails = false;
-                                                                        }
-                                                                    }
-                                                                    else
-                                                                    {
-                                                                        isValidColumnDetails = false;
-                                                                    }
-                                                                }
-                                                                else
-                                                                {
-                                                                    isValidColumnDetails = false;
-                                                                }
-                                                            }
-                                                            else
-                                                            {
-                                                                isValidColumnDetails = false;
-                                                            }
-                                                        }
-                                                        else
-                                                        {
-                                                            isValidColumnDetails = false;
-                                                        }
-                                                    }
-                                                    else
-                                                    {
-                                                        isValidColumnDetails = false;
-                                                    }
-                                                }
-                                                else
-                                                {
-                                                    isValidColumnDetails = false;
-                                                }
-                                            }
-                                            else
-                                            {
-                                                isValidColumnDetails = false;
-                                            }
-                                        }
-                                        else
-                                        {
-                                            isValidColumnDetails = false;
-                                        }
-                                    }
-                                    else
-                                    {
-                                        isValidColumnDetails = false;
-                                    }
-                                }
-                                else
-                                {
-                                    isValidColumnDetails = false;
-                                }
-                            }
-                            else
-                            {
-                                isValidColumnDetails = false;
-                            }
-                        }
-                        else
-                        {
-                            isValidColumnDetails = false;
-                        }
-                    }
-                    else
-                    {
-                        isValidColumnDetails = false;
-                    }
-                }
-                else
-                {
-                    isValidColumnDetails = false;
-                }
-                if (isValidColumnDetails)
-                {
-                    isValidColumnDetails = true;
-                }
-                else
-                {
-                    MessageBox.Show("The order of columns should be according to the Product Import Template. Import Failed");
-                }
+                if (rdoLeads.Checked) { if (isValidLeadExcelSheet(file)) ImportExportDAO.importLeads(file); }
+                else if (rdoContacts.Checked) ImportExportDAO.importContacts(file);
+                else if (rdoAccounts.Checked) { if (isValidAccountExcelSheet(file)) ImportExportDAO.importAccounts(file); }
+                else if (rdoOpportunities.Checked) { if (isValidOpportunityExcelSheet(file)) ImportExportDAO.importOpportunities(file); }
+                else if (rdoProducts.Checked) { if (isValidProductExcelSheet(file)) ImportExportDAO.importProducts(file); }
+                else if (rdoVendors.Checked) { if (isValidVendorExcelSheet(file)) ImportExportDAO.importVendors(file); }
+                else if (rdoCases.Checked) { if (isValidCaseExcelSheet(file)) ImportExportDAO.importCases(file); }
+                else if (rdoSolutions.Checked) { if (isValidSolutionExcelSheet(file)) ImportExportDAO.importSolutions(file); }
+                else if (rdoExpenses.Checked) { if (isValidExpenseExcelSheet(file)) ImportExportDAO.importExpenses(file); }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
-                if (excelApplication != null)
-                {
-                    excelApplication.Quit();
-                    NAR(excelApplication);
-                }
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
-            }
-            if (isValidColumnCount && isValidColumnDetails)
-            {
-                return true;
-            }
-            else
-            {
-                return false;
+                Cursor = Cursors.Default;
             }
         }
     }
