@@ -27,7 +27,7 @@ namespace CrmDemo
         }
 
         /// <summary>
-        /// Imported under the name Action by frmCRM.25.cs; it has no members.
+        /// Imported under the name Action by frmCRM.RelatedListsAndActivities.cs; it has no members.
         /// </summary>
         public enum Action
         {

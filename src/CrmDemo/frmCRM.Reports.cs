@@ -5,7 +5,7 @@ namespace CrmDemo
 {
     /// <summary>
     /// Reports menu handlers of the Sales, Invoice/Receivables, Payments Received and Expenses
-    /// submenus (wired in frmCRM.5.Designer.cs).
+    /// submenus (wired in frmCRM.MenuAndToolbar.Designer.cs).
     /// </summary>
     public partial class frmCRM : Form
     {
