@@ -382,7 +382,7 @@ namespace CrmDemo
             {
                 sn++;
                 string productName = DataReaderUtils.GetStringOrNull(myreader, 2);
-                string priceperunit = (DataReaderUtils.GetInt32OrNull(myreader, 3)).ToString();
+                string quantityInStock = (DataReaderUtils.GetInt32OrNull(myreader, 3)).ToString();
                 string quantity = (DataReaderUtils.GetInt32OrNull(myreader, 4)).ToString();
                 string UPU = DataReaderUtils.GetDecimalOrNull(myreader, 5);
                 string LPU = DataReaderUtils.GetDecimalOrNull(myreader, 6);
@@ -393,10 +393,10 @@ namespace CrmDemo
                 string tax = DataReaderUtils.GetDecimalOrNull(myreader, 11);
                 string netTotal = DataReaderUtils.GetDecimalOrNull(myreader, 12);
 
-                LineItemControl lineItem = new LineItemControl(sn.ToString(), productName, priceperunit, quantity, UPU, LPU, description, lineTotal, discount, totalDiscount, tax, netTotal);
+                LineItemControl lineItem = new LineItemControl(sn.ToString(), productName, quantityInStock, quantity, UPU, LPU, description, lineTotal, discount, totalDiscount, tax, netTotal);
                 flpProductDetails.Controls.Add(lineItem);
 
-                productDetail.Add(new LineItemForPrint(productName, priceperunit, quantity, UPU, LPU, productName, lineTotal));
+                productDetail.Add(new LineItemForPrint(productName, quantityInStock, quantity, UPU, LPU, productName, lineTotal));
             }
             pdf.setLineItems(productDetail);
             string sub = DataReaderUtils.GetDecimalOrNull(reader, 26);

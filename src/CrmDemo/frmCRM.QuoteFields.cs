@@ -731,8 +731,8 @@ namespace CrmDemo
             // second "2".
             int loopCounter = 0;
 
-            String pdf_qliSerialNumber, pdf_qliProductId, pdf_qliQuantityInStock, pdf_qliUnitPrice, pdf_qliProductDescription, pdf_qliListPrice, pdf_qliMrp,
-                   qliLineTotal, qliDiscount, qliTotalAfterDiscount, qliTax;
+            String pdf_qliQuantityInStock, pdf_qliLineTotal, pdf_qliQuantity, pdf_qliUnitPrice, pdf_qliProductName, pdf_qliListPrice, pdf_qliDescription,
+                   qliDiscount, qliTotalAfterDiscount, qliTax, qliNetTotal;
 
             List<DataModel.LineItemForPrint> li = new List<DataModel.LineItemForPrint>();
 
@@ -748,26 +748,26 @@ namespace CrmDemo
             {
                 loopCounter = loopCounter + 1;
 
-                pdf_qliProductDescription = DataReaderUtils.GetStringOrNull(rPostSales, 2);
-                pdf_qliSerialNumber = DataReaderUtils.GetInt32OrNull(rPostSales, 3).ToString();
-                pdf_qliQuantityInStock = DataReaderUtils.GetInt32OrNull(rPostSales, 4).ToString();
+                pdf_qliProductName = DataReaderUtils.GetStringOrNull(rPostSales, 2);
+                pdf_qliQuantityInStock = DataReaderUtils.GetInt32OrNull(rPostSales, 3).ToString();
+                pdf_qliQuantity = DataReaderUtils.GetInt32OrNull(rPostSales, 4).ToString();
                 pdf_qliUnitPrice = StringUtils.roundOff2Decimal(DataReaderUtils.GetDecimalOrNull(rPostSales, 5));
                 pdf_qliListPrice = StringUtils.roundOff2Decimal(DataReaderUtils.GetDecimalOrNull(rPostSales, 6));
-                pdf_qliMrp = DataReaderUtils.GetStringOrNull(rPostSales, 7);
-                pdf_qliProductId = StringUtils.roundOff2Decimal(DataReaderUtils.GetDecimalOrNull(rPostSales, 8));
-                qliLineTotal = StringUtils.roundOff2Decimal(DataReaderUtils.GetDecimalOrNull(rPostSales, 9));
-                qliDiscount = StringUtils.roundOff2Decimal(DataReaderUtils.GetDecimalOrNull(rPostSales, 10));
-                qliTotalAfterDiscount = StringUtils.roundOff2Decimal(DataReaderUtils.GetDecimalOrNull(rPostSales, 11));
-                qliTax = StringUtils.roundOff2Decimal(DataReaderUtils.GetDecimalOrNull(rPostSales, 12));
+                pdf_qliDescription = DataReaderUtils.GetStringOrNull(rPostSales, 7);
+                pdf_qliLineTotal = StringUtils.roundOff2Decimal(DataReaderUtils.GetDecimalOrNull(rPostSales, 8));
+                qliDiscount = StringUtils.roundOff2Decimal(DataReaderUtils.GetDecimalOrNull(rPostSales, 9));
+                qliTotalAfterDiscount = StringUtils.roundOff2Decimal(DataReaderUtils.GetDecimalOrNull(rPostSales, 10));
+                qliTax = StringUtils.roundOff2Decimal(DataReaderUtils.GetDecimalOrNull(rPostSales, 11));
+                qliNetTotal = StringUtils.roundOff2Decimal(DataReaderUtils.GetDecimalOrNull(rPostSales, 12));
 
-                Controls.LineItemControl lic = new Controls.LineItemControl(loopCounter.ToString(), pdf_qliProductDescription, pdf_qliSerialNumber,
-                                                                              pdf_qliQuantityInStock, pdf_qliUnitPrice, pdf_qliListPrice, pdf_qliMrp, pdf_qliProductId,
-                                                                              qliLineTotal, qliDiscount, qliTotalAfterDiscount, qliTax);
+                Controls.LineItemControl lic = new Controls.LineItemControl(loopCounter.ToString(), pdf_qliProductName, pdf_qliQuantityInStock,
+                                                                              pdf_qliQuantity, pdf_qliUnitPrice, pdf_qliListPrice, pdf_qliDescription, pdf_qliLineTotal,
+                                                                              qliDiscount, qliTotalAfterDiscount, qliTax, qliNetTotal);
                 // Screen order follows reader order, and the printed list below is built in the
                 // same order.
                 flpProductDetails.Controls.Add(lic);
 
-                li.Add(new DataModel.LineItemForPrint(pdf_qliProductDescription, pdf_qliSerialNumber, pdf_qliQuantityInStock, pdf_qliUnitPrice, pdf_qliListPrice, pdf_qliProductDescription, pdf_qliProductId));
+                li.Add(new DataModel.LineItemForPrint(pdf_qliProductName, pdf_qliQuantityInStock, pdf_qliQuantity, pdf_qliUnitPrice, pdf_qliListPrice, pdf_qliProductName, pdf_qliLineTotal));
             }
 
 

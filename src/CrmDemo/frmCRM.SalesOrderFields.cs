@@ -559,22 +559,22 @@ where soli.SONumber =  ", id);
                 _lineItemCounter += 1;
 
                 string productName = DataReaderUtils.GetStringOrNull(dr1, 2);
-                string productId = DataReaderUtils.GetInt32OrNull(dr1, 3).ToString();
-                string qtyInStock = DataReaderUtils.GetInt32OrNull(dr1, 4).ToString();
-                string qty = DataReaderUtils.GetDecimalOrNull(dr1, 5);
+                string qtyInStock = DataReaderUtils.GetInt32OrNull(dr1, 3).ToString();
+                string qty = DataReaderUtils.GetInt32OrNull(dr1, 4).ToString();
+                string unitPrice = DataReaderUtils.GetDecimalOrNull(dr1, 5);
                 string listPrice = DataReaderUtils.GetDecimalOrNull(dr1, 6);
                 string description = DataReaderUtils.GetStringOrNull(dr1, 7);
                 string total = DataReaderUtils.GetDecimalOrNull(dr1, 8);
                 string discount = DataReaderUtils.GetDecimalOrNull(dr1, 9);
-                string netTotal = DataReaderUtils.GetDecimalOrNull(dr1, 10);
+                string totalAfterDiscount = DataReaderUtils.GetDecimalOrNull(dr1, 10);
                 string tax = DataReaderUtils.GetDecimalOrNull(dr1, 11);
                 string lineItemNetTotal = DataReaderUtils.GetDecimalOrNull(dr1, 12);
-                LineItemControl LIFVC_productName = new CrmDemo.Controls.LineItemControl(_lineItemCounter.ToString(), productName, productId,
-                    qtyInStock, qty, listPrice, description, total, discount, netTotal, tax, lineItemNetTotal);
+                LineItemControl LIFVC_productName = new CrmDemo.Controls.LineItemControl(_lineItemCounter.ToString(), productName, qtyInStock,
+                    qty, unitPrice, listPrice, description, total, discount, totalAfterDiscount, tax, lineItemNetTotal);
                 flpProductDetails.Controls.Add(LIFVC_productName);
                 // Each line is collected for the printout in the same order as it appears in the
                 // panel.
-                ldetails.Add(new LineItemForPrint(productName, productId, qtyInStock, qty, listPrice, productName, total));
+                ldetails.Add(new LineItemForPrint(productName, qtyInStock, qty, unitPrice, listPrice, productName, total));
             }
             // The printout gets the line list only after every row has been read.
             pdf.setLineItems(ldetails);
