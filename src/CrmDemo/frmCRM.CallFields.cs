@@ -17,7 +17,11 @@ namespace CrmDemo
 				+ " from call c inner join UserAccount ua on c.CallOwnerId = ua.UserId left outer join UserAccount ua2 on c.ModifiedBy = ua2.UserId left outer join CallPurpose cp on c.CallPurposeId = cp.Id where c.CallId = " + id;
             conn = CrmDatabase.GetConnection();
 			SqlDataReader reader = sqlDataReader(sqlStr);
-			reader.Read();
+			if (!reader.Read())
+			{
+				reader.Close();
+				return;
+			}
 			string callFrom = DataReaderUtils.GetStringOrNull(reader, 5);
 			string relTo = DataReaderUtils.GetStringOrNull(reader, 7);
 

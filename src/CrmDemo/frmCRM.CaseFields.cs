@@ -49,7 +49,11 @@ namespace CrmDemo
             SqlDataReader cs = sqlDataReader(sql, id);
             
             // Moves to the first and only expected row; every ordinal read below reads that row.
-            cs.Read();
+            if (!cs.Read())
+            {
+                cs.Close();
+                return;
+            }
             //mandatory fields
             Controls.FieldNameLabelControl fieldName2 = new Controls.FieldNameLabelControl(0);
             fieldName2.setFieldNameLabel("Product Name");

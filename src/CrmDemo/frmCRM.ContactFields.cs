@@ -51,7 +51,11 @@ namespace CrmDemo {
             // row. The owner is an inner join, so a row comes back only when the owner exists in
             // UserAccount. Account, vendor, lead source and modifier are outer joins, so their
             // columns are null when there is no match and go through the null-tolerant helpers.
-            reader.Read();
+            if (!reader.Read())
+            {
+                reader.Close();
+                return;
+            }
             // k numbers the name labels in creation order, from 0 for Contact Owner to 38 for
             // Description. The value keys below use i in exactly the same order, so each label and
             // its value share a number: Phone is 2 for both and Other Zip is 35 for both. Adding a

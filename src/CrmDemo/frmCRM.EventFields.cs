@@ -47,7 +47,11 @@ namespace CrmDemo
 
             SqlDataReader myReader = sqlDataReader(selectQuery, id);
 
-            myReader.Read();
+            if (!myReader.Read())
+            {
+                myReader.Close();
+                return;
+            }
 
             // Module1 and Module2 are read before the label controls are built, because they
             // decide which module labels exist.

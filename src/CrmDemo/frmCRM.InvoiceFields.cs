@@ -80,7 +80,11 @@ namespace CrmDemo
             // invoice number exists and its InvoiceOwnerId matches a UserAccount, because that
             // join is inner. The contact is joined on the invoice's ContactId, so contact name, id,
             // email and fax all come from the invoice's own contact.
-            reader.Read();
+            if (!reader.Read())
+            {
+                reader.Close();
+                return;
+            }
             
             // key numbers the 35 label controls from 0 to 34 in creation order.
             int key = 0;

@@ -29,7 +29,11 @@ namespace CrmDemo
             // when either part is null.
             SqlDataReader reader = sqlDataReader(@"select l.LeadId, ua.FirstName + ' ' + ua.LastName As FullName, l.Company, l.FirstName, l.LastName, l.Title, l.Email,l.Phone, l.Fax, l.Cell, l.Website, ls.Source, lst.Status, i.industry, l.NoOfEmployees, l.AnnualRevenue, r.Rating, l.EmailOptOut,l.SkypeId, l.SecondaryEmail, l.Street, l.City, l.State, l.Zip, l.Country, l.Description,  l.Created,l.Modified, ua2.FirstName + ' ' + ua2.LastName As ModifiedBy, ua.UserId, ua2.UserId from Lead l left outer join UserAccount ua on l.LeadOwnerId = ua.UserId left outer join LeadSource ls on l.LeadSourceId = ls.Id left outer join LeadStatus lst on l.LeadStatusId = lst.Id left outer join Industry i on l.IndustryId = i.Id left outer join Rating r on l.RatingId = r.Id left outer join UserAccount ua2 on l.ModifiedBy = ua2.UserId where l.LeadId = ", id);
             // Every ordinal read below comes from this one row.
-            reader.Read();
+            if (!reader.Read())
+            {
+                reader.Close();
+                return;
+            }
 
             // Label indexes run from 0 to 4 for the header and from 5 to 29 for the other
             // sections, in creation order.

@@ -46,7 +46,11 @@ namespace CrmDemo
                 " where p.ProductId = ", id);
             // Only one row is consumed. All getters below read from the row positioned here, so
             // the reader must stay open until the last of them.
-            dr.Read();
+            if (!dr.Read())
+            {
+                dr.Close();
+                return;
+            }
             int i = 0;
 
             // The labels are numbered 0 to 28 in the order the panels display them. The header

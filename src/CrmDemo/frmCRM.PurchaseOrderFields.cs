@@ -14,7 +14,11 @@ namespace CrmDemo
             conn = CrmDatabase.GetConnection();
             SqlDataReader reader = sqlDataReader(sql, id);
 
-            reader.Read();
+            if (!reader.Read())
+            {
+                reader.Close();
+                return;
+            }
             int k = 0;
 
             contact_email = DataReaderUtils.GetStringOrNull(reader,36);

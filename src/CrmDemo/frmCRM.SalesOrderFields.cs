@@ -42,8 +42,12 @@ left outer join SalesOrderStatus ss on so.StatusId = ss.Id
 left outer join UserAccount ua2 on so.ModifiedBy = ua2.UserId
 where so.SONumber = ", id);
             // Only this first row is used; the contact is the order's own. With no matching
-            // SONumber there is no current row, and the ordinal reads below throw.
-            dr.Read();
+            // SONumber there is no current row, and the view is left as it was.
+            if (!dr.Read())
+            {
+                dr.Close();
+                return;
+            }
             int recordCount = 0;
             // Email and fax come from the joined contact (ordinals 38 and 39). They are kept on
             // the form rather than shown as fields.

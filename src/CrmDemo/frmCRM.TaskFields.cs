@@ -68,7 +68,11 @@ namespace CrmDemo
 
             // Only the first row is used. The column reads that follow need a current row, so the
             // id must match an existing task.
-            dr.Read();
+            if (!dr.Read())
+            {
+                dr.Close();
+                return;
+            }
 
             // Module1 decides which label and link pair is shown for the lead or contact. Module2
             // decides the related-record pair. Both are compared case-sensitively against the
