@@ -341,10 +341,10 @@ namespace CrmDemo
 
 					case "Case":
 						relToId = DataReaderUtils.GetInt64OrNull(reader, 8);
-						fieldValueLabel = EditTableUtils.getCampaignNameByCampaignId(relToId);
-						key = new FieldValueKey(j++, id, module, "Campaign", fieldValueLabel, DataTypes.Alphanumeric.ToString());
+						fieldValueLabel = EditTableUtils.getCaseNameByCaseId(relToId);
+						key = new FieldValueKey(j++, id, module, "Case", fieldValueLabel, DataTypes.Alphanumeric.ToString());
 						relTo2 = new FieldValueLinkControl(key);
-						relTo2.setFieldName("Campaign");
+						relTo2.setFieldName("Case");
 						relTo2.setFieldValueLink(fieldValueLabel);
 						relTo2.setModule(ModuleLink.Case.ToString());
 						relTo2.setModuleId(DataReaderUtils.GetInt64OrNull(reader, 8));

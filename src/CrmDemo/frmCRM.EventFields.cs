@@ -475,15 +475,15 @@ namespace CrmDemo
                         break;
                     case "Case":
                         {
-                            Int64 campaignId = DataReaderUtils.GetInt64OrNull(myReader, 9);
-                            value = EditTableUtils.getCampaignNameByCampaignId(campaignId);
-                            FieldValueKey fvkCampaignName = new FieldValueKey(i++, id, module, "Campaign", value, DataTypes.Alphanumeric.ToString());
-                            fvlcModule2 = new FieldValueLinkControl(fvkCampaignName);
-                            fvlcModule2.setFieldName("Campaign");
+                            Int64 caseId = DataReaderUtils.GetInt64OrNull(myReader, 9);
+                            value = EditTableUtils.getCaseNameByCaseId(caseId);
+                            FieldValueKey fvkCaseName = new FieldValueKey(i++, id, module, "Case", value, DataTypes.Alphanumeric.ToString());
+                            fvlcModule2 = new FieldValueLinkControl(fvkCaseName);
+                            fvlcModule2.setFieldName("Case");
                             fvlcModule2.setFieldValueLink(value);
-                            fvlcModule2.setModule(ModuleLink.Campaign.ToString());
+                            fvlcModule2.setModule(ModuleLink.Case.ToString());
                             fvlcModule2.setModuleId(DataReaderUtils.GetInt64OrNull(myReader, 9));
-                            fieldValueControls[fvkCampaignName.getKey()] = fvlcModule2;
+                            fieldValueControls[fvkCaseName.getKey()] = fvlcModule2;
                         }
                         break;
                     case "Product":

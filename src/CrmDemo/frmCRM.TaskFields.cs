@@ -549,11 +549,11 @@ namespace CrmDemo
 
                         break;
                     case "Case":
-                        module2FieldType = "Campaign";
+                        module2FieldType = "Case";
 
                         module1IdType = (long)DataReaderUtils.GetInt64OrNull(dr, 7);
 
-                        theFieldValue = EditTableUtils.getCampaignNameByCampaignId(module1IdType);
+                        theFieldValue = EditTableUtils.getCaseNameByCaseId(module1IdType);
                         fieldValueKeyPriority = new FieldValueKey(valueCounter++, id, theModule, module2FieldType, theFieldValue, DataTypes.Alphanumeric.ToString());
                         fv_TaskRelatedTo = new CrmDemo.Controls.FieldValueLinkControl(fieldValueKeyPriority);
                         fv_TaskRelatedTo.setFieldName(module2FieldType);

@@ -288,6 +288,40 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
+        public void ContactActivitiesRelatedToACaseLinkTheCase()
+        {
+            string name = Uniq("Rel"), subject = Uniq("Case");
+            New<frmAccount>("btnAccounts_Click", f => Ui.Text(f, "txtAccountName", name));
+            New<frmContact>("btnContacts_Click", f => Ui.Text(f, "txtLastName", name));
+            New<frmCase>("btnCase_Click", f =>
+            {
+                Ui.Text(f, "txtSubject", subject);
+                foreach (string c in new[] { "cboStatus", "cboOrigin" }) Ui.Get<ComboBox>(f, c).SelectedIndex = Ui.Get<ComboBox>(f, c).Items.Count - 1;
+                Ui.Get<ComboBox>(f, "cboAccount").SelectedIndex = Ui.Get<ComboBox>(f, "cboAccount").FindStringExact(name);
+            });
+            long contact = Long("select ContactId from Contact where LastName = @p", name), caseId = Long("select CaseId from [Case] where Subject = @p", subject);
+            foreach (string kind in new[] { "Task", "Event", "Call" })
+            {
+                Action<Form> fill = f =>
+                {
+                    Ui.Text(f, "txtSubject", name + kind);
+                    Ui.Call(typeof(RecordEditHelper), "SetModule", Ui.Get<ComboBox>(f, "cboModule1"), Ui.Get<ComboBox>(f, "cboRecord1"), "Contact", contact);
+                    Ui.Call(typeof(RecordEditHelper), "SetModule", Ui.Get<ComboBox>(f, "cboModule2"), Ui.Get<ComboBox>(f, "cboRecord2"), "Case", caseId);
+                };
+                Ui.Click(crm, "btnActivity_Click");
+                if (kind == "Task") Save<frmTask>(() => Ui.Click(crm, "btnNewTask_Click"), fill);
+                else if (kind == "Event") Save<frmEvent>(() => Ui.Click(crm, "btnNewEvent_Click"), fill);
+                else Save<frmCall>(() => Ui.Click(crm, "btnNewCall_Click"), fill);
+                Open("btnActivity_Click", name + kind);
+                Controls.FieldValueLinkControl link = Ui.Get<System.Collections.Hashtable>(crm, "fieldValueControls").Values.OfType<Controls.FieldValueLinkControl>().Single(c => c.getFieldName() == "Case");
+                Assert.Equal(subject + "|Case|" + caseId, Ui.Call(Ui.Call(link, "getKey"), "getFieldValue") + "|" + link.getModule() + "|" + link.getModuleId());
+                Ui.Call(link, "linkFieldValue_LinkClicked", null, null);
+                Assert.Equal("Case", Ui.Get<string>(crm, "WORKPLACE_STATE"));
+            }
+            Assert.Empty(Dialogs.Take());
+        }
+
+        [Fact]
         public void ProductIsCreatedFromTheVendorView()
         {
             string vendor = Uniq("Vend"), product = Uniq("Prod");
