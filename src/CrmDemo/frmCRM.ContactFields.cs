@@ -250,7 +250,7 @@ namespace CrmDemo {
             // the same way. The two controls share a column but have separate keys, 1 and 10 for
             // email.
             value = DataReaderUtils.GetStringOrNull(reader, 11);
-            FieldValueKey emailHeader_key = new FieldValueKey(i++, id, table, Contact.Phone.ToString(), value, DataTypes.Alphanumeric.ToString());
+            FieldValueKey emailHeader_key = new FieldValueKey(i++, id, table, Contact.Email.ToString(), value, DataTypes.Alphanumeric.ToString());
             FieldValueLinkControl emailHeader_value = new FieldValueLinkControl(emailHeader_key);
             emailHeader_value.setFieldName(Contact.Email.ToString());
             emailHeader_value.setFieldValueLink(value);
@@ -288,9 +288,9 @@ namespace CrmDemo {
             fieldValueControls[otherPhone_Key.getKey()] = otherPhone_value; 
 
             value = DataReaderUtils.GetStringOrNull(reader, 14);
-            FieldValueKey homePhone_Key = new FieldValueKey(i++, id, table, Contact.OtherPhone.ToString(), value, DataTypes.Alphanumeric.ToString());
+            FieldValueKey homePhone_Key = new FieldValueKey(i++, id, table, Contact.HomePhone.ToString(), value, DataTypes.Alphanumeric.ToString());
             FieldValueEditableControl homePhone_value = new FieldValueEditableControl(homePhone_Key);
-            homePhone_value.setFieldName(Contact.OtherPhone.ToString());
+            homePhone_value.setFieldName(Contact.HomePhone.ToString());
             homePhone_value.setFieldValueLabel(value);
             fieldValueControls[homePhone_Key.getKey()] = homePhone_value; 
 

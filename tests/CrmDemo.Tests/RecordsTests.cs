@@ -522,6 +522,11 @@ namespace CrmDemo.Tests
             opt.setFieldValueCheckbox(true);
             Link(opt, "linkSave_LinkClicked");
             Assert.True(Convert.ToBoolean(client.Scalar("select EmailOptOut from Contact where ContactId = @p", new SqlParameter("@p", id))));
+            Controls.FieldValueEditableControl home = Field<Controls.FieldValueEditableControl>("HomePhone");
+            Link(home, "linkEdit_LinkClicked");
+            home.setFieldValueTextbox("555-0101");
+            Link(home, "linkSave_LinkClicked");
+            Assert.Equal("555-0101|", client.Scalar("select CONCAT(COALESCE(HomePhone, ''), '|', COALESCE(OtherPhone, '')) from Contact where ContactId = @p", new SqlParameter("@p", id)));
 
             Dialogs.On<frmContact>(f => { Assert.Equal(name, Ui.Get<Control>(f, "txtLastName").Text); Ui.Text(f, "txtMailingCity", "Gotham"); Ui.Click(f, "btnSave_Click"); if (f.Visible) f.Close(); });
             Ui.Click(crm, "button1_Click");
@@ -548,11 +553,15 @@ namespace CrmDemo.Tests
 
             NewContact(name);
             Open("btnContacts_Click", name);
-            foreach (string key in new[] { "Email", "Phone" }) // the header's e-mail link is keyed under Phone
+            // The header's and the details' e-mail links are both keyed under Email.
+            Controls.FieldValueLinkControl[] emails = Ui.Get<Hashtable>(crm, "fieldValueControls").Values.OfType<Controls.FieldValueLinkControl>()
+                .Where(c => (string)Ui.Call(Ui.Call(c, "getKey"), "getFieldName") == "Email").ToArray();
+            Assert.Equal(2, emails.Length);
+            foreach (Controls.FieldValueLinkControl email in emails)
             {
                 to = null;
                 Dialogs.On<frmEmail>(f => { to = Ui.Get<Control>(f, "txtTo").Text; f.Close(); });
-                Link(Field<Controls.FieldValueLinkControl>(key), "linkFieldValue_LinkClicked");
+                Link(email, "linkFieldValue_LinkClicked");
                 Assert.Equal(name + "@x.test", to);
             }
             // A task of the contact links the contact's e-mail address too.
