@@ -109,6 +109,7 @@ namespace CrmDemo
         private void frmPayment_Load(object sender, EventArgs e)
         {
             initializeDbConnection();
+            conn.Close();
             if(toEmail != null)
             {
                 chkEmail.Text = toEmail;
@@ -232,6 +233,7 @@ namespace CrmDemo
             double oldAmountReceived = EditTableUtils.getAmountReceivedByPaymentId(paymentId);
             double oldBalanceDue = EditTableUtils.getBalanceDueByInvoiceNumber(invoiceNumber);
             double newBalanceDue = 0.0;
+            bool saved = false;
             // Editing swaps the old amount for the new one against the current balance. For
             // example, balance 100, old amount 40, new amount 150 gives 100 + (40 - 150) = -10, so
             // the edit overpays by 10.
@@ -267,6 +269,7 @@ namespace CrmDemo
                         workCommand.Parameters.Add(new SqlParameter("@UpdatedBy", Constants.USERID));
                         conn.Open();
                         sqlDataReader = workCommand.ExecuteReader();
+                        saved = true;
                     }
                     catch(Exception ex)
                     {
@@ -303,6 +306,7 @@ namespace CrmDemo
                     workCommand.Parameters.Add(new SqlParameter("@UpdatedBy", Constants.USERID));
                     conn.Open();
                     sqlDataReader = workCommand.ExecuteReader();
+                    saved = true;
                 }
                 catch (Exception ex)
                 {
@@ -321,7 +325,8 @@ namespace CrmDemo
                 }
             }
             /* Activity Log */
-            EditTableUtils.addInvoiceActivity(invoiceNumber, detailString, Constants.USERID);
+            if (saved)
+                EditTableUtils.addInvoiceActivity(invoiceNumber, detailString, Constants.USERID);
         }
 
         private void recordPayment()

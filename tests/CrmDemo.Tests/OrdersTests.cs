@@ -312,6 +312,14 @@ namespace CrmDemo.Tests
             Payment("30");
             long payment = Long("select PaymentId from Payments where InvoiceNumber = @p", invoice);
 
+            // An edit past the balance answered No is not saved and logs no change.
+            Dialogs.Answer = DialogResult.No;
+            Dialogs.On<frmPayment>(f => { Ui.Text(f, "txtAmountReceived", "500"); Ui.Click(f, "btnRecordPayment_Click"); });
+            Cell("dgvPaymentReceived", "dgvPaymentReceived_CellContentClick", 0, 0);
+            Dialogs.Answer = DialogResult.Yes;
+            Assert.Equal(30m, Dec("select AmountReceived from Payments where PaymentId = @p", payment));
+            Assert.Equal(0L, Long("select count(*) from InvoiceActivities where Details like '%to $500%' and InvoiceNumber = @p", invoice));
+
             Dialogs.On<frmPayment>(f => { Ui.Text(f, "txtAmountReceived", "45"); Ui.Click(f, "btnRecordPayment_Click"); });
             Cell("dgvPaymentReceived", "dgvPaymentReceived_CellContentClick", 0, 0);
             Assert.Equal(45m, Dec("select AmountReceived from Payments where PaymentId = @p", payment));
