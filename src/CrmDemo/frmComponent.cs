@@ -91,7 +91,8 @@ namespace CrmDemo
                 if (isValidationSuccessfull())
                 {
                     this.lblValidationError.Text = "";
-                    createComponent();
+                    if (!createComponent())
+                        return;
                     this.Close();
                     if (this.SaveClicked != null)
                         this.SaveClicked();
@@ -109,7 +110,8 @@ namespace CrmDemo
                 if (isValidationSuccessfull())
                 {
                     this.lblValidationError.Text = "";
-                    updateComponent();
+                    if (!updateComponent())
+                        return;
                     this.Close();
                     if (this.SaveClicked != null)
                         this.SaveClicked();
@@ -375,10 +377,10 @@ namespace CrmDemo
 
         /// <summary>
         /// Reuses the shared connection that the populate methods already closed, so Open here is
-        /// needed; SelectedItem is null when no type was picked, which throws and shows only a
-        /// message box.
+        /// needed; SelectedItem is null when no type was picked, which throws, shows a message box
+        /// and returns false, so the form stays open.
         /// </summary>
-        private void updateComponent()
+        private bool updateComponent()
         {
             SqlDataReader dr = null;
             try
@@ -395,7 +397,7 @@ namespace CrmDemo
 
                 conn.Open();
                 dr = cmd.ExecuteReader();
-
+                return true;
             }
             catch (Exception ex)
             {
@@ -414,7 +416,7 @@ namespace CrmDemo
                     dr.Close();
                 }
             }
-
+            return false;
 
 
         }
@@ -422,7 +424,7 @@ namespace CrmDemo
         /// The new DashboardId is read from the output parameter, which is only filled once the
         /// reader is closed, hence the Close before reading it.
         /// </summary>
-        private void createComponent()
+        private bool createComponent()
         {
             SqlDataReader dr = null;
             try
@@ -447,7 +449,7 @@ namespace CrmDemo
 
                 //get value of the dashboard and store in mem var
                 long dashboardId = Convert.ToInt64(outputParam.Value.ToString());
-
+                return true;
             }
             catch (Exception ex)
             {
@@ -464,7 +466,7 @@ namespace CrmDemo
                     dr.Close();
                 }
             }
-
+            return false;
 
 
         }

@@ -162,6 +162,14 @@ namespace CrmDemo.Tests
                 Assert.Null(client.Scalar("select ComponentName from Dashboard where ComponentName = @n", new SqlParameter("@n", tag)));
                 Ui.Get<ComboBox>(c, "cboSourceReport").SelectedItem = "Leads By Source";
                 Ui.Call(c, "cboSourceReport_Validating", null, new System.ComponentModel.CancelEventArgs());
+                // A type typed that the list does not hold is not saved; the form stays open with the error.
+                ComboBox type = Ui.Get<ComboBox>(c, "cboComponentType");
+                type.SelectedIndex = -1; type.Text = "Pie";
+                Ui.Click(c, "btnSave_Click");
+                Assert.True(c.Visible);
+                Assert.NotEmpty(Dialogs.Take());
+                Assert.Null(client.Scalar("select ComponentName from Dashboard where ComponentName = @n", new SqlParameter("@n", tag)));
+                type.SelectedItem = "Bar Chart";
                 Ui.Click(c, "btnSave_Click");
             }));
             Assert.Equal("Bar Chart", client.Scalar("select ct.ComponentType from Dashboard d join ComponentType ct on d.ComponentTypeId = ct.Id where d.ComponentName = @n", new SqlParameter("@n", tag)));
@@ -198,6 +206,12 @@ namespace CrmDemo.Tests
                 Modal<frmComponent>(() => Ui.Call(Panel<DashboardComponentChartControl>(d, tag), "linkEdit_LinkClicked", null, null), c =>
                 {
                     shown.Add(Ui.Get<ComboBox>(c, "cboComponentType").Text + "/" + Ui.Get<ComboBox>(c, "cboSourceReport").Text);
+                    ComboBox type = Ui.Get<ComboBox>(c, "cboComponentType");
+                    type.SelectedIndex = -1; type.Text = "Pie";
+                    Ui.Click(c, "btnSave_Click");
+                    Assert.True(c.Visible);
+                    Assert.NotEmpty(Dialogs.Take());
+                    type.SelectedItem = "Bar Chart";
                     Ui.Text(c, "txtComponentName", tag + "Renamed");
                     Ui.Click(c, "btnSave_Click");
                 });
