@@ -693,12 +693,12 @@ namespace CrmDemo
             String pwd = txtPassword.Text;
             String encryptedPwd = EncryptionDecryption.Encrypt(pwd);
             String smtpAddress = txtSMTPAddress.Text;
-            // Convert.ToInt32 throws FormatException on an empty or non-numeric port. That happens
-            // before the try, so none of the handlers below catch it.
-            int port = Convert.ToInt32(txtPort.Text);
 
             try
             {
+                // Convert.ToInt32 throws FormatException on an empty or non-numeric port; the
+                // handlers below show it and nothing is written.
+                int port = Convert.ToInt32(txtPort.Text);
                 conn = CrmDatabase.GetConnection();
                 conn.Open();
 

@@ -142,6 +142,17 @@ o.close()";
         public void SyncEmailSendsTestMailAndSavesTheCustomAccount()
         {
             string status = null;
+            // An empty port fails the test send; saving anyway shows the error instead of crashing the form.
+            Exception error = null;
+            Dialogs.On<frmSyncEmail>(f =>
+            {
+                Ui.Get<RadioButton>(f, "rdoCustom").Checked = true;
+                Ui.Text(f, "txtPassword", "pw"); Ui.Text(f, "txtSMTPAddress", "127.0.0.1"); Ui.Text(f, "txtPort", "");
+                try { Ui.Click(f, "btnOK_Click"); } catch (Exception e) { error = e; } finally { if (f.Visible) f.Close(); }
+            });
+            Ui.Click(crm, "syncEmailToolStripMenuItem_Click");
+            Assert.Null(error);
+            Assert.Contains("Input string was not in a correct format.", Dialogs.Take());
             Dialogs.On<frmSyncEmail>(f =>
             {
                 Ui.Get<RadioButton>(f, "rdoCustom").Checked = true;
