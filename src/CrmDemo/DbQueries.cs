@@ -169,27 +169,27 @@ order by DueDate ";
         public const string QUERY_GET_OPEN_ACTIVITIES = @"select t.TaskId as Id,t.Module1 As Module,t.ModuleId1 as ModuleId, t.Subject,'Task' as ActivityType, s.Status,t.DueDate, t.StartDate, t.EndDate,t.TaskOwner As OwnerName 
 from task t 
 inner join Status s on t.StatusId = s.id
-where s.Status <> 'Closed' and t.Module1 = 'Lead' and t.ModuleId1 = 1
+where s.Status <> 'Closed' and t.Module1 = 'Lead' and t.ModuleId1 = @LeadId
 UNION
 select e.EventId as Id,e.Module1 As Module,e.ModuleId1 as ModuleId, e.Subject,'Event' as ActivityType, null as Status,null as DueDate, e.StartDate, e.EndDateTime as EndDate, e.EventOwner As OwnerName
 from event e
-where e.Module1 = 'Lead' and e.ModuleId1 = 1 
+where e.Module1 = 'Lead' and e.ModuleId1 = @LeadId 
 UNION 
 select c.CallId as Id, c.CallFromToModule As Module,c.CallFromToModuleId as ModuleId, c.Subject, 'Call' as ActivityType, s.Status,null as DueDate,c.CallStartDateTime, null as EndDate,  null As OwnerName
 from Call c 
 left outer join Status s on c.StatusId = s.id
-where s.Status <> 'Completed' and c.CallFromToModule = 'Lead' and c.CallFromToModuleId = 1 
+where s.Status <> 'Completed' and c.CallFromToModule = 'Lead' and c.CallFromToModuleId = @LeadId 
 order by DueDate desc";
 
         public const string QUERY_GET_CLOSED_ACTIVITIES = @" select t.TaskId as Id,t.Module1 As Module,t.ModuleId1 as ModuleId, t.Subject,'Task' as ActivityType, s.Status,t.DueDate, t.StartDate, t.EndDate,t.TaskOwner As OwnerName 
 from task t 
 inner join Status s on t.StatusId = s.id
-where s.Status = 'Closed' and t.Module1 = 'Lead' and t.ModuleId1 = 1
+where s.Status = 'Closed' and t.Module1 = 'Lead' and t.ModuleId1 = @LeadId
 UNION 
 select c.CallId as Id, c.CallFromToModule As Module,c.CallFromToModuleId as ModuleId, c.Subject, 'Call' as ActivityType, s.Status,null as DueDate,c.CallStartDateTime, null as EndDate,  null As OwnerName
 from Call c
 left outer join Status s on c.StatusId = s.id
-where s.Status = 'Completed' and c.CallFromToModule = 'Lead' and c.CallFromToModuleId = 1
+where s.Status = 'Completed' and c.CallFromToModule = 'Lead' and c.CallFromToModuleId = @LeadId
 order by DueDate desc ";
 
         public const string QUERY_GET_TASK = @"select t.TaskId, ua.FirstName + ' ' + ua.LastName As FullName, t.Subject, t.DueDate, t.Module1, t.ModuleId1, t.Module2, t.ModuleId2, 
