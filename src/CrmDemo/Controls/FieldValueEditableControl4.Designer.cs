@@ -57,6 +57,7 @@ namespace CrmDemo.Controls
             this.linkCancel.TabStop = true;
             this.linkCancel.Text = "Cancel";
             this.linkCancel.Visible = false;
+            this.linkCancel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkCancel_LinkClicked);
             // 
             // linkSave
             // 
@@ -69,6 +70,7 @@ namespace CrmDemo.Controls
             this.linkSave.TabStop = true;
             this.linkSave.Text = "Save";
             this.linkSave.Visible = false;
+            this.linkSave.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkSave_LinkClicked);
             // 
             // lblOr
             // 
@@ -92,6 +94,7 @@ namespace CrmDemo.Controls
             this.linkEdit.TabStop = true;
             this.linkEdit.Text = "Edit";
             this.linkEdit.Visible = false;
+            this.linkEdit.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkEdit_LinkClicked);
             // 
             // lblFieldValue
             // 
@@ -101,6 +104,8 @@ namespace CrmDemo.Controls
             this.lblFieldValue.Size = new System.Drawing.Size(573, 20);
             this.lblFieldValue.TabIndex = 18;
             this.lblFieldValue.Visible = false;
+            this.lblFieldValue.Click += new System.EventHandler(this.lblFieldValue_Click);
+            this.lblFieldValue.MouseHover += new System.EventHandler(this.FieldValueEditableControl_MouseHover);
             // 
             // FieldValueEditableControl4
             // 
@@ -114,6 +119,8 @@ namespace CrmDemo.Controls
             this.Controls.Add(this.linkEdit);
             this.Name = "FieldValueEditableControl4";
             this.Size = new System.Drawing.Size(730, 47);
+            this.Leave += new System.EventHandler(this.FieldValueEditableControl_Leave);
+            this.MouseHover += new System.EventHandler(this.FieldValueEditableControl_MouseHover);
             this.ResumeLayout(false);
             this.PerformLayout();
 
