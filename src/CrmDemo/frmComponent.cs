@@ -125,8 +125,8 @@ namespace CrmDemo
         }
 
         /// <summary>
-        /// Opens the shared connection, which populateSourceReportCombo then replaces with a new
-        /// one from CrmDatabase without closing this one first.
+        /// Opens the shared connection; Load closes it again before populateSourceReportCombo
+        /// replaces it with a new one from CrmDatabase.
         /// </summary>
         private void initializeDbConnection()
         {
@@ -138,6 +138,7 @@ namespace CrmDemo
         {
             // The edit branch fills the combos first, so the saved type and report select their items.
             initializeDbConnection();
+            conn.Close();
             if (isNew)
             {
                 this.lblDashboardName.Text = dashboardName;
