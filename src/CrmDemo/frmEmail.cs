@@ -309,17 +309,16 @@ namespace CrmDemo
                 // htmlBody template.
                 message.Body = body = webBrowser1.DocumentText;
                 string filePath = "";
-
-                // Each attachment is opened from its file path here. A path that no longer exists
-                // throws before any network work starts.
-                foreach (AttachmentControl ac in attachmentControls)
-                {
-                    AttachmentControl attach = ac as AttachmentControl;
-                    filePath = attach.getFilePath();
-                    message.Attachments.Add(new Attachment(filePath));
-                }
                 try
                 {
+                    // Each attachment is opened from its file path here. A path that no longer
+                    // exists throws before any network work starts, and the catch below shows it.
+                    foreach (AttachmentControl ac in attachmentControls)
+                    {
+                        AttachmentControl attach = ac as AttachmentControl;
+                        filePath = attach.getFilePath();
+                        message.Attachments.Add(new Attachment(filePath));
+                    }
                     SmtpClient smtp = new SmtpClient(EmailCredentials.SMTP_ADDRESS, EmailCredentials.PORT);
                     smtp.Credentials = new NetworkCredential(EmailCredentials.SENDER_USERNAME, EmailCredentials.SENDER_PASSWORD);
                     smtp.EnableSsl = enableSSL;

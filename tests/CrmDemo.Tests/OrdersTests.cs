@@ -411,6 +411,22 @@ namespace CrmDemo.Tests
             client.Scalar("insert into Contact (LastName, Email, AccountId) values (@p, concat(@p, '@x.test'), " + account + ")", P(name));
             long invoice = Invoice(name, account);   // its contact is the account's second one
             Open("btnInvoices_Click", name);
+            // An attachment whose file is gone by Send shows the error, keeps the form open and sends nothing.
+            bool stayed = false;
+            Exception thrown = null;
+            Dialogs.On<frmEmail>(f =>
+            {
+                foreach (Controls.AttachmentControl a in Ui.Get<List<Controls.AttachmentControl>>(f, "attachmentControls")) File.Delete(a.getFilePath());
+                try { Ui.Click(f, "btnSend_Click"); } catch (Exception e) { thrown = e; }
+                stayed = f.Visible;
+                f.Close();
+            });
+            Ui.Click(crm, "menuSendEmail_Click");
+            Assert.Null(thrown);
+            Assert.True(stayed);
+            Assert.Contains(Dialogs.Take(), m => m.Contains("Invoice_" + invoice + ".pdf"));
+            Assert.Equal(0L, Long("select count(*) from InvoiceEmail where InvoiceNumber = @p", invoice));
+
             Dialogs.On<frmEmail>(f => Ui.Click(f, "btnSend_Click"));
             Ui.Click(crm, "menuSendEmail_Click");
 
