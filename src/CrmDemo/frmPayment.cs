@@ -226,7 +226,7 @@ namespace CrmDemo
                 this.cboPaymentMethod.Items.Add(o);
         }
 
-        private void updatePayment()
+        private bool updatePayment()
         {
             SqlDataReader sqlDataReader = null;
             double newAmountReceived = Convert.ToDouble(txtAmountReceived.Text);
@@ -274,6 +274,7 @@ namespace CrmDemo
                     catch(Exception ex)
                     {
                         System.Windows.Forms.MessageBox.Show(ex.Message);
+                        return false;
                     }
                     finally
                     {
@@ -311,6 +312,7 @@ namespace CrmDemo
                 catch (Exception ex)
                 {
                     System.Windows.Forms.MessageBox.Show(ex.Message);
+                    return false;
                 }
                 finally
                 {
@@ -327,10 +329,12 @@ namespace CrmDemo
             /* Activity Log */
             if (saved)
                 EditTableUtils.addInvoiceActivity(invoiceNumber, detailString, Constants.USERID);
+            return true;
         }
 
-        private void recordPayment()
+        private bool recordPayment()
         {
+            bool saved = false;
             string detailString = "";
             string messageBody = "";
             SqlDataReader sqlDataReader = null;
@@ -368,6 +372,7 @@ namespace CrmDemo
                     // ok goahead
                     sqlDataReader = workCommand.ExecuteReader();
                     sqlDataReader.Close();
+                    saved = true;
                     long paymentIdLong = Convert.ToInt64(outputIdParam.Value.ToString());
                     if (paymentIdLong > 0)
                     {
@@ -401,6 +406,7 @@ namespace CrmDemo
                     {
                         sqlDataReader = workCommand.ExecuteReader();
                         sqlDataReader.Close();
+                        saved = true;
                         long paymentIdLong = Convert.ToInt64(outputIdParam.Value.ToString());
                         if (paymentIdLong > 0)
                         {
@@ -422,6 +428,7 @@ namespace CrmDemo
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
+                return saved;
             }
             finally
             {
@@ -434,13 +441,13 @@ namespace CrmDemo
                     sqlDataReader.Close();
                 }
             }
-
+            return true;
         }
 
         /// <summary>
-        /// Both save paths catch and display their own exceptions. The form therefore closes and
-        /// RecordPaymentClicked fires whether or not the save went through, and subscribers run
-        /// after Close.
+        /// Both save paths catch and display their own exceptions. When the payment could not be
+        /// stored they return false and the form stays open with what was entered; otherwise it
+        /// closes and RecordPaymentClicked fires, and subscribers run after Close.
         /// </summary>
         private void btnRecordPayment_Click(object sender, EventArgs e)
         {
@@ -451,7 +458,8 @@ namespace CrmDemo
                 if (isValidationSuccessfull())
                 {
                     lblValidationError.Text = "";
-                    recordPayment();
+                    if (!recordPayment())
+                        return;
                     this.Close();
                     theHandler = RecordPaymentClicked;
                     if (theHandler != null)
@@ -469,7 +477,8 @@ namespace CrmDemo
                 if (isValidationSuccessfull())
                 {
                     lblValidationError.Text = "";
-                    updatePayment();
+                    if (!updatePayment())
+                        return;
                     this.Close();
                     theHandler = RecordPaymentClicked;
                     if (theHandler != null)

@@ -296,6 +296,13 @@ namespace CrmDemo.Tests
             Assert.Contains(m, x => x.Contains("$150") && x.Contains("$50"));
             Assert.Equal(0L, Long("select count(*) from Payments where InvoiceNumber = @p", invoice));
 
+            // A payment the database fails to store leaves the form open with what was entered.
+            client.Scalar("rename table Payments to PaymentsAway");
+            try { Payment("30"); }
+            finally { client.Scalar("rename table PaymentsAway to Payments"); }
+            Assert.Equal(new[] { "" }, refused.Skip(2));
+            Assert.Contains(Dialogs.Take(), x => x.Contains("payments"));
+
             // Answered Yes, the excess becomes the account's credits and the invoice is overpaid.
             Dialogs.Answer = DialogResult.Yes;
             Payment("150");
