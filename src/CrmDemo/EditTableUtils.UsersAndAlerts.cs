@@ -442,18 +442,13 @@ namespace CrmDemo
         /// </summary>
         public static UserAccount getUserByName(String name)
         {
-            char[] delimiterChars = {' ' };
-            // The name is split on single spaces. "Mary Ann Smith" gives first "Mary" and last
-            // "Ann". A name with no space makes fullname[1] throw here, before the try, so the
-            // exception reaches the caller.
-            string[] fullname = name.Split(delimiterChars);
+            // The name is matched whole against "FirstName LastName", so "Mary Ann Smith" finds
+            // first name "Mary Ann" and last name "Smith".
 
             // An empty account is returned when no row matches or the query fails, never null.
             UserAccount userAccount = new UserAccount();
 
-            String queryCmd = " select * from UserAccount where FirstName = @FirstName and LastName = @LastName";
-            String firstNameValue = fullname[0];
-            String lastNameValue = fullname[1];
+            String queryCmd = " select * from UserAccount where FirstName + ' ' + LastName = @Name";
 
             try
             {
@@ -462,8 +457,7 @@ namespace CrmDemo
 
                 SqlCommand cmd = new SqlCommand(queryCmd, conn);
                 cmd.CommandType = System.Data.CommandType.Text;
-                cmd.Parameters.AddWithValue("@FirstName", firstNameValue);
-                cmd.Parameters.AddWithValue("@LastName", lastNameValue);
+                cmd.Parameters.AddWithValue("@Name", name);
 
                 SqlDataReader result = cmd.ExecuteReader();
 

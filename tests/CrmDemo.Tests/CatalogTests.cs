@@ -220,14 +220,28 @@ namespace CrmDemo.Tests
         {
             string name = Uniq("Alrt");
             string listed = null;
+            // A user whose first name has two words is picked for the alert by the name the selector lists.
+            client.Scalar("insert into UserAccount (Username, FirstName, LastName, Active) values (@p, 'Mary Ann', @p, 1)", new SqlParameter("@p", name));
             Dialogs.On<frmAlertManager>(m =>
             {
-                Save<frmAlert>(() => Ui.Click(m, "btnNewAlert_Click"), f => { Ui.Text(f, "txtName", name); f.Controls.Find("cboModule", true)[0].Text = "Event"; });
+                Save<frmAlert>(() => Ui.Click(m, "btnNewAlert_Click"), f =>
+                {
+                    Ui.Text(f, "txtName", name); f.Controls.Find("cboModule", true)[0].Text = "Event";
+                    Dialogs.On<frmAlertUserSelector>(s =>
+                    {
+                        Ui.Get<ListBox>(s, "listUnselected").SelectedItem = "Mary Ann " + name;
+                        Ui.Click(s, "btnRight_Click");
+                        Ui.Click(s, "btnOK_Click");
+                    });
+                    Ui.Click(f, "btnUsers_Click");
+                });
                 listed = Cells(Ui.Get<DataGridView>(m, "dgvAlerts"));
                 m.Close();
             });
             Ui.Click(crm, "alertsToolStripMenuItem_Click");
+            client.Scalar("update UserAccount set Active = 0 where Username = @p", new SqlParameter("@p", name));
             Assert.Contains(name, listed);
+            Assert.Equal(1L, Long("select count(*) from AlertUser au join Alert a on a.AlertId = au.ModuleId and au.Module = 'Alert' join UserAccount u on u.UserId = au.UserId where a.Name = @p and u.Username = a.Name", name));
         }
 
         [Fact]
