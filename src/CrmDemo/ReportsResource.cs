@@ -390,7 +390,7 @@ namespace CrmDemo
 
         #region Sales By Product
 
-        public static string REPORT_SALES_BY_PRODUCT_QUERY = "select  p.ProductName As ProductName, SUM(ili.Quantity) As QuantitySold, SUM(ili.NetTotal) As Amount, AVG(ili.NetTotal) As AveragePrice from Product p inner join InvoiceLineItem ili on p.ProductId = ili.ProductId inner join Invoice inv on inv.InvoiceNumber = ili.InvoiceNumber where inv.InvoiceDate between '{0}' and '{1}' group by p.ProductId, p.ProductName";
+        public static string REPORT_SALES_BY_PRODUCT_QUERY = "select  p.ProductName As ProductName, SUM(ili.Quantity) As QuantitySold, SUM(ili.NetTotal) As Amount, SUM(ili.NetTotal) / SUM(ili.Quantity) As AveragePrice from Product p inner join InvoiceLineItem ili on p.ProductId = ili.ProductId inner join Invoice inv on inv.InvoiceNumber = ili.InvoiceNumber where inv.InvoiceDate between '{0}' and '{1}' group by p.ProductId, p.ProductName";
 
         #endregion
 
@@ -414,7 +414,7 @@ namespace CrmDemo
 
         #region Invoice Aging Summary
 
-        public static string REPORT_INVOICE_AGING_QUERY = "SELECT temptable.AccountName, Sum(temptable.[current]) As [Current], Sum(temptable.days30) As Days30, Sum(temptable.days60) As Days60, Sum(temptable.days90) As Days90, Sum(temptable.days120) As Days120, SUM(temptable.[current]+temptable.days30+temptable.days60+temptable.days90+temptable.days120) As Total  From (SELECT a.AccountId, a.AccountName , case when CURRENT_TIMESTAMP-inv.duedate <1 then inv.balancedue else 0 end as [current] , case when CURRENT_TIMESTAMP-inv.duedate between 1 and 30 then inv.balancedue else 0 end as days30 , case when CURRENT_TIMESTAMP-inv.duedate between 31 and 60 then inv.balancedue else 0 end as days60 , case when CURRENT_TIMESTAMP-inv.duedate between 61 and 90 then inv.balancedue else 0 end as days90 , case when CURRENT_TIMESTAMP-inv.duedate >91 then inv.balancedue else 0 end as days120 FROM Invoice  inv inner join Account a on inv.AccountId = a.AccountId where inv.balancedue <> 0 and inv.DueDate <= '{0}') AS temptable group by  temptable.AccountName ";
+        public static string REPORT_INVOICE_AGING_QUERY = "SELECT temptable.AccountName, Sum(temptable.[current]) As [Current], Sum(temptable.days30) As Days30, Sum(temptable.days60) As Days60, Sum(temptable.days90) As Days90, Sum(temptable.days120) As Days120, SUM(temptable.[current]+temptable.days30+temptable.days60+temptable.days90+temptable.days120) As Total  From (SELECT a.AccountId, a.AccountName , case when DATEDIFF(day, inv.duedate, CURRENT_TIMESTAMP) <1 then inv.balancedue else 0 end as [current] , case when DATEDIFF(day, inv.duedate, CURRENT_TIMESTAMP) between 1 and 30 then inv.balancedue else 0 end as days30 , case when DATEDIFF(day, inv.duedate, CURRENT_TIMESTAMP) between 31 and 60 then inv.balancedue else 0 end as days60 , case when DATEDIFF(day, inv.duedate, CURRENT_TIMESTAMP) between 61 and 90 then inv.balancedue else 0 end as days90 , case when DATEDIFF(day, inv.duedate, CURRENT_TIMESTAMP) >90 then inv.balancedue else 0 end as days120 FROM Invoice  inv inner join Account a on inv.AccountId = a.AccountId where inv.balancedue <> 0 and inv.DueDate <= '{0}') AS temptable group by  temptable.AccountName ";
 
         #endregion
 
@@ -433,7 +433,7 @@ namespace CrmDemo
 
         #region Time to Get Paid
 
-        public static string REPORT_TIME_TO_GET_PAID_QUERY = "SELECT temptable.AccountName,Sum(temptable.Days0_15) As Days0_15, Sum(temptable.Days16_30) As Days16_30, Sum(temptable.Days31_45) As Days31_45, Sum(temptable.Above45Days) As Above45Days From (SELECT a.AccountId, a.AccountName , case when inv.duedate - CURRENT_TIMESTAMP between 0 and 15 then inv.balancedue else 0 end as Days0_15 , case when inv.duedate - CURRENT_TIMESTAMP between 16 and 30 then inv.balancedue else 0 end as Days16_30 , case when inv.duedate - CURRENT_TIMESTAMP between 31 and 45 then inv.balancedue else 0 end as Days31_45 , case when inv.duedate - CURRENT_TIMESTAMP >45 then inv.balancedue else 0 end as Above45Days FROM Invoice  inv inner join Account a on inv.AccountId = a.AccountId where inv.balancedue <> 0 and inv.DueDate > CURRENT_TIMESTAMP) AS temptable group by  temptable.AccountName ";
+        public static string REPORT_TIME_TO_GET_PAID_QUERY = "SELECT temptable.AccountName,Sum(temptable.Days0_15) As Days0_15, Sum(temptable.Days16_30) As Days16_30, Sum(temptable.Days31_45) As Days31_45, Sum(temptable.Above45Days) As Above45Days From (SELECT a.AccountId, a.AccountName , case when DATEDIFF(day, CURRENT_TIMESTAMP, inv.duedate) between 0 and 15 then inv.balancedue else 0 end as Days0_15 , case when DATEDIFF(day, CURRENT_TIMESTAMP, inv.duedate) between 16 and 30 then inv.balancedue else 0 end as Days16_30 , case when DATEDIFF(day, CURRENT_TIMESTAMP, inv.duedate) between 31 and 45 then inv.balancedue else 0 end as Days31_45 , case when DATEDIFF(day, CURRENT_TIMESTAMP, inv.duedate) >45 then inv.balancedue else 0 end as Above45Days FROM Invoice  inv inner join Account a on inv.AccountId = a.AccountId where inv.balancedue <> 0 and inv.DueDate > CURRENT_TIMESTAMP) AS temptable group by  temptable.AccountName ";
 
         #endregion
 

@@ -43,9 +43,11 @@ static class Translate
         s = Regex.Replace(s, @"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b", "LAST_INSERT_ID()", CI);
         // GETDATE() → NOW().
         s = Regex.Replace(s, @"\bGETDATE\s*\(\s*\)", "NOW()", CI);
-        // datetime − datetime (CURRENT_TIMESTAMP-inv.duedate) → a number of days, DATEDIFF.
+        // DATEDIFF(day, a, b) (day boundaries crossed) → DATEDIFF(b, a).
+        s = Regex.Replace(s, @"\bDATEDIFF\s*\(\s*(?:day|dd|d)\s*,\s*([^,()]+?)\s*,\s*([^,()]+?)\s*\)", "DATEDIFF($2, $1)", CI);
+        // datetime − datetime (CURRENT_TIMESTAMP-inv.duedate), compared with a number → days with their fraction.
         s = Regex.Replace(s, @"(NOW\(\)|\bCURRENT_TIMESTAMP\b|(?<![@\w.])(?:\w+\.)?\w*date\b)\s*-\s*(NOW\(\)|\bCURRENT_TIMESTAMP\b|(?:\w+\.)?\w*date\b)",
-            "DATEDIFF($1, $2)", CI);
+            "(TIMESTAMPDIFF(SECOND, $2, $1) / 86400)", CI);
         // A number run into the next keyword (EmailOptOut = 1order by), which SQL Server reads as two tokens.
         s = Regex.Replace(s, @"(?<![\w.])(\d+)(?=(?:order|group|and|or|union)\b)", "$1 ", CI);
         // datetime ± number of days (GETDATE() - @d, SubEndDate + 3650) → DATE_ADD/DATE_SUB.

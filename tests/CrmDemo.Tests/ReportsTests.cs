@@ -114,6 +114,28 @@ namespace CrmDemo.Tests
         }
 
         [Fact]
+        public void AgingAndTimeToGetPaidCountPartDaysAndAveragePriceIsPerUnit()
+        {
+            Seed();
+            int u = Constants.USERID;
+            long account = EditTableUtils.createAccountQuick(u, tag + " Due", "555-0104", "due.test");
+            string invoice = "INSERT INTO Invoice (InvoiceOwnerId, Subject, InvoiceDate, DueDate, AccountId, StatusId, BalanceDue, Created, Modified) VALUES (@p0, @p1, GETDATE(), @p2, @p3, 3, @p4, GETDATE(), GETDATE())";
+            Insert(invoice, u, tag + "Late", DateTime.Now.AddDays(-90.5), account, 11m);
+            Insert(invoice, u, tag + "Soon", DateTime.Now.AddDays(15.5), account, 13m);
+            var values = new List<decimal>();
+            Modal<ReportForms.Accounts.frmInvoiceAging>(() => Ui.Click(client.Crm, "invoiceAgingToolStripMenuItem_Click"),
+                f => values.Add((decimal)f.runReport().Tables["dtInvoiceAging"].Rows.Cast<DataRow>().Single(r => (string)r["AccountName"] == tag + " Due")["Total"]));
+            Modal<ReportForms.Accounts.frmTimeToGetPaid>(() => Ui.Click(client.Crm, "timeToGetPaidToolStripMenuItem_Click"), f =>
+            {
+                DataRow row = f.runReport().Tables["dtTimeToGetPaid"].Rows.Cast<DataRow>().Single(r => (string)r["AccountName"] == tag + " Due");
+                values.Add(new[] { "Days0_15", "Days16_30", "Days31_45", "Above45Days" }.Sum(c => (decimal)row[c]));
+            });
+            Modal<ReportForms.Sales.frmSalesByProduct>(() => Ui.Click(client.Crm, "salesByProductToolStripMenuItem_Click"),
+                f => values.Add((decimal)f.runReport().Tables["dtSalesByProduct"].Rows.Cast<DataRow>().Single(r => (string)r["ProductName"] == tag + "P")["AveragePrice"]));
+            Assert.Equal(new[] { 11m, 13m, 10m }, values);
+        }
+
+        [Fact]
         public void ReportStatusListSelectsCheckedInvoiceStatuses()
         {
             Seed();
